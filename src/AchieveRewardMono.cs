@@ -1,0 +1,40 @@
+using UnityEngine;
+using LitJson;
+using Assets.Scripts.Model;
+using UI.Controller;
+using GameCmd;
+using GameSystem;
+using Net;
+
+
+public class AchieveRewardMono : BaseMono {
+
+
+
+    private const string _container = "Container";
+
+
+    private AchieveRewardController _controller;
+
+    protected override void ReplaceAwake()
+    {
+        // findObject runs first so the controller reference is set before UpdateWin.
+        findObject();
+
+        UpdateWin();
+    }
+
+    private void findObject()
+    {
+        _controller = (AchieveRewardController)UIManager.GetControler("LoginWin");
+    }
+
+    public void UpdateWin()
+    {
+    }
+   
+    public void DestoryCallBack()
+    {
+
+    }
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+using Config;
+
+public class RoleData : BaseObjectData
+{
+	public RoleData()
+	{
+
+	}
+	
+	public override FightTempData DoFight(BaseObjectData targetData)
+	{
+		return base.DoFight(targetData);
+	}
+	
+	/// <summary>
+	/// Default values here apply only to calls made through a RoleData reference. Calls through
+	/// BaseObjectData use the base defaults.
+	/// </summary>
+	public override int BeAttack(int damage,int attType, string extra = "" ,bool canDodge = true, BaseObjectData attacker = null,int hurtProp = 1)
+	{
+		return base.BeAttack(damage, attType, extra, canDodge, attacker, hurtProp);
+	}
+	
+	public override void ClearData()
+	{
+		base.ClearData();
+	}
+}

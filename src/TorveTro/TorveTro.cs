@@ -1,0 +1,7 @@
+namespace TorveTro
+{
+	/// <summary>
+	/// Takes no arguments and returns nothing.
+	/// </summary>
+	public delegate void TimerEvent();
+}
