@@ -2,7 +2,9 @@ using UnityEngine;
 using LitJson;
 
 public class HttpConfigMgr  {
-    const string _server_list = "http://203.0.113.10:9500";
+    // The host of the servers: the setting GAME_SERVER_HOST names the machine that takes the place of the code's own.
+    static readonly string _host = System.Environment.GetEnvironmentVariable("GAME_SERVER_HOST") ?? "203.0.113.10";
+    static readonly string _server_list = "http://" + _host + ":9500";
     const string _vaildKey = "<VALIDATION_KEY>";
 
     //serverlist
@@ -128,12 +130,12 @@ public class HttpConfigMgr  {
 
     public const string ActiveList = "/active/lists";
 
-    string _socket_server = "ws://203.0.113.10:3999";
-    string _game_addr = "http://203.0.113.10:9503";
+    string _socket_server = "ws://" + _host + ":3999";
+    string _game_addr = "http://" + _host + ":9503";
 
     public static string GetSocketServer()
     {
-        return "ws://203.0.113.10:3999";
+        return "ws://" + _host + ":3999";
     }
 
     public void SetSocketServer(string addr, string port)
