@@ -91,4 +91,17 @@ public class EngineTests
         }
         Assert.Equal(new[] { true, false, false, true, false }, seen);
     }
+
+    [Fact]
+    public void ScrollTextureScrollsItsOwnMaterialWithTime()
+    {
+        EngineLoop.Reset();
+        var shared = new Material(Shader.Find("Unlit/Texture"));
+        var go = new GameObject("River");
+        go.AddComponent<MeshRenderer>().sharedMaterial = shared;
+        go.AddComponent<AnimationScrollTexture>().Speed = 0.25f;
+        EngineLoop.Run(2f);
+        Assert.Equal(-0.5f, go.GetComponent<Renderer>().material.mainTextureOffset.y, 2);
+        Assert.Equal(Vector2.zero, shared.mainTextureOffset);
+    }
 }

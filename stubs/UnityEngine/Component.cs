@@ -118,7 +118,7 @@ namespace UnityEngine
                 object r = pick.Invoke(this, pick.GetParameters().Length == 1 ? new[] { value } : null);
                 if (r is IEnumerator e && gameObject != null && gameObject.activeInHierarchy) StartCoroutine(e);
             }
-            catch (TargetInvocationException ex) { Debug.LogException(ex.InnerException ?? ex); }
+            catch (Exception ex) { Debug.LogException(ex is TargetInvocationException t && t.InnerException != null ? t.InnerException : ex); }
             return true;
         }
 

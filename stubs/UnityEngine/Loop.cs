@@ -18,6 +18,7 @@ namespace UnityEngine
 
         internal static void ScheduleDestroy(Object obj, float due) => destroys.Add((obj, due));
 
+        static float FixedStep => Mathf.Max(Time.fixedDeltaTime, 1e-3f);
         static bool Live(MonoBehaviour mb) => !mb.destroyed && mb.enabledCalled;
 
         public static void Step(float deltaTime = 1f / 30f)
@@ -25,6 +26,9 @@ namespace UnityEngine
             Time.Advance(deltaTime);
             var mbs = behaviours.ToArray();
             foreach (var mb in mbs) if (Live(mb) && !mb.started) { mb.started = true; mb.Message("Start", null, false); }
+            for (Time.inFixedStep = true; Time.fixedTime + FixedStep <= Time.time + 1e-5f; Time.fixedTime += FixedStep)
+                foreach (var mb in behaviours.ToArray()) if (Live(mb) && mb.started) mb.Message("FixedUpdate", null, false);
+            Time.inFixedStep = false;
             foreach (var mb in mbs) if (Live(mb) && mb.started) mb.Message("Update", null, false);
             foreach (var c in ticking.ToArray()) if (!c.destroyed && c.gameObject != null && c.gameObject.inScene && c.gameObject.activeInHierarchy) (c as NavMeshAgent)?.Tick();
             foreach (var inv in invokes.ToArray())
@@ -77,13 +81,15 @@ namespace UnityEngine
     {
         static float fixedDelta = 0.02f, scale = 1f;
         public static float time { get; private set; }
-        public static float deltaTime { get; private set; }
+        static float delta;
+        internal static bool inFixedStep;
+        public static float deltaTime { get => inFixedStep ? fixedDelta : delta; private set => delta = value; }
         public static float unscaledTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }
         public static float realtimeSinceStartup { get; private set; }
         public static float timeSinceLevelLoad => time;
         public static float smoothDeltaTime => deltaTime;
-        public static float fixedTime => time;
+        public static float fixedTime { get; internal set; }
         public static int frameCount { get; private set; }
         public static float fixedDeltaTime { get => fixedDelta; set => fixedDelta = value; }
         public static float timeScale { get => scale; set => scale = value; }
@@ -95,7 +101,7 @@ namespace UnityEngine
             unscaledDeltaTime = dt; deltaTime = dt * scale;
             time += deltaTime; unscaledTime += dt; realtimeSinceStartup += dt;
         }
-        internal static void Reset() { time = deltaTime = unscaledTime = unscaledDeltaTime = realtimeSinceStartup = 0f; frameCount = 0; scale = 1f; fixedDelta = 0.02f; }
+        internal static void Reset() { time = delta = fixedTime = unscaledTime = unscaledDeltaTime = realtimeSinceStartup = 0f; frameCount = 0; scale = 1f; fixedDelta = 0.02f; }
     }
 
     public enum KeyCode { None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32, Mouse0 = 323, Mouse1 = 324, Mouse2 = 325 }
