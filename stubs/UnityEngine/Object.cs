@@ -91,7 +91,7 @@ namespace UnityEngine
             }
             var map = new Dictionary<Object, Object>();
             GameObject root = CopyTree(srcGo, map);
-            foreach (var kv in map) if (kv.Key is Component) CopyFields(kv.Key, kv.Value, map);
+            foreach (var kv in map) if (kv.Key is Component && !(kv.Key is Transform)) CopyFields(kv.Key, kv.Value, map);
             root.name = srcGo.name + "(Clone)";
             Transform t = root.transform, st = srcGo.transform;
             if (parent != null)
@@ -99,7 +99,7 @@ namespace UnityEngine
                 t.SetParentRaw(parent);
                 if (worldStays && pos == null) { t.position = st.position; t.rotation = st.rotation; }
             }
-            else root.MakeRoot();
+            else { root.MakeRoot(); t.position = st.position; t.rotation = st.rotation; }
             if (pos != null) { t.position = pos.Value; t.rotation = rot.Value; }
             root.RefreshTree();
             return original is GameObject ? root : map[original];

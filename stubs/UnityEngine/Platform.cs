@@ -23,7 +23,7 @@ namespace UnityEngine
         public Bounds bounds => new Bounds(transform.position, Vector3.zero);
         public Material sharedMaterial { get => mats.Length > 0 ? mats[0] : null; set { if (mats.Length == 0) mats = new Material[1]; mats[0] = value; } }
         public Material[] sharedMaterials { get => (Material[])mats.Clone(); set => mats = value ?? new Material[0]; }
-        bool instanced;
+        [NonSerialized] bool instanced;
         // As in Unity, .material/.materials give this renderer its own copies of the shared materials.
         void Instance() { if (instanced) return; instanced = true; if (mats.Length == 0) mats = new[] { new Material(Shader.Find("Standard")) }; for (int i = 0; i < mats.Length; i++) if (mats[i] != null) mats[i] = new Material(mats[i]); }
         public Material material { get { Instance(); return mats[0]; } set { sharedMaterial = value; instanced = true; } }
