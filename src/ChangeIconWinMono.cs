@@ -27,7 +27,7 @@ public class ChangeIconWinMono : BaseMono
 
     void findObject()
     {
-        _controller = (ChangeIconWinController)Controller.UIManager.GetControler(EnumDef.UINames.ChangeIconWin);
+        _controller = (ChangeIconWinController)UI.Controller.UIManager.GetControler(EnumDef.UINames.ChangeIconWin);
 
         _iconList = FindGameObject("Container/FormList/scrollview/Container");
         _scrollView = FindGameObject("Container/FormList/scrollview");
@@ -45,7 +45,7 @@ public class ChangeIconWinMono : BaseMono
     /// </summary>
     private void OnClickBack(GameObject sender)
     {
-        UserSetWinController controller = Controller.UIManager.GetControler<UserSetWinController>();
+        UserSetWinController controller = UI.Controller.UIManager.GetControler<UserSetWinController>();
         if (controller != null)
         {
             controller.monoComponent.headImg.spriteName = GameDataMgr.PLAYER_DATA.Icon;

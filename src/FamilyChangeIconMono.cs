@@ -17,7 +17,7 @@ public class FamilyChangeIconMono : BaseMono
     GameObject _selectItem;
     protected override void ReplaceAwake()
     {
-        _ctrl =UIManager.GetControler<FamilyChangeIconController>();
+        _ctrl =UI.Controller.UIManager.GetControler<FamilyChangeIconController>();
         _closeBtn = FindGameObject("Container/closeBtn");
         _scrollView = this.FindComponent<UIScrollView>("Container/ScrollView");
         _cellMgr = this.FindComponent<UIGridCellMgr>("Container/ScrollView/Grid");

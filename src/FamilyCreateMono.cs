@@ -45,7 +45,7 @@ public class FamilyCreateMono : BaseMono
 
     protected override void ReplaceAwake()
     {
-        _ctrl = UIManager.GetControler<FamilyCreateController>();
+        _ctrl = UI.Controller.UIManager.GetControler<FamilyCreateController>();
         _closeBtn = FindGameObject("Container/closeBtn");
         _createBtn = FindGameObject("Container/createBtn");
         _createCostLb = this.FindComponent<UILabel>("Container/createBtn/value");

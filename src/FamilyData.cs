@@ -325,7 +325,7 @@ public class FamilyData:IGameData
             }
 
             EventManager.EventSystem.CallEvent(EventManager.EventID.FAMILY_MEMBERLIST_UPDATE);
-            LogSys.LogWarning("------->......");
+            Utils.LogSys.LogWarning("------->......");
         }
     }
     /// <summary>

@@ -27,7 +27,7 @@ public class FamilyDetailMono : BaseMono
 
     protected override void ReplaceAwake()
     {
-        _ctrl = UIManager.GetControler<FamilyDetailController>();
+        _ctrl = UI.Controller.UIManager.GetControler<FamilyDetailController>();
         _closeBtn = FindGameObject("Container/closeBtn");
         string path = "Container/head/";
         _familyIcon = this.FindComponent<UISprite>(path + "icon");

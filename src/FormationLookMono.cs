@@ -22,7 +22,7 @@ public class FormationLookMono : BaseMono
     private List<FormationLookInfo> _list = new List<FormationLookInfo>();
     protected override void ReplaceAwake()
     {
-        _ctrl = Controller.UIManager.GetControler<FormationLookController>();
+        _ctrl = UI.Controller.UIManager.GetControler<FormationLookController>();
         _closeBtn = FindGameObject("Container/closeBtn");
         _playerIcon = FindComponent<UISprite>("Container/msgBg/icon");
         _familyIcon = FindComponent<UISprite>("Container/msgBg/familyIcon");

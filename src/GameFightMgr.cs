@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using LogSys;
+using Utils;
 
 /// <summary>
 /// Scene-wide manager for the battle scene; most members are static and reach the single live

@@ -37,7 +37,7 @@ public class OfferRewardWinMono : BaseMono
 
     void findObject()
     {
-        _controller = (OfferRewardWinController)Controller.UIManager.GetControler(EnumDef.UINames.OfferRewardWin);
+        _controller = (OfferRewardWinController)UI.Controller.UIManager.GetControler(EnumDef.UINames.OfferRewardWin);
 
         closeBtn = FindTransform("Container/content_bg/close_btn").gameObject;
 
@@ -252,7 +252,7 @@ public class OfferRewardWinMono : BaseMono
 
     void onClickBossInfo(GameObject btn)
     {
-        OfferRewardInfoWinController controller = Controller.UIManager.GetControler<OfferRewardInfoWinController>();
+        OfferRewardInfoWinController controller = UI.Controller.UIManager.GetControler<OfferRewardInfoWinController>();
         if (controller != null)
         {
             // The info window reads bossId, price and remaining time from its controller, so they
@@ -261,7 +261,7 @@ public class OfferRewardWinMono : BaseMono
             controller.glodCout = (ulong)getBossPrice(controller.bossId);
             controller.remainTiem = getBossTime(controller.bossId);
         }
-        Controller.UIManager.CreateWin(EnumDef.UINames.OfferRewardInfoWin);
+        UI.Controller.UIManager.CreateWin(EnumDef.UINames.OfferRewardInfoWin);
     }
 
     void onCloseFunc(GameObject btn)

@@ -20,7 +20,7 @@ public class OfflineRewardWinMono : BaseMono
 
     void findObject()
     {
-        _controller = (OfflineRewardWinController)Controller.UIManager.GetControler(EnumDef.UINames.OfflineRewardWin);
+        _controller = (OfflineRewardWinController)UI.Controller.UIManager.GetControler(EnumDef.UINames.OfflineRewardWin);
 
         GameObject closeBtn = FindTransform("Container/content_bg/close_btn").gameObject;
         GameObject sureBtn = FindTransform("Container/content_bg/sure_btn").gameObject;

@@ -20,7 +20,7 @@ public class PointGoldWinMono : BaseMono
 
     void findObject()
     {
-        _controller = (PointGoldWinController)Controller.UIManager.GetControler(EnumDef.UINames.PointGoldWin);
+        _controller = (PointGoldWinController)UI.Controller.UIManager.GetControler(EnumDef.UINames.PointGoldWin);
         if(_controller.NeedGold > 0)
         {
             // Gold per gem, rounded down, e.g. 10000 gold for 50 gems gives 200.

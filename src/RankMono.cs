@@ -38,7 +38,7 @@ public class RankMono : MonoBehaviour
 
     void Awake()
     {
-        _ctrl = UIManager.GetControler<RankController>();
+        _ctrl = UI.Controller.UIManager.GetControler<RankController>();
         Transform container = transform.Find("Container");
 
         _btnClose = container.Find<GameObject>("CloseBtn");

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Utils;
+using MyExtensionMethod;
 
 /// <summary>
 /// Recharge shop list. There is one row per recharge config entry.
@@ -28,7 +29,7 @@ public class RechargeWinMono : BaseMono
 
     private void findObject()
     {
-        _controller = (RechargeWinController)UIManager.GetControler("RechargeWin");
+        _controller = (RechargeWinController)UI.Controller.UIManager.GetControler("RechargeWin");
         _controller.MoveContainer = FindGameObject(_container).GetComponent<Transform>().gameObject;
 
         GameObject closeBtn = FindTransform("Container/content_bg/close_btn").gameObject;

@@ -22,7 +22,7 @@ public class RiseLvMono : BaseMono
     /// </summary>
     private void findObject()
     {
-        _controller = (RiseLvController)UIManager.GetControler("HeroRiseLvWin");
+        _controller = (RiseLvController)UI.Controller.UIManager.GetControler("HeroRiseLvWin");
         _oldTab = FindComponent<UILabel>("Container/rise_lv_img/before_lv");
         _newTab = FindComponent<UILabel>("Container/rise_lv_img/after_lv");
         _bgLayer = FindGameObject(_container);

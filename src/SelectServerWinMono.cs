@@ -1,5 +1,5 @@
 using UnityEngine;
-using LogSys;
+using Utils;
 using System.Collections.Generic;
 
 /// <summary>

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using LitJson;
+using UI.Controller;
 
 public class SkillDeleTimeMono : BaseMono
 {

@@ -1,5 +1,5 @@
 using System.Net.Sockets;
-using LogSys.Log;
+using Utils;
 using WebSocketSharp.Net;
 using WebSocketSharp.Net.WebSockets;
 using WebSocketSharp.Server;

@@ -1,5 +1,5 @@
 using LitJson;
-using LogSys.Log;
+using Utils;
 
 namespace version
 {

@@ -1,0 +1,7 @@
+public class UIWinNames
+{
+    public const string LevelCardWin = "LevelCardWin";
+    public const string LevelCardDropOutWin = "LevelCardDropOutWin";
+    public const string LevelSweepWin = "LevelSweepWin";
+    public const string HomeShopWin = "HomeShopWin";
+}
