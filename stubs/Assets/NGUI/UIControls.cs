@@ -1,0 +1,122 @@
+// Stand-in for NGUI's input side: EventDelegate, UIEventListener, UIButton, UIToggle, UIProgressBar,
+// UISlider, UIInput. A tap reaches them as NGUI's UICamera sends it: GameObject.SendMessage of
+// "OnClick", "OnPress"(bool), "OnDrag"(Vector2), "OnDragEnd" to the tapped object.
+using System.Collections.Generic;
+using UnityEngine;
+
+public class EventDelegate
+{
+    public delegate void Callback();
+    Callback mCallback;
+
+    public EventDelegate(Callback call) { mCallback = call; }
+
+    public void Execute() { if (mCallback != null) mCallback(); }
+
+    public static EventDelegate Add(List<EventDelegate> list, Callback callback)
+    {
+        EventDelegate del = new EventDelegate(callback);
+        list.Add(del);
+        return del;
+    }
+
+    public static EventDelegate Set(List<EventDelegate> list, Callback callback)
+    {
+        list.Clear();
+        return Add(list, callback);
+    }
+
+    public static void Execute(List<EventDelegate> list)
+    {
+        if (list == null) return;
+        foreach (EventDelegate del in list.ToArray()) del.Execute();
+    }
+}
+
+public class UIEventListener : MonoBehaviour
+{
+    public delegate void VoidDelegate(GameObject go);
+    public delegate void BoolDelegate(GameObject go, bool state);
+    public delegate void VectorDelegate(GameObject go, Vector2 delta);
+
+    /// <summary>Not stock NGUI: while false, taps (OnClick) reach no listener.</summary>
+    public static bool CanClick = true;
+
+    public VoidDelegate onClick;
+    public BoolDelegate onPress;
+    public VectorDelegate onDrag;
+    public VoidDelegate onDragEnd;
+
+    void OnClick() { if (CanClick && onClick != null) onClick(gameObject); }
+    void OnPress(bool isPressed) { if (onPress != null) onPress(gameObject, isPressed); }
+    void OnDrag(Vector2 delta) { if (onDrag != null) onDrag(gameObject, delta); }
+    void OnDragEnd() { if (onDragEnd != null) onDragEnd(gameObject); }
+
+    public static UIEventListener Get(GameObject go)
+    {
+        UIEventListener listener = go.GetComponent<UIEventListener>();
+        if (listener == null) listener = go.AddComponent<UIEventListener>();
+        return listener;
+    }
+
+    /// <summary>Not stock NGUI: drops the object's listener with all its handlers.</summary>
+    public static void Remove(GameObject go)
+    {
+        UIEventListener listener = go.GetComponent<UIEventListener>();
+        if (listener == null) return;
+        listener.onClick = null; listener.onPress = null; listener.onDrag = null; listener.onDragEnd = null;
+        Destroy(listener);
+    }
+}
+
+public class UIWidgetContainer : MonoBehaviour { }
+
+public class UIButtonColor : UIWidgetContainer { }
+
+public class UIButton : UIButtonColor
+{
+    public List<EventDelegate> onClick = new List<EventDelegate>();
+
+    void OnClick() { if (enabled) EventDelegate.Execute(onClick); }
+}
+
+public class UIToggle : UIWidgetContainer
+{
+    public bool value;
+
+    void OnClick() { if (enabled) value = !value; }
+}
+
+public class UIProgressBar : UIWidgetContainer
+{
+    float mValue = 1f;
+    public float value { get { return mValue; } set { mValue = value < 0f ? 0f : value > 1f ? 1f : value; } }
+}
+
+public class UISlider : UIProgressBar { }
+
+/// <summary>Setting value (as typing does) cuts it to characterLimit and runs onChange when it changed;
+/// Submit() (the Enter key) runs onSubmit.</summary>
+public class UIInput : MonoBehaviour
+{
+    public string defaultText = "";
+    public int characterLimit;
+    public List<EventDelegate> onChange = new List<EventDelegate>();
+    public List<EventDelegate> onSubmit = new List<EventDelegate>();
+    string mValue = "";
+
+    public string value
+    {
+        get { return mValue; }
+        set
+        {
+            string v = value ?? "";
+            if (characterLimit > 0 && v.Length > characterLimit) v = v.Substring(0, characterLimit);
+            if (v == mValue) return;
+            mValue = v;
+            EventDelegate.Execute(onChange);
+        }
+    }
+
+    public void Submit() { EventDelegate.Execute(onSubmit); }
+}
