@@ -1,0 +1,11 @@
+namespace task
+{
+    /// <summary>
+    /// One asset load, handed to the callback of AssetManager.loadAssetAsync.
+    /// </summary>
+    public class TaskBase
+    {
+        public string path;
+        public bool isDone;
+    }
+}
