@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using asset;
 using EventManager;
 using UnityEngine;
 using Utils;
@@ -19,7 +20,7 @@ namespace UI.Controller
         private readonly Dictionary<uint, DelegateType.UIEventCallback> _uiEvents = new Dictionary<uint, DelegateType.UIEventCallback>();
 
         /// <summary>
-        /// Loads prefabsPath[0] (a Resources path; the extension is dropped) and adds it under UIRoot,
+        /// Loads prefabsPath[0] through the AssetManager and adds it under UIRoot,
         /// named sName, its panel at depth iDepth. Returns false when the window is already open or
         /// cannot be made.
         /// </summary>
@@ -30,12 +31,10 @@ namespace UI.Controller
                 return false;
             }
             GameObject root = GameObject.Find("UIRoot");
-            string path = prefabsPath[0];
-            int dot = path.LastIndexOf('.');
-            GameObject prefab = Resources.Load<GameObject>(dot > 0 ? path.Substring(0, dot) : path);
+            GameObject prefab = Singleton<AssetManager>.getInstance().loadPrefab(prefabsPath[0], false);
             if (root == null || prefab == null)
             {
-                LogSys.LogError("CreateWin " + sName + ": no UIRoot or no prefab " + path);
+                LogSys.LogError("CreateWin " + sName + ": no UIRoot or no prefab " + prefabsPath[0]);
                 return false;
             }
             winObject = NGUITools.AddChild(root, prefab);
