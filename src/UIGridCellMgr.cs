@@ -43,7 +43,7 @@ public class UIGridCellMgr : MonoBehaviour
         {
             if (box != null)
             {
-                Destroy(box.gameObject);
+                NGUITools.Destroy(box.gameObject);
             }
         }
         _boxes.Clear();

@@ -57,7 +57,7 @@ namespace UI.Controller
                 return false;
             }
             UIDestroyCallback();
-            Object.Destroy(win);
+            NGUITools.Destroy(win);
             winObject = null;
             return true;
         }
