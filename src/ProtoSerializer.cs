@@ -607,6 +607,7 @@ public class ProtoSerializer
             case ProtoID.CS_TUITU_KILL_MONSTER: ProtoBuf.Serializer.Serialize<network.cs_tuitu_kill_monster>(stream, (network.cs_tuitu_kill_monster)proto); break;/* 请求回报杀怪 */
             case ProtoID.SC_TUITU_KILL_MONSTER_BACK: ProtoBuf.Serializer.Serialize<network.sc_tuitu_kill_monster_back>(stream, (network.sc_tuitu_kill_monster_back)proto); break;/* 发送杀怪数据 */
             case ProtoID.CS_TUITU_KILL_MONSTER_CHECK: ProtoBuf.Serializer.Serialize<network.cs_tuitu_kill_monster_check>(stream, (network.cs_tuitu_kill_monster_check)proto); break;/* 发送杀怪检测任务 */
+            case ProtoID.SC_TUITU_TIMES_UPDATE: ProtoBuf.Serializer.Serialize<network.sc_tuitu_times_update>(stream, (network.sc_tuitu_times_update)proto); break;/* 更新次数 */
             case ProtoID.CS_TUITU_SWEEP: ProtoBuf.Serializer.Serialize<network.cs_tuitu_sweep>(stream, (network.cs_tuitu_sweep)proto); break;/* 推图扫荡 */
             case ProtoID.SC_TUITU_SWEEP_REWARD: ProtoBuf.Serializer.Serialize<network.sc_tuitu_sweep_reward>(stream, (network.sc_tuitu_sweep_reward)proto); break;/* 推图扫荡 */
             case ProtoID.SC_CHAPTER_S:ProtoBuf.Serializer.Serialize<network.sc_chapter_s>(stream, (network.sc_chapter_s)proto); break;
