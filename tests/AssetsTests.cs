@@ -72,4 +72,34 @@ public class AssetsTests
         Assert.Equal(0, HttpUtil.GetInt(msg, "icon"));
         Assert.Equal(string.Empty, HttpUtil.GetString(msg, "icon"));
     }
+
+    [Fact]
+    public void UIActionChainSlidesInThenTypesItsLabel()
+    {
+        EngineLoop.Reset();
+        var panel = new GameObject("Panel");
+        panel.transform.localPosition = new Vector3(100f, 0f, 0f);
+        var slide = panel.AddComponent<MyUIActionMoveFrom>();
+        var title = new GameObject("Title");
+        var label = title.AddComponent<UILabel>();
+        label.text = "Hello, world";
+        var typing = title.AddComponent<MyUIActionTypewriterEffect>();
+        bool typed = false;
+        typing.callBack = () => typed = true;
+        slide.nextObject = typing;
+        Assert.False(panel.activeSelf);
+
+        slide.Excute();
+        EngineLoop.Step();
+        Assert.True(panel.activeSelf);
+        Assert.InRange(panel.transform.localPosition.x, 50f, 99f);
+        EngineLoop.Run(0.4f);
+        Assert.Equal(100f, panel.transform.localPosition.x, 3);
+        Assert.True(title.activeSelf);
+        Assert.InRange(label.text.Length, 1, 11);
+        Assert.True(title.GetComponent<TypewriterEffect>().isActive);
+        EngineLoop.Run(0.6f);
+        Assert.Equal("Hello, world", label.text);
+        Assert.True(typed);
+    }
 }
