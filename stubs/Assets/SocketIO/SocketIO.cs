@@ -5,6 +5,8 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Reflection;
+using System.Threading.Tasks;
 using UnityEngine;
 using WebSocketSharp;
 
@@ -54,6 +56,9 @@ namespace SocketIO
     {
         public string url;
 
+        static readonly FieldInfo stalledFlag = typeof(WebSocket).GetField("_inMessage", BindingFlags.Instance | BindingFlags.NonPublic);
+        static readonly MethodInfo deliver = typeof(WebSocket).GetMethod("message", BindingFlags.Instance | BindingFlags.NonPublic);
+
         WebSocket ws;
         readonly Encoder encoder = new Encoder();
         readonly Decoder decoder = new Decoder();
@@ -67,8 +72,7 @@ namespace SocketIO
 
         void Awake()
         {
-            // HttpConfigMgr is game code, found by name while it may still be kept out of the build.
-            if (string.IsNullOrEmpty(url)) url = Type.GetType("HttpConfigMgr").GetMethod("GetSocketServer").Invoke(null, null) + "/socket.io/?EIO=3&transport=websocket";
+            if (string.IsNullOrEmpty(url)) url = HttpConfigMgr.GetSocketServer() + "/socket.io/?EIO=3&transport=websocket";
         }
 
         public void On(string ev, Action<SocketIOEvent> callback)
@@ -85,9 +89,20 @@ namespace SocketIO
             socket.OnOpen += (s, e) => { connected = true; pingTimer = 0f; events.Enqueue(new SocketIOEvent("open")); };
             socket.OnMessage += (s, e) => OnMessage(socket, e);
             socket.OnError += (s, e) => events.Enqueue(new SocketIOEvent("error", JSONObject.CreateStringObject(e.Message)));
-            socket.OnClose += (s, e) => { if (ws == socket) connected = false; events.Enqueue(new SocketIOEvent("close")); };
+            socket.OnClose += (s, e) => { if (ws != socket) return; connected = false; events.Enqueue(new SocketIOEvent("close")); };
             ws = socket;
-            socket.ConnectAsync();
+            // WebSocketSharp's own ConnectAsync/CloseAsync use delegate BeginInvoke, which .NET lacks.
+            Task.Run(() =>
+            {
+                try { socket.Connect(); }
+                catch (PlatformNotSupportedException)
+                {
+                    // So does its open step when a frame came in during OnOpen: that frame (the Engine.IO
+                    // open packet, so pingInterval stays 25 s) is lost and delivery stalls; restart it.
+                    stalledFlag.SetValue(socket, false);
+                    deliver.Invoke(socket, null);
+                }
+            });
         }
 
         public void Close()
@@ -95,7 +110,9 @@ namespace SocketIO
             WebSocket socket = ws;
             ws = null;
             connected = false;
-            if (socket != null) socket.CloseAsync();
+            if (socket == null) return;
+            events.Enqueue(new SocketIOEvent("close"));
+            Task.Run(() => socket.Close());
         }
 
         /// <summary>Sends the event "ev" with no data: 42["ev"].</summary>
