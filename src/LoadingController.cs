@@ -21,6 +21,8 @@ public enum LoadingType
     /// 从家园进入好友
     /// </summary>
     HomeToFriend,
+    EnterFight,
+    Fix,
 }
 
 

@@ -1,0 +1,274 @@
+using System.Collections.Generic;
+using LitJson;
+using Utils;
+
+namespace HeroData
+{
+    /// <summary>
+    /// The player's heroes and the four teams (0..3, one of them current). A team holds up to 12
+    /// heroes in slot order; slot i opens at player level TEAM_LV_LIMIT[i]. HeroFightData is the
+    /// current team's fight data, kept as one object that the battle reads.
+    /// </summary>
+    public class HeroDataMgr : IGameData
+    {
+        public const int TEAM_COUNT = 4;
+        public static int[] TEAM_LV_LIMIT = { 1, 1, 1, 5, 10, 15, 20, 25, 30, 35, 40, 45 };
+
+        public List<HeroCell> AllHeros = new List<HeroCell>();
+        public RoleData HeroFightData = new RoleData();
+        public int HeroTeamIndex { get; set; }
+
+        private List<HeroCell>[] _teams = new List<HeroCell>[TEAM_COUNT];
+
+        public HeroDataMgr()
+        {
+            for (int i = 0; i < TEAM_COUNT; i++)
+            {
+                _teams[i] = new List<HeroCell>();
+            }
+        }
+
+        /// <summary>
+        /// /main/init "zl": every hero as {uuid, dicid, lv, phas, intimacy, zl}, where zl lists the
+        /// hero's places as team*100+slot (team 1..4, slot 0..11), comma-separated; empty or 0 = on the bench.
+        /// </summary>
+        public void ReceiveFormationInfo(JsonData zl)
+        {
+            AllHeros.Clear();
+            SortedDictionary<int, HeroCell> places = new SortedDictionary<int, HeroCell>();
+            for (int i = 0; zl != null && i < zl.Count; i++)
+            {
+                JsonData item = zl[i];
+                HeroCell cell = new HeroCell(HttpUtil.GetString(item, "uuid"), HttpUtil.GetInt(item, "dicid"),
+                    HttpUtil.GetInt(item, "lv"), HttpUtil.GetInt(item, "phas"),
+                    item.Keys.Contains("intimacy") ? HttpUtil.GetFloat(item, "intimacy") : 50f);
+                AllHeros.Add(cell);
+                foreach (string pos in HttpUtil.GetString(item, "zl").Split(','))
+                {
+                    int p;
+                    if (int.TryParse(pos, out p) && p >= 100 && p / 100 <= TEAM_COUNT)
+                    {
+                        places[p] = cell;
+                    }
+                }
+            }
+            for (int i = 0; i < TEAM_COUNT; i++)
+            {
+                _teams[i].Clear();
+            }
+            foreach (KeyValuePair<int, HeroCell> kv in places)
+            {
+                _teams[kv.Key / 100 - 1].Add(kv.Value);
+                kv.Value.ExsitFormation.Add(kv.Key / 100 - 1);
+            }
+            UpdateFightData();
+        }
+
+        /// <summary>Uploads the teams and the current team index (/fight/savefz).</summary>
+        public void SaveData()
+        {
+            UtilTools.UploadHeroFormation();
+        }
+
+        /// <summary>The /fight/savefz "zl" value: the four teams as a JSON array of uuid arrays, in slot order.</summary>
+        public string GetFormationJson()
+        {
+            JsonData teams = new JsonData();
+            teams.SetJsonType(JsonType.Array);
+            foreach (List<HeroCell> team in _teams)
+            {
+                JsonData uuids = new JsonData();
+                uuids.SetJsonType(JsonType.Array);
+                foreach (HeroCell cell in team)
+                {
+                    uuids.Add(cell.uuid);
+                }
+                teams.Add(uuids);
+            }
+            return teams.ToJson();
+        }
+
+        public void SetTeamIndex(int index)
+        {
+            HeroTeamIndex = index;
+            UpdateFightData();
+        }
+
+        public List<HeroCell> GetCurrentTeam()
+        {
+            return GetHeroTeamByIndex(HeroTeamIndex);
+        }
+
+        public List<HeroCell> GetHeroTeamByIndex(int index)
+        {
+            return _teams[index];
+        }
+
+        public HeroCell GetHeroCellByUUID(string uuid)
+        {
+            return AllHeros.Find(c => c.uuid == uuid);
+        }
+
+        /// <summary>A hero of that kind in the current team (it gives its support skill).</summary>
+        public HeroCell FindSupportHero(int heroId)
+        {
+            return GetCurrentTeam().Find(c => c.heroID == heroId);
+        }
+
+        public void AddHero(HeroCell cell)
+        {
+            AllHeros.Add(cell);
+        }
+
+        /// <summary>
+        /// team -1: the hero leaves the player (out of every team too). team -2 = the current team, or
+        /// a team index: the hero leaves that team, refused (false) when it is the team's last hero.
+        /// </summary>
+        public bool RemoveHero(HeroCell cell, int team = -1)
+        {
+            if (team == -1)
+            {
+                foreach (int t in cell.ExsitFormation)
+                {
+                    _teams[t].Remove(cell);
+                }
+                cell.ExsitFormation.Clear();
+                bool removed = AllHeros.Remove(cell);
+                UpdateFightData();
+                return removed;
+            }
+            if (team == -2)
+            {
+                team = HeroTeamIndex;
+            }
+            if (!_teams[team].Contains(cell) || _teams[team].Count <= 1)
+            {
+                return false;
+            }
+            _teams[team].Remove(cell);
+            cell.ExsitFormation.Remove(team);
+            UpdateFightData();
+            return true;
+        }
+
+        /// <summary>
+        /// Breaks down a hero that stands in no team (/hero/heroresolve); false for a team hero. It
+        /// leaves the data once the server agrees.
+        /// </summary>
+        public bool ResolveHero(HeroCell cell)
+        {
+            if (cell.ExsitFormation.Count != 0)
+            {
+                return false;
+            }
+            Dictionary<string, string> req = new Dictionary<string, string>();
+            req.Add("cid", GameDataMgr.PLAYER_DATA.PlayerId);
+            req.Add("id", cell.uuid);
+            HttpHelper.GetMgr().SendRequest(req, "/hero/heroresolve", (JsonData data) =>
+            {
+                if (HttpUtil.IsBackSucc(data))
+                {
+                    RemoveHero(cell);
+                }
+            });
+            return true;
+        }
+
+        /// <summary>Bench heroes (in no team) by phase type; types 0..4 are always present.</summary>
+        public Dictionary<int, List<string>> GetUUIDListByPhase()
+        {
+            Dictionary<int, List<string>> dict = new Dictionary<int, List<string>>();
+            for (int i = 0; i <= 4; i++)
+            {
+                dict[i] = new List<string>();
+            }
+            foreach (HeroCell cell in AllHeros)
+            {
+                if (cell.ExsitFormation.Count == 0)
+                {
+                    dict[UtilTools.GetPhaseType(cell.phase)].Add(cell.uuid);
+                }
+            }
+            return dict;
+        }
+
+        public int GetAllHeroCount()
+        {
+            return AllHeros.Count;
+        }
+
+        public int GetHeroCount(int heroId)
+        {
+            return AllHeros.FindAll(c => c.heroID == heroId).Count;
+        }
+
+        public int GetHeroCount(HeroCell cell)
+        {
+            return GetHeroCount(cell.heroID);
+        }
+
+        /// <summary>Heroes whose phase type is at least type.</summary>
+        public int GetPhaseTypeCount(int type)
+        {
+            return AllHeros.FindAll(c => UtilTools.GetPhaseType(c.phase) >= type).Count;
+        }
+
+        /// <summary>The charm all heroes give (object_upgrade_config charm of each hero's phase).</summary>
+        public int GetTotalCharm()
+        {
+            int total = 0;
+            foreach (HeroCell cell in AllHeros)
+            {
+                total += cell.GetCharm();
+            }
+            return total;
+        }
+
+        /// <summary>
+        /// Rebuilds HeroFightData from the current team: fight (and full hp) is the sum of the heroes'
+        /// fight values; model, attack time and damage kind come from the first hero; each hero brings
+        /// the skills its phase type has opened (skill i from type i+1). The player's fight value follows.
+        /// </summary>
+        public void UpdateFightData()
+        {
+            List<HeroCell> team = GetCurrentTeam();
+            RoleData data = HeroFightData;
+            data.CleanSkill();
+            data.Fight = 0;
+            foreach (HeroCell cell in team)
+            {
+                data.Fight += cell.GetHeroFight();
+                List<ObjectSkillConfigItem> skills = cell.GetSkillDicts();
+                for (int i = 0; i < skills.Count && i < UtilTools.GetPhaseType(cell.phase); i++)
+                {
+                    data.AddSkillItem(skills[i]);
+                }
+            }
+            data.HP = data.Fight;
+            if (team.Count > 0 && team[0].Config != null)
+            {
+                data.DicID = team[0].heroID;
+                data.UUID = team[0].uuid;
+                data.Hurt_Prop = team[0].Config.hero_prop;
+                data.AttackInterval = team[0].Config.atk_time > 0 ? team[0].Config.atk_time : 1f;
+                data.AttackSpeed = team[0].Config.attack_speed > 0 ? team[0].Config.attack_speed : 1f;
+            }
+            if (GameDataMgr.PLAYER_DATA != null)
+            {
+                data.Level = GameDataMgr.PLAYER_DATA.Level;
+                GameDataMgr.PLAYER_DATA.PlayerFightVal = (ulong)data.Fight;
+            }
+            data.SaveData();
+        }
+
+        public void ClearData()
+        {
+            AllHeros.Clear();
+            for (int i = 0; i < TEAM_COUNT; i++)
+            {
+                _teams[i].Clear();
+            }
+            HeroTeamIndex = 0;
+        }
+    }
+}
