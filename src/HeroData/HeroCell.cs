@@ -62,8 +62,8 @@ namespace HeroData
             }
         }
 
-        /// <summary>The fight factor of the intimacy stage reached (intimacy_date_config: highest progress &lt;= intimacy).</summary>
-        private float IntimactyFactor()
+        /// <summary>The fight bonus of the intimacy stage reached (intimacy_date_config fight of the highest progress &lt;= intimacy).</summary>
+        private float IntimactyBonus()
         {
             IntimacyDateConfigItem reached = null;
             foreach (IntimacyDateConfigItem d in Singleton<ConfigDataMgr>.getInstance().IntimacyDateConfig.GetAllData().Values)
@@ -73,14 +73,13 @@ namespace HeroData
                     reached = d;
                 }
             }
-            return reached != null && reached.fight > 0 ? reached.fight : 1f;
+            return reached != null ? reached.fight : 0f;
         }
 
-        /// <summary>1 when intimacy raises the fight value, -1 when it lowers it, 0 otherwise.</summary>
+        /// <summary>1 above the neutral intimacy of 50 (arrow up), -1 below it, 0 at it.</summary>
         public int GetIntimactyType()
         {
-            float f = IntimactyFactor();
-            return f > 1f ? 1 : (f < 1f ? -1 : 0);
+            return Intimacty > 50f ? 1 : (Intimacty < 50f ? -1 : 0);
         }
 
         public string GetIntimactyColor()
@@ -89,14 +88,17 @@ namespace HeroData
             return type > 0 ? "[69ff1f]" : (type < 0 ? "[ff4a4a]" : string.Empty);
         }
 
-        /// <summary>Fight value: the phase row's hp grown by hp_grow per level above 1, times the intimacy factor.</summary>
+        /// <summary>
+        /// Fight value: the phase row's hp, grown by hp_grow times hp for each level above 1, raised by
+        /// the intimacy bonus (0.05 = +5%).
+        /// </summary>
         public int GetHeroFight()
         {
             if (UpgradeCfg == null)
             {
                 return 0;
             }
-            return (int)((UpgradeCfg.hp + UpgradeCfg.hp_grow * (Lv - 1)) * IntimactyFactor());
+            return (int)(UpgradeCfg.hp * (1f + UpgradeCfg.hp_grow * (Lv - 1)) * (1f + IntimactyBonus()));
         }
 
         /// <summary>Gold for the next level: object_base_config hero_exp_money of the current level.</summary>
