@@ -12,32 +12,33 @@ public static partial class UtilTools
     #region player and heroes
 
     /// <summary>
-    /// Every reply passes here before its callback. A successful reply's data carries the player's
-    /// new totals where they changed (gold, diamond, credit = soul, experience, level as a number)
-    /// and heroes won (activeitem.hero[] {uuid, dicid, lv, phas}); they go into the player data and
-    /// the top bars are refreshed. Any other reply changes nothing.
+    /// Every reply passes here before its callback. A successful reply carries the player's totals in
+    /// "player" {gold, diamond, credit (soul), experience, level, killcard (sweeps), glamour (charm),
+    /// hero[] (heroes changed, {uuid, dicid, lv, phas})}: the totals go into the player data, heroes
+    /// not yet known join the hero list, and the top bars are refreshed. Any other reply changes
+    /// nothing. (Fragments and hero levels/phases are applied by the callers themselves.)
     /// </summary>
     public static void SynchronousPlayerInfo(JsonData reply)
     {
         if (reply == null || !reply.IsObject || !reply.Keys.Contains("code") || !HttpUtil.IsBackSucc(reply)
-            || !reply.Keys.Contains("data") || reply["data"] == null || !reply["data"].IsObject
+            || !reply.Keys.Contains("player") || reply["player"] == null || !reply["player"].IsObject
             || GameDataMgr.PLAYER_DATA == null)
         {
             return;
         }
-        JsonData data = reply["data"];
+        JsonData data = reply["player"];
         MyPlayer player = GameDataMgr.PLAYER_DATA;
         long value;
-        bool changed = false;
-        if (ReadNumber(data, "gold", out value)) { player.Gold = (ulong)value; changed = true; }
-        if (ReadNumber(data, "diamond", out value)) { player.Diamond = (ulong)value; changed = true; }
-        if (ReadNumber(data, "credit", out value)) { player.Soul = (ulong)value; changed = true; }
-        if (ReadNumber(data, "experience", out value)) { player.Exp = (int)value; changed = true; }
-        if (ReadNumber(data, "level", out value)) { player.SetLevel((int)value); changed = true; }
-        if (data.Keys.Contains("activeitem") && data["activeitem"] != null && data["activeitem"].IsObject
-            && data["activeitem"].Keys.Contains("hero") && data["activeitem"]["hero"] != null && data["activeitem"]["hero"].IsArray)
+        if (ReadNumber(data, "gold", out value)) player.Gold = (ulong)value;
+        if (ReadNumber(data, "diamond", out value)) player.Diamond = (ulong)value;
+        if (ReadNumber(data, "credit", out value)) player.Soul = (ulong)value;
+        if (ReadNumber(data, "experience", out value)) player.Exp = (int)value;
+        if (ReadNumber(data, "level", out value)) player.SetLevel((int)value);
+        if (ReadNumber(data, "killcard", out value)) player.SaoDangCount = (int)value;
+        if (ReadNumber(data, "glamour", out value)) player.CurrentCharm = (int)value;
+        if (data.Keys.Contains("hero") && data["hero"] != null && data["hero"].IsArray && GameDataMgr.HERO_DATA_MGR != null)
         {
-            JsonData heroes = data["activeitem"]["hero"];
+            JsonData heroes = data["hero"];
             for (int i = 0; i < heroes.Count; i++)
             {
                 string uuid = HttpUtil.GetString(heroes[i], "uuid");
@@ -47,12 +48,8 @@ public static partial class UtilTools
                         HttpUtil.GetInt(heroes[i], "lv"), HttpUtil.GetInt(heroes[i], "phas")));
                 }
             }
-            changed = true;
         }
-        if (changed)
-        {
-            UpdatePlayerInfo();
-        }
+        UpdatePlayerInfo();
     }
 
     /// <summary>A number (or numeric string) under key; objects such as /level/pass's "level" are not.</summary>
@@ -94,7 +91,7 @@ public static partial class UtilTools
         Dictionary<string, string> req = new Dictionary<string, string>();
         req.Add("cid", GameDataMgr.PLAYER_DATA.PlayerId);
         req.Add("point", (GameDataMgr.HERO_DATA_MGR.HeroTeamIndex + 1).ToString());
-        req.Add("zl", GameDataMgr.HERO_DATA_MGR.GetFormationJson());
+        req.Add("zl", GameDataMgr.HERO_DATA_MGR.GetFormationString());
         HttpHelper.GetMgr().SendRequest(req, "/fight/savefz", null);
     }
 

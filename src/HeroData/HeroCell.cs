@@ -149,8 +149,8 @@ namespace HeroData
         }
 
         /// <summary>
-        /// Pays the gold of the next level (a shortfall opens PointGoldWin) and asks /hero/heroLv; on
-        /// "0" the level rises by one, the gold is taken and done runs.
+        /// Needs the gold of the next level (a shortfall opens PointGoldWin) and asks /hero/heroLv; on
+        /// "0" the level rises by one and done runs (the reply's player totals carry the gold left).
         /// </summary>
         public void LevelUp(Action done)
         {
@@ -169,7 +169,6 @@ namespace HeroData
                     return;
                 }
                 Lv++;
-                GameDataMgr.PLAYER_DATA.Gold -= Math.Min(GameDataMgr.PLAYER_DATA.Gold, (ulong)money);
                 GameDataMgr.HERO_DATA_MGR.UpdateFightData();
                 if (done != null)
                 {

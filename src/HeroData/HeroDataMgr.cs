@@ -29,37 +29,36 @@ namespace HeroData
         }
 
         /// <summary>
-        /// /main/init "zl": every hero as {uuid, dicid, lv, phas, intimacy, zl}, where zl lists the
-        /// hero's places as team*100+slot (team 1..4, slot 0..11), comma-separated; empty or 0 = on the bench.
+        /// /main/init "zl": {hero: every hero as {uuid, dicid, lv, phas, intimacy}, team: the four
+        /// teams as arrays of uuids in slot order}.
         /// </summary>
         public void ReceiveFormationInfo(JsonData zl)
         {
             AllHeros.Clear();
-            SortedDictionary<int, HeroCell> places = new SortedDictionary<int, HeroCell>();
-            for (int i = 0; zl != null && i < zl.Count; i++)
+            for (int t = 0; t < TEAM_COUNT; t++)
             {
-                JsonData item = zl[i];
-                HeroCell cell = new HeroCell(HttpUtil.GetString(item, "uuid"), HttpUtil.GetInt(item, "dicid"),
+                _teams[t].Clear();
+            }
+            JsonData heroes = zl["hero"];
+            for (int i = 0; i < heroes.Count; i++)
+            {
+                JsonData item = heroes[i];
+                AllHeros.Add(new HeroCell(HttpUtil.GetString(item, "uuid"), HttpUtil.GetInt(item, "dicid"),
                     HttpUtil.GetInt(item, "lv"), HttpUtil.GetInt(item, "phas"),
-                    item.Keys.Contains("intimacy") ? HttpUtil.GetFloat(item, "intimacy") : 50f);
-                AllHeros.Add(cell);
-                foreach (string pos in HttpUtil.GetString(item, "zl").Split(','))
+                    item.Keys.Contains("intimacy") ? HttpUtil.GetFloat(item, "intimacy") : 50f));
+            }
+            JsonData teams = zl["team"];
+            for (int t = 0; t < TEAM_COUNT && t < teams.Count; t++)
+            {
+                for (int i = 0; i < teams[t].Count; i++)
                 {
-                    int p;
-                    if (int.TryParse(pos, out p) && p >= 100 && p / 100 <= TEAM_COUNT)
+                    HeroCell cell = GetHeroCellByUUID(teams[t][i].ToString());
+                    if (cell != null && !cell.InFormation(t))
                     {
-                        places[p] = cell;
+                        _teams[t].Add(cell);
+                        cell.ExsitFormation.Add(t);
                     }
                 }
-            }
-            for (int i = 0; i < TEAM_COUNT; i++)
-            {
-                _teams[i].Clear();
-            }
-            foreach (KeyValuePair<int, HeroCell> kv in places)
-            {
-                _teams[kv.Key / 100 - 1].Add(kv.Value);
-                kv.Value.ExsitFormation.Add(kv.Key / 100 - 1);
             }
             UpdateFightData();
         }
@@ -70,22 +69,15 @@ namespace HeroData
             UtilTools.UploadHeroFormation();
         }
 
-        /// <summary>The /fight/savefz "zl" value: the four teams as a JSON array of uuid arrays, in slot order.</summary>
-        public string GetFormationJson()
+        /// <summary>The /fight/savefz "zl" value: each team's uuids in slot order joined by ",", the four teams by ";".</summary>
+        public string GetFormationString()
         {
-            JsonData teams = new JsonData();
-            teams.SetJsonType(JsonType.Array);
-            foreach (List<HeroCell> team in _teams)
+            string[] teams = new string[TEAM_COUNT];
+            for (int t = 0; t < TEAM_COUNT; t++)
             {
-                JsonData uuids = new JsonData();
-                uuids.SetJsonType(JsonType.Array);
-                foreach (HeroCell cell in team)
-                {
-                    uuids.Add(cell.uuid);
-                }
-                teams.Add(uuids);
+                teams[t] = string.Join(",", _teams[t].ConvertAll(c => c.uuid).ToArray());
             }
-            return teams.ToJson();
+            return string.Join(";", teams);
         }
 
         public void SetTeamIndex(int index)
