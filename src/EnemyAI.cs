@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using asset;
 using battleClient.number;
-using Config;
 using effect;
 using player;
 using task;

@@ -2,7 +2,6 @@ using UI.Controller;
 using UnityEngine;
 using EventManager;
 using LitJson;
-using Protocol;
 
 /// <summary>
 /// 切换场景的类型

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using EventManager;
-using Module.Log;
 using UI.Controller;
 
 public class MyPlayer : IGameData
