@@ -1,4 +1,3 @@
-using AudioManage;
 using effect;
 using LitJson;
 using System;

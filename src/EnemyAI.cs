@@ -5,7 +5,6 @@ using effect;
 using player;
 using task;
 using UI.Controller;
-using UI.CopyUI;
 using UnityEngine;
 using Utils;
 

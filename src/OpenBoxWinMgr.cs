@@ -3,7 +3,6 @@ using UI.Controller;
 using System.Collections.Generic;
 using Utils;
 using LitJson;
-using AudioManage;
 
 /// <summary>
 /// Controller for the chest-opening reward window. It hands RewardList to the mono when the window

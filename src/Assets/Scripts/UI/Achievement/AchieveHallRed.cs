@@ -1,9 +1,6 @@
 using UnityEngine;
 using LitJson;
 using System.Collections.Generic;
-using Assets.Scripts.UI.Frame;
-using Assets.Scripts.UI.Main;
-using Assets.Scripts.GameSystem;
 using UI.Controller;
 using UI;
 

@@ -1,0 +1,122 @@
+using System;
+using System.Runtime.CompilerServices;
+using Player;
+using Xunit;
+
+// Login and start: the game through the Player's host, the server stand-in in this process on its
+// loopback ports (server list 9500, game 9503, chat 3999).
+public class LoginTests : IDisposable
+{
+    readonly GameServer.Server _server;
+
+    // Before any test touches HttpConfigMgr: its host is read once, and must be the loopback one.
+    [ModuleInitializer]
+    internal static void UseLoopbackServers() => Environment.SetEnvironmentVariable("GAME_SERVER_HOST", "127.0.0.1");
+
+    public LoginTests()
+    {
+        _server = new GameServer.Server(9500, 9503, 3999);
+        _server.Start();
+        Host.Boot();
+        WaitFor(() => Host.Find("LoginWin/Container/ServerName_Bg/ServerName")?.GetComponent<UILabel>().text == "一区 星辰");
+    }
+
+    public void Dispose() => _server.Stop();
+
+    static void WaitFor(Func<bool> done, float seconds = 5f)
+    {
+        for (float t = 0; t < seconds && !done(); t += 0.1f) Host.Execute("wait 0.1");
+        Assert.True(done());
+    }
+
+    static string Label(string path) => Host.Find(path).GetComponent<UILabel>().text;
+
+    [Fact]
+    public void LoginWin_ShowsTheDefaultServerOfTheList()
+    {
+        Assert.Equal("1" + GameText.GetStr("area"), Label("LoginWin/Container/ServerName_Bg/ServerArea"));
+        Assert.Equal(2, GameDataMgr.LOGIN_DATA.GetServerData().Count);
+    }
+
+    [Fact]
+    public void SelectServerWin_ListsBothServers_PickingOneChangesLoginWin()
+    {
+        Host.Execute("click LoginWin/Container/ServerName_Bg");
+        Host.Execute("wait 0.1");
+        string shown = Host.Execute("show");
+        Assert.Contains("一区 星辰", shown.Substring(shown.IndexOf("SelectServerWin")));
+        Assert.Contains("二区 月光", shown.Substring(shown.IndexOf("SelectServerWin")));
+
+        GameObjectClick("二区 月光");
+        Host.Execute("wait 0.1");
+        Assert.Null(Host.Find("SelectServerWin"));
+        Assert.Equal("二区 月光", Label("LoginWin/Container/ServerName_Bg/ServerName"));
+        Assert.Equal("2" + GameText.GetStr("area"), Label("LoginWin/Container/ServerName_Bg/ServerArea"));
+    }
+
+    // Taps the server cell whose name label reads name.
+    static void GameObjectClick(string name)
+    {
+        foreach (UILabel label in Host.Find("SelectServerWin").GetComponentsInChildren<UILabel>())
+        {
+            if (label.text == name)
+            {
+                label.transform.parent.gameObject.SendMessage("OnClick", null, UnityEngine.SendMessageOptions.DontRequireReceiver);
+                return;
+            }
+        }
+        Assert.Fail("no server cell " + name);
+    }
+
+    [Fact]
+    public void TapIn_EntersTheGame_TopBarShowsThePlayerTheServerSent()
+    {
+        Host.Execute("click LoginWin/Container");
+        WaitFor(() => Host.Find("MainTopWin") != null && Host.Find("MainBottomWin") != null, 10f);
+        GameServer.State s = _server.State;
+        Assert.Null(Host.Find("LoginWin"));
+        Assert.NotNull(Host.Find("MainWin"));
+        Assert.NotNull(Host.Find("SkillWin"));
+        Assert.NotNull(Host.Find("NormalBattleWin"));
+        Assert.Equal(s.Me.Name, Label("MainTopWin/Container/name"));
+        Assert.Equal(UtilTools.GetShortStringNumber((ulong)s.Gold), Label("MainTopWin/Container/money/Label"));
+        Assert.Equal(UtilTools.GetShortStringNumber((ulong)s.Diamond), Label("MainTopWin/Container/diamond/Label"));
+        Assert.Equal(GameText.Format("dog_level", s.Level), Label("MainTopWin/Container/exp/level"));
+        Assert.Equal(s.Heroes.Count, GameDataMgr.HERO_DATA_MGR.GetAllHeroCount());
+        Assert.Equal(s.Teams[s.Point - 1].Count, GameDataMgr.HERO_DATA_MGR.GetCurrentTeam().Count);
+    }
+
+    [Fact]
+    public void RefusedReply_ShowsItsMsg_AndChangesNothing()
+    {
+        Host.Execute("click LoginWin/Container");
+        WaitFor(() => Host.Find("MainTopWin") != null, 10f);
+        HeroData.HeroCell hero = GameDataMgr.HERO_DATA_MGR.GetCurrentTeam()[0];
+        hero.Lv = GameDataMgr.PLAYER_DATA.Level;
+        ulong gold = GameDataMgr.PLAYER_DATA.Gold;
+        bool done = false;
+        hero.LevelUp(() => done = true);
+        WaitFor(() => Host.Execute("show").Contains("英雄等级不能超过玩家等级"));
+        Assert.False(done);
+        Assert.Equal(GameDataMgr.PLAYER_DATA.Level, hero.Lv);
+        Assert.Equal(gold, GameDataMgr.PLAYER_DATA.Gold);
+    }
+
+    [Fact]
+    public void Formation_LastHeroStaysInItsTeam_AndTheUploadKeepsTheTeams()
+    {
+        Host.Execute("click LoginWin/Container");
+        WaitFor(() => Host.Find("MainTopWin") != null, 10f);
+        HeroData.HeroDataMgr mgr = GameDataMgr.HERO_DATA_MGR;
+        var team = mgr.GetCurrentTeam();
+        while (team.Count > 1) Assert.True(mgr.RemoveHero(team[team.Count - 1], -2));
+        Assert.False(mgr.RemoveHero(team[0], -2));
+        Assert.False(mgr.ResolveHero(team[0]));
+        Assert.Equal(team[0].GetHeroFight(), mgr.HeroFightData.GetCurrentFight());
+
+        mgr.SaveData();
+        Host.Execute("wait 0.5");
+        Assert.Single(_server.State.Teams[mgr.HeroTeamIndex]);
+        Assert.Equal(team[0].uuid, _server.State.Teams[mgr.HeroTeamIndex][0].Uuid);
+    }
+}
