@@ -312,7 +312,7 @@ public class HeroCreateMgr : MonoBehaviour
         {
             if (GameFightMgr.GetEnemyCreateMgr()._bossFight || tempData.damage > 0)
             {
-                NumberObj.addNumber(tempData.damage, tempData.damage == 0 ? battleClient.number.ENumberType.Miss : (battleClient.number.ENumberType)tempData.damageProp);
+                NumberObj.addNumber(tempData.damage, tempData.damage == 0 ? battleClient.number.ENumberType.eMiss : (battleClient.number.ENumberType)tempData.damageProp);
                 if (tempData.skillID != 0)
                     UI.Controller.UIManager.GetControler<NormalBattleWinController>().monoComponent.ShowSkillInfo(tempData.skillID, HUDObj);
             }
@@ -627,7 +627,7 @@ public class HeroCreateMgr : MonoBehaviour
                 {
                     continue;
                 }
-                attackEnemy._fightData.BeAttack((int)((float)_fightData.GetCurrentFight() * 0.12f));
+                attackEnemy._fightData.BeAttack((int)((float)_fightData.GetCurrentFight() * 0.12f), 0);
             }
         }
 

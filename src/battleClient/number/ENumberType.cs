@@ -10,6 +10,7 @@ namespace battleClient.number
 		eFire,
 		eWind,
 		eMiss,
-		eEMiss
+		eEMiss,
+		eCrit
 	}
 }
