@@ -20,6 +20,11 @@ namespace Config
 {
 }
 
+// Imported by EnemyAI, which takes nothing from it.
+namespace UI.CopyUI
+{
+}
+
 // Imported by BossInfoWinMono, which takes nothing from it.
 namespace Data
 {
