@@ -1,0 +1,31 @@
+using UI.Controller;
+
+/// <summary>
+/// Controller of the hero help page opened from the hero panel's help button.
+/// </summary>
+public class HeroMainHelpWinController : ControllerBase
+{
+    private HeroMainHelpWinMono monoComponent;
+
+    public HeroMainHelpWinController(string uiName)
+    {
+        sName = uiName;
+        ELevel = UILevel.HIGHT;
+        prefabsPath = new string[] { "UI/Hero/HeroMainHelpWin.prefab" };
+    }
+
+    protected override void UICreateCallback()
+    {
+        monoComponent = winObject.AddComponent<HeroMainHelpWinMono>();
+    }
+
+    protected override void UIDestroyCallback()
+    {
+        monoComponent = null;
+    }
+
+    public void GoBack()
+    {
+        UIManager.DestroyWin(sName);
+    }
+}
