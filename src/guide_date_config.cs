@@ -6,6 +6,8 @@ using System;
 /// </summary>
 public class GuideDateConfigItem : ConfigDataItemBase
 {
+    public enum Type { Fight, Home }
+
     public GuideDateConfigItem()
     {
     }
