@@ -109,8 +109,12 @@ namespace GameServer
                     Emit(c, "cardtime", Json.O("cardtime", Math.Max(0, _cardEnd.GetValueOrDefault(c.Pid) - State.Now).ToString()));
                     break;
                 case "speak":
-                    foreach (var o in Family(c.Fam)) Emit(o, "speak", m);
+                {
+                    // A letOut naming a removed member reaches that member too, whose client then drops the family.
+                    string outPid = Str(m.Keys.Contains("data") ? m["data"] : null, "out");
+                    foreach (var o in all.Where(o => Family(c.Fam).Contains(o) || (outPid != "" && o.Pid.ToString() == outPid))) Emit(o, "speak", m);
                     break;
+                }
                 case "worldspeak":
                     foreach (var o in all) Emit(o, "worldspeak", m);
                     break;

@@ -445,7 +445,7 @@ namespace GameServer
                 {
                     var m = MemberOf(q, "id");
                     if (s.Me.Job != 1002 || m.Family != s.Me.Family || m == s.Me) throw new Fail("没有权限");
-                    if (m.Job == 1001) { m.Job = 1002; s.Me.Job = 1001; } else m.Job = 1001;
+                    if (m.Job == 1001) { m.Job = 1002; s.Me.Job = 1000; } else m.Job = 1001;   // a hand-over leaves the old leader a plain member, as the client takes it
                     return Json.O("title_id", m.Job);
                 },
                 ["/guild/deltitle"] = q =>
