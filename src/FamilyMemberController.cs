@@ -147,6 +147,7 @@ public class FamilyMemberController : ControllerBase
 				_mono.UpdateJob(_playerId, job);
 			}
 			GameDataMgr.FAMILY_DATA.SetMemberJob(_playerId, job);
+			CallJobChange(job);
 			// 1002 is the leader job, so a promotion that returns it means leadership was handed
 			// over.
 			if(job == 1002)
@@ -158,6 +159,17 @@ public class FamilyMemberController : ControllerBase
 		{
 			LogSys.LogWarning("----> 升职失败");
 		}
+	}
+
+	/// <summary>
+	/// Tells the FAMILY_JOB_CHANGE listeners that this member's title is now job.
+	/// </summary>
+	void CallJobChange(int job)
+	{
+		EventManager.EventMultiArgs args = new EventManager.EventMultiArgs();
+		args.AddArg("playerId", _playerId);
+		args.AddArg("job", job);
+		EventManager.EventSystem.CallEvent(EventManager.EventID.FAMILY_JOB_CHANGE, args);
 	}
 
 	/// <summary>
@@ -186,6 +198,7 @@ public class FamilyMemberController : ControllerBase
 				_mono.UpdateJob(_playerId, 1000);
 			}
 			GameDataMgr.FAMILY_DATA.SetMemberJob(_playerId, 1000);
+			CallJobChange(1000);
 		}
 		else
 		{
