@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using asset;
 using battleClient.number;
-using Config;
 using effect;
 using player;
 using task;
 using UI.Controller;
-using UI.CopyUI;
 using UnityEngine;
 using Utils;
 

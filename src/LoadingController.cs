@@ -2,7 +2,6 @@ using UI.Controller;
 using UnityEngine;
 using EventManager;
 using LitJson;
-using Protocol;
 
 /// <summary>
 /// 切换场景的类型
@@ -21,6 +20,8 @@ public enum LoadingType
     /// 从家园进入好友
     /// </summary>
     HomeToFriend,
+    EnterFight,
+    Fix,
 }
 
 

@@ -2,7 +2,7 @@ using EventManager;
 using UI.Controller;
 using UnityEngine;
 
-public static class UtilTools
+public static partial class UtilTools
 {
     /// <summary>
     /// Shows msg in the toast; a colour given as "[rrggbb]" goes before it.
