@@ -18,7 +18,7 @@ public class HomeObjectAI : MonoBehaviour {
     public battleAI.AIBaseNode CreateHomeAINode(string idPlayer)
     {
         HomeAIObject btobj = new HomeAIObject(idPlayer,this.gameObject,MyHeroModel);
-        battleAI.AIBaseNode stsence = new battleAI.AISequenceNode();
+        battleAI.AIBaseNode stsence = new battleAI.AISequenceNode(btobj, null);
         stsence.addNode(new HomeAI.AIRun(btobj));
         stsence.addNode(new HomeAI.AISpecial(btobj));
         stsence.addNode(new HomeAI.AIWait(btobj, UnityEngine.Random.Range(1.0f, 3.5f)));

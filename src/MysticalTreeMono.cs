@@ -163,7 +163,7 @@ public class MysticalTreeMono : MonoBehaviour {
 		SetUpdateBtnLabel();
 
 		WateringBaseConfigItem wateringBaseItem = 
-			Singleton<ConfigDataMgr>.getInstance().WateringBaseConfig.GetDataByKey(GameDataMgr.TREE_DATA.TreeLevel);
+			Singleton<ConfigDataMgr>.getInstance().WateringBaseConfig.GetDataByKey(GameDataMgr.TREE_DATA.WaterCd + 1);
 		_washCostLb.text = "x" + wateringBaseItem.watering;
 
 		InitAllCd();

@@ -308,7 +308,7 @@ namespace GameServer
                 ["/love/tree"] = q => Json.O("water", s.Water, "tree", Tree(s.Spots)),
                 ["/love/water"] = q =>
                 {
-                    s.Spend(ref s.Diamond, c.Int("watering_base_config", Math.Min(s.Water, 19), "watering", 10), "钻石");
+                    s.Spend(ref s.Diamond, c.Int("watering_base_config", Math.Min(s.Water + 1, 20), "watering", 10), "钻石");
                     s.Water++;
                     foreach (var p in s.Spots) p.Ripe = s.Now;
                     return Empty;
@@ -342,7 +342,8 @@ namespace GameServer
                     if (s.Spots.Count < 8)
                     {
                         var fruits = c.Str("object_tree_config", s.TreeLv, "product_fruit", "121").Split(',');
-                        int f = int.Parse(fruits[s.Rng.Next(fruits.Length)]);
+                        var fresh = fruits.Select(int.Parse).Where(x => s.Spots.All(p => p.Fruit != x)).ToList();
+                        int f = fresh.Count > 0 ? fresh[0] : int.Parse(fruits[s.Rng.Next(fruits.Length)]);
                         added.Add(new Spot { Point = s.Spots.Count + 1, Fruit = f, Ripe = s.Now + c.Int("intimacy_base_config", f, "product", 60) });
                         s.Spots.AddRange(added);
                     }

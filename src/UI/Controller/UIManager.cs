@@ -69,6 +69,7 @@ namespace UI.Controller
             { UIName.HOME_ITEM_WIN, "HomeItemWinController" },
             { UIName.MYSTICAL_TREE_WIN, "MysticalTreeController" },
             { UIName.TREE_BAG_WIN, "TreeBagWinController" },
+            { UIName.TREE_RISE_LV_WIN, "TreeRiseLvWinController" },
         };
 
         private static Dictionary<string, ControllerBase> Controllers
