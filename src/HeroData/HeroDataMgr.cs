@@ -144,6 +144,30 @@ namespace HeroData
         }
 
         /// <summary>
+        /// Puts a hero into the current team at a slot: the slot's hero leaves the team, and a slot past
+        /// the last hero adds it at the end.
+        /// </summary>
+        public void SetTeamHero(int slot, HeroCell cell)
+        {
+            List<HeroCell> team = _teams[HeroTeamIndex];
+            if (cell == null || team.Contains(cell))
+            {
+                return;
+            }
+            if (slot >= 0 && slot < team.Count)
+            {
+                team[slot].ExsitFormation.Remove(HeroTeamIndex);
+                team[slot] = cell;
+            }
+            else
+            {
+                team.Add(cell);
+            }
+            cell.ExsitFormation.Add(HeroTeamIndex);
+            UpdateFightData();
+        }
+
+        /// <summary>
         /// Breaks down a hero that stands in no team (/hero/heroresolve); false for a team hero. It
         /// leaves the data once the server agrees.
         /// </summary>
