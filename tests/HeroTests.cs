@@ -34,7 +34,7 @@ public class HeroTests : IDisposable
     void EnterHeroes()
     {
         Host.Boot();
-        WaitFor(() => Host.Find("LoginWin") != null);
+        WaitFor(() => Host.Find("LoginWin/Container/ServerName_Bg/ServerName")?.GetComponent<UILabel>().text == "一区 星辰");
         Host.Execute("click LoginWin/Container");
         WaitFor(() => Host.Find("MainBottomWin") != null && Host.Find("HeroMainWin") != null, 10f);
         Host.Execute("click MainBottomWin/Container/menu/icon2");
