@@ -53,12 +53,29 @@ public class UIGridCellMgr : MonoBehaviour
     {
         for (int i = 0; i < _boxes.Count; i++)
         {
-            Transform box = _boxes[i].transform;
-            GameObject cell = box.childCount > 0 ? box.GetChild(0).gameObject : NewCell(box.gameObject);
-            if (onShowItem != null)
+            ShowBox(i);
+        }
+    }
+
+    /// <summary>A box that came into view without its cell gets one at the end of the frame, as the scroll list fills it.</summary>
+    void LateUpdate()
+    {
+        for (int i = 0; i < _boxes.Count; i++)
+        {
+            if (_boxes[i] != null && _boxes[i].transform.childCount == 0)
             {
-                onShowItem(box.gameObject, i, cell);
+                ShowBox(i);
             }
+        }
+    }
+
+    private void ShowBox(int i)
+    {
+        Transform box = _boxes[i].transform;
+        GameObject cell = box.childCount > 0 ? box.GetChild(0).gameObject : NewCell(box.gameObject);
+        if (onShowItem != null)
+        {
+            onShowItem(box.gameObject, i, cell);
         }
     }
 

@@ -115,4 +115,144 @@ public class HeroTests : IDisposable
         Host.Execute("wait 0.1");
         Assert.Null(Host.Find("HeroMainHelpWin"));
     }
+
+    [Fact]
+    public void Swap_PutsTheBenchHeroPickedIntoTheTeamHerosSlot()
+    {
+        EnterHeroes();
+        Host.Execute("click " + Form + "box0/cell");
+        WaitFor(() => Host.Find("HeroDetailWin") != null);
+        Host.Execute("click HeroDetailWin/Container/widgetBg/buttonLayer/exchange");
+        WaitFor(() => Host.Find("HeroFormationWin") != null);
+        Host.Execute("click HeroFormationWin/Container/ScrollView/Grid/box0/cell");
+        WaitFor(() => _server.State.Teams[0][0].Uuid == "1003");
+        Assert.Equal(new[] { "1003", "1001", "1002" }, _server.State.Teams[0].Select(h => h.Uuid));
+        Assert.Equal("hero_30004", Host.Find(Form + "box0/cell/non_empty/icon").GetComponent<UISprite>().spriteName);
+    }
+
+    [Fact]
+    public void Remove_TakesATeamHeroOut_ButNeverTheLast()
+    {
+        EnterHeroes();
+        Host.Execute("click " + Form + "box2/cell");
+        WaitFor(() => Host.Find("HeroDetailWin") != null);
+        Host.Execute("click HeroDetailWin/Container/widgetBg/buttonLayer/down");
+        WaitFor(() => _server.State.Teams[0].Count == 2);
+        Assert.Null(Host.Find("HeroDetailWin"));
+        Assert.True(Host.Find(Form + "box2/cell/empty").activeSelf);
+
+        Host.Execute("click HeroMainWin/Container/FormInfo/form_tab/tab_1");
+        Host.Execute("click " + Form + "box0/cell");
+        WaitFor(() => Host.Find("HeroDetailWin") != null);
+        Host.Execute("click HeroDetailWin/Container/widgetBg/buttonLayer/down");
+        WaitFor(() => Host.Execute("show").Contains(GameText.GetStr("hero_message_4")));
+        Assert.Single(GameDataMgr.HERO_DATA_MGR.GetCurrentTeam());
+    }
+
+    [Fact]
+    public void Resolve_BreaksDownABenchHero_ThenTheOnesPickedInBulk_ForSoul()
+    {
+        _server.State.NewHero(30005, 1);
+        _server.State.NewHero(30006, 1);
+        long credit = _server.State.Credit;
+        EnterHeroes();
+        Host.Execute("click " + Form + "box12/cell");
+        WaitFor(() => Host.Find("HeroDetailWin") != null);
+        Host.Execute("click HeroDetailWin/Container/widgetBg/buttonLayer/exchange");
+        WaitFor(() => Host.Find("MessageDialog") != null);
+        string gone = UI.Controller.UIManager.GetControler<HeroDetailWinController>().SelectHero.uuid;
+        Host.Execute("click MessageDialog/Container/sure_btn");
+        WaitFor(() => _server.State.Heroes.Count == 5);
+        Assert.DoesNotContain(_server.State.Heroes, h => h.Uuid == gone);
+        Assert.Null(Host.Find("HeroDetailWin"));
+        Assert.True(_server.State.Credit > credit);
+        Assert.Equal(2, GameDataMgr.HERO_DATA_MGR.AllHeros.Count(h => h.ExsitFormation.Count == 0));
+
+        Host.Execute("click HeroMainWin/Container/FormList/scrollview/bgCell(Clone)/Sprite/normal/btn");
+        Host.Execute("click " + Form + "box12/cell/non_empty/select");
+        Host.Execute("click " + Form + "box13/cell/non_empty/select");
+        Host.Execute("click HeroMainWin/Container/FormList/scrollview/bgCell(Clone)/Sprite/resolve/ok_btn");
+        WaitFor(() => Host.Find("MessageDialog") != null);
+        Host.Execute("click MessageDialog/Container/sure_btn");
+        WaitFor(() => _server.State.Heroes.Count == 3);
+        WaitFor(() => GameDataMgr.HERO_DATA_MGR.GetAllHeroCount() == 3);
+        Assert.Null(Host.Find(Form + "box12"));
+    }
+
+    // Opens the shop on the fight bar (slot 0); the recruit list's free refresh comes in refreshIn seconds.
+    void EnterShop(int refreshIn = 3600)
+    {
+        EnterHeroes();
+        _server.State.RecruitNext = _server.State.Now + refreshIn;
+        Host.Execute("click MainBottomWin/Container/menu/icon1");
+        WaitFor(() => Host.Find("CuriseTroupeWin/Container/hotelpanel") != null);
+    }
+
+    const string Recruits = "CuriseTroupeWin/Container/curisepanel/FormList/scrollview/Container/";
+
+    [Fact]
+    public void Recruit_HiresAHeroForSoul_AndTheListRefreshesOnTheTimerAndForDiamonds()
+    {
+        _server.Handle("/hero/frush", new System.Collections.Generic.Dictionary<string, string> { ["cid"] = "10001" });
+        EnterShop(2);
+        Host.Execute("click CuriseTroupeWin/Container/Container/tab_1");
+        WaitFor(() => Host.Find(Recruits + "box0/cell/recruit_btn") != null);
+        GameServer.Recruit first = _server.State.Recruits[0];
+        long credit = _server.State.Credit;
+        Host.Execute("click " + Recruits + "box0/cell/recruit_btn");
+        WaitFor(() => Host.Find("MessageDialog") != null);
+        Host.Execute("click MessageDialog/Container/sure_btn");
+        WaitFor(() => _server.State.Heroes.Count == 5);
+        Assert.Equal(credit - first.Sell - first.Temple, _server.State.Credit);
+        Assert.Equal(first.HeroId, _server.State.Heroes[4].Id);
+        WaitFor(() => Host.Find(Recruits + "box0/cell/buy_img") != null);
+        Assert.Equal(5, GameDataMgr.HERO_DATA_MGR.GetAllHeroCount());
+
+        WaitFor(() => _server.State.Recruits[0] != first, 4f);
+        Assert.Equal(500, _server.State.Diamond);
+        Assert.Null(Host.Find(Recruits + "box0/cell/buy_img"));
+
+        GameServer.Recruit second = _server.State.Recruits[0];
+        Host.Execute("click CuriseTroupeWin/Container/curisepanel/refresh_bg_img/refresh_btn");
+        WaitFor(() => _server.State.Diamond == 400);
+        Assert.NotSame(second, _server.State.Recruits[0]);
+    }
+
+    [Fact]
+    public void ChestShop_SellsAChestForDiamonds_AndOpensIt()
+    {
+        EnterShop();
+        Host.Execute("click CuriseTroupeWin/Container/hotelpanel/item1/buy_btn");
+        WaitFor(() => Host.Find("OpenBoxWin") != null);
+        Assert.Equal(1, _server.State.ChestsOpened);
+        Assert.True(_server.State.Diamond < 500);
+        Assert.Equal(_server.State.Diamond, (long)GameDataMgr.PLAYER_DATA.Diamond);
+    }
+
+    [Fact]
+    public void Fruit_RaisesIntimacy_CrossingAStageUnlocksAnActionThatPlays()
+    {
+        Hero("1000").Intimacy = 9.5;
+        EnterHeroes();
+        Host.Execute("click " + Form + "box0/cell");
+        WaitFor(() => Host.Find("HeroDetailWin") != null);
+        Host.Execute("click HeroDetailWin/Container/widgetBg/thermometer/Container");
+        WaitFor(() => Host.Find("IntimacyWin/Container/Grid/cell0") != null);
+        Host.Execute("click IntimacyWin/Container/Grid/cell0");
+        WaitFor(() => Host.Find("IntimacyDialog") != null);
+        Assert.Equal(10.5, Hero("1000").Intimacy);
+        Assert.Equal("10.5%", Label("HeroDetailWin/Container/widgetBg/thermometer/Label"));
+        // 30001 names one action only, so the second stage's name is empty.
+        Assert.Contains(GameText.Format("Intimacy_action_unlock", ""), Label("IntimacyDialog/Container/bg/Label"));
+        Host.Execute("click IntimacyDialog/Container/bg/sureBtn");
+        Host.Execute("click IntimacyWin/Container/CloseContainer");
+        Host.Execute("wait 0.1");
+
+        Host.Execute("click HeroDetailWin/Container/widgetBg/action");
+        WaitFor(() => Host.Find("IntimacyWin/Container/Grid/cell0") != null);
+        Host.Execute("click IntimacyWin/Container/Grid/cell0");
+        Host.Execute("wait 0.1");
+        player.ModelObjectBehaviour model = Host.Find("HeroDetailWin/Container/widgetBg/model/30001/Model").GetComponent<player.ModelObjectBehaviour>();
+        Assert.Equal(301, model.AnimationId);
+    }
 }

@@ -169,7 +169,7 @@ namespace HeroData
 
         /// <summary>
         /// Breaks down a hero that stands in no team (/hero/heroresolve); false for a team hero. It
-        /// leaves the data once the server agrees.
+        /// leaves the data, and the hero panel, once the server agrees.
         /// </summary>
         public bool ResolveHero(HeroCell cell)
         {
@@ -185,6 +185,7 @@ namespace HeroData
                 if (HttpUtil.IsBackSucc(data))
                 {
                     RemoveHero(cell);
+                    UI.Controller.UIManager.GetControler<HeroMainWinController>().RequestUpdate();
                 }
             });
             return true;
