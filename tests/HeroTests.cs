@@ -33,12 +33,17 @@ public class HeroTests : IDisposable
     // Logs in and opens the hero panel (fight bar slot 1).
     void EnterHeroes()
     {
+        LogIn();
+        Host.Execute("click MainBottomWin/Container/menu/icon2");
+        Host.Execute("wait 0.5");
+    }
+
+    void LogIn()
+    {
         Host.Boot();
         WaitFor(() => Host.Find("LoginWin/Container/ServerName_Bg/ServerName")?.GetComponent<UILabel>().text == "一区 星辰");
         Host.Execute("click LoginWin/Container");
         WaitFor(() => Host.Find("MainBottomWin") != null && Host.Find("HeroMainWin") != null, 10f);
-        Host.Execute("click MainBottomWin/Container/menu/icon2");
-        Host.Execute("wait 0.5");
     }
 
     GameServer.Hero Hero(string uuid) => _server.State.Heroes.First(h => h.Uuid == uuid);
@@ -254,5 +259,22 @@ public class HeroTests : IDisposable
         Host.Execute("wait 0.1");
         player.ModelObjectBehaviour model = Host.Find("HeroDetailWin/Container/widgetBg/model/30001/Model").GetComponent<player.ModelObjectBehaviour>();
         Assert.Equal(301, model.AnimationId);
+    }
+
+    [Fact]
+    public void LevelUpNotice_ShowsTheOldAndNewLevel_AfterTheExpOfABossWin()
+    {
+        _server.State.Exp = 90;
+        LogIn();
+        Host.Execute("click MainWin/Container/boss_sign");
+        WaitFor(() => Host.Find("BossInfoWin") != null);
+        Host.Execute("click BossInfoWin/Container/content_bg/battle_btn");
+        WaitFor(() => Host.Find("HeroRiseLvWin") != null, 30f);
+        Assert.Equal(2, _server.State.Level);
+        Assert.Equal(GameText.Format("dog_level", 1), Label("HeroRiseLvWin/Container/rise_lv_img/before_lv"));
+        Assert.Equal(GameText.Format("dog_level", 2), Label("HeroRiseLvWin/Container/rise_lv_img/after_lv"));
+        Host.Execute("click HeroRiseLvWin/Container");
+        Host.Execute("wait 0.1");
+        Assert.Null(Host.Find("HeroRiseLvWin"));
     }
 }
