@@ -22,9 +22,10 @@ public class HeroTests : IDisposable
 
     public void Dispose() => _server.Stop();
 
+    // Lets the frames run (at least one, so what a tap or a reply started ends its frame) until done.
     static void WaitFor(Func<bool> done, float seconds = 5f)
     {
-        for (float t = 0; t < seconds && !done(); t += 0.1f) Host.Execute("wait 0.1");
+        for (float t = 0; t < seconds && (t == 0 || !done()); t += 0.1f) Host.Execute("wait 0.1");
         Assert.True(done());
     }
 
@@ -94,8 +95,7 @@ public class HeroTests : IDisposable
         Host.Execute("click HeroDetailWin/Container/widgetBg/buttonLayer/down");
         WaitFor(() => Host.Find("HeroFormationWin") != null);
         Host.Execute("click HeroFormationWin/Container/ScrollView/Grid/box0/cell");
-        WaitFor(() => _server.State.Teams[0][0].Uuid == "1003");
-        Assert.Null(Host.Find("HeroFormationWin"));
+        WaitFor(() => _server.State.Teams[0][0].Uuid == "1003" && Host.Find("HeroFormationWin") == null);
     }
 
     [Fact]
@@ -142,8 +142,7 @@ public class HeroTests : IDisposable
         Host.Execute("click " + Form + "box2/cell");
         WaitFor(() => Host.Find("HeroDetailWin") != null);
         Host.Execute("click HeroDetailWin/Container/widgetBg/buttonLayer/down");
-        WaitFor(() => _server.State.Teams[0].Count == 2);
-        Assert.Null(Host.Find("HeroDetailWin"));
+        WaitFor(() => _server.State.Teams[0].Count == 2 && Host.Find("HeroDetailWin") == null);
         Assert.True(Host.Find(Form + "box2/cell/empty").activeSelf);
 
         Host.Execute("click HeroMainWin/Container/FormInfo/form_tab/tab_1");
@@ -213,13 +212,12 @@ public class HeroTests : IDisposable
         WaitFor(() => Host.Find(Recruits + "box0/cell/buy_img") != null);
         Assert.Equal(5, GameDataMgr.HERO_DATA_MGR.GetAllHeroCount());
 
-        WaitFor(() => _server.State.Recruits[0] != first, 4f);
+        WaitFor(() => _server.State.Recruits[0] != first && Host.Find(Recruits + "box0/cell/buy_img") == null, 4f);
         Assert.Equal(500, _server.State.Diamond);
-        Assert.Null(Host.Find(Recruits + "box0/cell/buy_img"));
 
         GameServer.Recruit second = _server.State.Recruits[0];
         Host.Execute("click CuriseTroupeWin/Container/curisepanel/refresh_bg_img/refresh_btn");
-        WaitFor(() => _server.State.Diamond == 400);
+        WaitFor(() => GameDataMgr.PLAYER_DATA.Diamond == 400);
         Assert.NotSame(second, _server.State.Recruits[0]);
     }
 
