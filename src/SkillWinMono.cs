@@ -207,6 +207,10 @@ public class SkillWinMono : BaseMono
 		GameObject skill1 = FindTransform("Container/skill2_panel/skill1").gameObject;
 		GameObject skill2 = FindTransform("Container/skill2_panel/skill2").gameObject;
 		GameObject skill3 = FindTransform("Container/skill2_panel/skill3").gameObject;
+		// The variant each button stands for (1 dodge, 2 vampire, 3 damage), as the prefab sets it.
+		ComponentData.Get(skill1).Value = 1;
+		ComponentData.Get(skill2).Value = 2;
+		ComponentData.Get(skill3).Value = 3;
 		UIEventListener.Get(skill1).onClick = SkillReqFunc;
 		UIEventListener.Get(skill2).onClick = SkillReqFunc;
 		UIEventListener.Get(skill3).onClick = SkillReqFunc;
