@@ -1,0 +1,4 @@
+// Imported by the achievement files, which take nothing from it.
+namespace GameSystem
+{
+}
