@@ -69,6 +69,10 @@ public class AchievementTests : IDisposable
         Assert.Equal("初识伙伴", Text(Ach + "scrollview/grid/box0/cell/name_bg/name_lab"));
         Assert.Equal("领取", Text(Ach + "scrollview/grid/box0/cell/battle_btn/battle_lab"));
         Assert.Equal("进度：4/5", Text(Ach + "scrollview/grid/box1/cell/schedule_lab"));
+
+        // Nothing sorts label 3 rows into the third tab: it stays empty.
+        Click(Ach + "title_bg/btn_3");
+        Assert.Null(Find(Ach + "scrollview/grid/box0"));
     }
 
     [Fact]
@@ -243,6 +247,11 @@ public class AchievementTests : IDisposable
         Click(Set + "item6_bg/cancel_btn", 1f);
         Assert.True(Shows("LoginWin/Container"));
         Assert.False(Shows("UserSetWin/Container"));
+        Assert.True(string.IsNullOrEmpty(GameDataMgr.PLAYER_DATA.PlayerId));
+
+        Until(() => !string.IsNullOrEmpty(Text("LoginWin/Container/ServerName_Bg/ServerName")));
+        Host.Execute("click LoginWin/Container");
+        Until(() => Shows("MainTopWin/Container/name") && Text("MainTopWin/Container/name") == "新手玩家");
     }
 
     [Fact]

@@ -130,7 +130,8 @@ namespace GameServer
         public Hero HeroOf(string uuid) => Heroes.FirstOrDefault(h => h.Uuid == uuid) ?? throw new Fail("英雄不存在");
         public int Power(IEnumerable<Hero> team) => team.Sum(h => Cfg.Int("object_upgrade_config", h.Id + "," + h.Phase, "hp", 500) + h.Lv * 50);
         public int Glamour => Cfg.Int("home_date_config", Me.House, "love") + Heroes.Sum(h => Cfg.Int("object_upgrade_config", h.Id + "," + h.Phase, "charm"));
-        public static int PhaseType(int phase) => phase <= 1 ? 0 : phase <= 3 ? 1 : phase <= 5 ? 2 : phase <= 8 ? 3 : 4;
+        /// <summary>The phase type (0-4) as the client counts it (UtilTools.GetPhaseType).</summary>
+        public static int PhaseType(int phase) => phase >= 14 ? 4 : phase >= 9 ? 3 : phase >= 5 ? 2 : phase >= 2 ? 1 : 0;
         public void SyncMe() { Me.Lv = Level; Me.Glamour = Glamour; Me.Hp = Power(Teams[Point - 1]); }
 
         public void Spend(ref long have, long cost, string what)
