@@ -20,17 +20,26 @@ public class AchievementTests : IDisposable
         try { Start(); } catch { _server.Stop(); throw; }
     }
 
+    // A new user: no saved music, sound or debug switch (and none left behind).
+    static void ForgetSwitches()
+    {
+        foreach (string key in new[] { "Music10001", "Sound10001", "DebugMode" }) PlayerPrefs.DeleteKey(key);
+    }
+
     void Start()
     {
-        // A new user: no saved music, sound or debug switch.
-        foreach (string key in new[] { "Music10001", "Sound10001", "DebugMode" }) PlayerPrefs.DeleteKey(key);
+        ForgetSwitches();
         Host.Boot();
         Until(() => Shows("LoginWin/Container/ServerName_Bg") && !string.IsNullOrEmpty(Text("LoginWin/Container/ServerName_Bg/ServerName")), 15f);
         Host.Execute("click LoginWin/Container");
         Until(() => Shows("MainWin/Container/achievement"), 15f);
     }
 
-    public void Dispose() => _server.Stop();
+    public void Dispose()
+    {
+        _server.Stop();
+        ForgetSwitches();
+    }
 
     static void Until(Func<bool> done, float seconds = 5f)
     {
