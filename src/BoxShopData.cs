@@ -178,7 +178,7 @@ public class BoxShopData : IGameData
     //设置下次免费操作时间
     public void SetNextTime(uint cd)
     {
-        _nextTime = UtilTools.GetClientTime();
+        _nextTime = UtilTools.GetClientTime() + cd;
     }
 
     //设置刷新列表价格等级

@@ -106,6 +106,9 @@ namespace GameServer
             Npc(10002, "小明", 1, 1001, 30005, 5); Npc(10003, "小红", 1, 1000, 30006, 3);
             Npc(10004, "阿强", 2, 1002, 30007, 8); Npc(10005, "阿花", 2, 1000, 30008, 4);
             foreach (var id in new[] { 30001, 30002, 30003, 30004 }) NewHero(id, 1);
+            // A new player's chests: one ready to open, two not yet started.
+            Chests.Add(new Chest { Id = NextId++, ChestId = 101, Started = true });
+            foreach (var id in new[] { 102, 103 }) Chests.Add(new Chest { Id = NextId++, ChestId = id });
             Teams[0].AddRange(Heroes.Take(3)); Teams[1].Add(Heroes[0]); Teams[2].Add(Heroes[1]); Teams[3].Add(Heroes[2]);
             Spots.Add(new Spot { Point = 1, Fruit = 121 }); Spots.Add(new Spot { Point = 2, Fruit = 122 });
             SyncMe();

@@ -1,0 +1,4 @@
+// Imported by MyPlayer, which takes nothing from it.
+namespace Module.Log
+{
+}
