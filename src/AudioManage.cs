@@ -1,4 +1,0 @@
-// Imported by the chest windows' files, which take nothing from it.
-namespace AudioManage
-{
-}

@@ -1,4 +1,0 @@
-// Imported by MyPlayer, which takes nothing from it.
-namespace Module.Log
-{
-}
