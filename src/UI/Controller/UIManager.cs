@@ -32,9 +32,15 @@ namespace UI.Controller
             { UIName.SKILL_WIN, "SkillWinController" },
             { UIName.DELL_SKILLA_TIME_WIN, "SkillDeleTimeController" },
             { UIName.BOSS_INFO_WIN, "BossInfoWinController" },
+            { UIName.BATTLE_INFO_WIN, "BattleInfoWinController" },
+            { UIName.OFFER_REWARD_WIN, "OfferRewardWinController" },
+            { UIName.OFFER_REWARD_INFO_WIN, "OfferRewardInfoWinController" },
             { UIName.LEVEL_CARD_WIN, "LevelCardWinController" },
             { UIName.LEVEL_CARD_DROP_OUT_WIN, "LevelCardDropOutController" },
             { UIName.LEVEL_SWEEP_WIN, "LevelCardSweepController" },
+            { UIName.HERO_MAIN_WIN, "HeroMainWinController" },
+            { UIName.HERO_LINEUP_HELP_WIN, "HeroMainHelpWinController" },
+            { UIName.HERO_FORMATION_WIN, "HeroFormationWinController" },
             { UIName.HERO_DETAIL_WIN, "HeroDetailWinController" },
             { UIName.HERO_DICT_DETAIL_WIN, "HeroDictDetailWinController" },
             { UIName.HERO_RISE_LV_WIN, "RiseLvController" },
@@ -69,6 +75,7 @@ namespace UI.Controller
             { UIName.HOME_ITEM_WIN, "HomeItemWinController" },
             { UIName.MYSTICAL_TREE_WIN, "MysticalTreeController" },
             { UIName.TREE_BAG_WIN, "TreeBagWinController" },
+            { UIName.TREE_RISE_LV_WIN, "TreeRiseLvWinController" },
         };
 
         private static Dictionary<string, ControllerBase> Controllers
