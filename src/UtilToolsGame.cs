@@ -304,9 +304,10 @@ public static partial class UtilTools
         return cfg != null ? cfg.category : 0;
     }
 
+    /// <summary>A chest's closed icon, as BoxLockTipWin names it; BoxWin shows a ready chest's "base_box_c_" twin.</summary>
     public static string GetBoxIconStr(string boxId)
     {
-        return "box_icon_" + GetBoxTextureType(boxId);
+        return "base_box_o_" + GetBoxTextureType(boxId);
     }
 
     public static string GetBoxAnimateStr(string boxId, int frame)
