@@ -1,10 +1,7 @@
 using UnityEngine;
 using LitJson;
-using Assets.Scripts.Model;
 using UI.Controller;
-using GameCmd;
 using GameSystem;
-using Net;
 
 
 public class AchieveRewardMono : BaseMono {
