@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Utils;
 using UnityEngine;
 using LitJson;
-using Data;
 
 public class BossInfoWinMono : BaseMono
 {

@@ -14,18 +14,3 @@ public class ConstDefine
         STT_TIME
     }
 }
-
-// Imported by EnemyData, RoleData and EnemyAI, which take nothing from it.
-namespace Config
-{
-}
-
-// Imported by EnemyAI, which takes nothing from it.
-namespace UI.CopyUI
-{
-}
-
-// Imported by BossInfoWinMono, which takes nothing from it.
-namespace Data
-{
-}
