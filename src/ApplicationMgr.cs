@@ -15,6 +15,12 @@ public class ApplicationMgr : MonoBehaviour
     public int InitOkStep = -1;
     private bool _loginOpened;
 
+    // Init is done when this manager's own start-up has run (a host that boots again in one process starts over).
+    private void Awake()
+    {
+        _bInitOK = false;
+    }
+
     private void Start()
     {
         StartCoroutine(Init());

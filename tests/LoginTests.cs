@@ -72,7 +72,7 @@ public class LoginTests : IDisposable
     public void TapIn_EntersTheGame_TopBarShowsThePlayerTheServerSent()
     {
         Host.Execute("click LoginWin/Container");
-        WaitFor(() => Host.Find("MainTopWin") != null && Host.Find("MainBottomWin") != null, 10f);
+        WaitFor(() => Host.Find("MainTopWin") != null && Host.Find("MainBottomWin") != null && Host.Find("Loading") == null, 10f);
         GameServer.State s = _server.State;
         Assert.Null(Host.Find("LoginWin"));
         Assert.NotNull(Host.Find("MainWin"));

@@ -49,8 +49,10 @@ namespace UnityEngine
         WWW(string url, HttpContent content)
         {
             this.url = url;
+            // As in Unity, a malformed address ends the request with an error instead of throwing.
+            if (!Uri.TryCreate(url, UriKind.Absolute, out Uri uri)) { err = "Malformed URL: " + url; done = true; return; }
             lock (gate) pending++;
-            client.SendAsync(new HttpRequestMessage(content == null ? HttpMethod.Get : HttpMethod.Post, url) { Content = content }, cts.Token)
+            client.SendAsync(new HttpRequestMessage(content == null ? HttpMethod.Get : HttpMethod.Post, uri) { Content = content }, cts.Token)
                 .ContinueWith(async t =>
                 {
                     string e = null; byte[] b = null;
