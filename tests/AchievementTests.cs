@@ -30,9 +30,9 @@ public class AchievementTests : IDisposable
     {
         ForgetSwitches();
         Host.Boot();
-        Until(() => Shows("LoginWin/Container/ServerName_Bg") && !string.IsNullOrEmpty(Text("LoginWin/Container/ServerName_Bg/ServerName")), 15f);
+        Until(() => Shows("LoginWin/Container/ServerName_Bg") && Text("LoginWin/Container/ServerName_Bg/ServerName") == "一区 星辰", 15f);
         Host.Execute("click LoginWin/Container");
-        Until(() => Shows("MainWin/Container/achievement"), 15f);
+        Until(() => Shows("MainWin/Container/achievement") && !Shows("Loading"), 15f);
     }
 
     public void Dispose()
@@ -75,6 +75,8 @@ public class AchievementTests : IDisposable
         Assert.Equal("进度：1/5", Text(Ach + "scrollview/grid/box0/cell/schedule_lab"));
 
         Click(Ach + "title_bg/btn_1");
+        Assert.True(Find(Ach + "title_bg/btn_1").GetComponent<UIToggle>().value);
+        Assert.False(Find(Ach + "title_bg/btn_2").GetComponent<UIToggle>().value);
         Assert.Equal("初识伙伴", Text(Ach + "scrollview/grid/box0/cell/name_bg/name_lab"));
         Assert.Equal("领取", Text(Ach + "scrollview/grid/box0/cell/battle_btn/battle_lab"));
         Assert.Equal("进度：4/5", Text(Ach + "scrollview/grid/box1/cell/schedule_lab"));

@@ -330,7 +330,7 @@ namespace UnityEngine
             var to = dest - pos;
             float dist = to.magnitude;
             if (dist <= Math.Max(stoppingDistance, 1e-3f)) { velocity = Vector3.zero; if (dist <= 1e-3f) hasPath = false; return; }
-            float step = Math.Min(speed * Time.deltaTime, dist - stoppingDistance);
+            float step = Math.Min(speed * Time.deltaTime, dist);    // whole steps: it stops once inside stoppingDistance, as Unity's agent does
             var dir = to / dist;
             velocity = dir * speed;
             if (updatePosition) transform.position = pos + dir * step;

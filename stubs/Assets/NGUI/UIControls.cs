@@ -80,11 +80,32 @@ public class UIButton : UIButtonColor
     void OnClick() { if (enabled) EventDelegate.Execute(onClick); }
 }
 
+/// <summary>A tap flips it; in a radio group (group != 0) it turns the others of its group off and, unless
+/// optionCanBeNone, stays on when tapped while on.</summary>
 public class UIToggle : UIWidgetContainer
 {
     public bool value;
+    public int group;
+    public bool optionCanBeNone;
 
-    void OnClick() { if (enabled) value = !value; }
+    // Part of the prefab in NGUI, the toggle handles a tap before the game's listeners: a listener added
+    // before the toggle was first looked up (on a placeholder) moves behind it.
+    void Awake()
+    {
+        foreach (UIEventListener old in GetComponents<UIEventListener>())
+        {
+            UIEventListener l = gameObject.AddComponent<UIEventListener>();
+            l.onClick = old.onClick; l.onPress = old.onPress; l.onDrag = old.onDrag; l.onDragEnd = old.onDragEnd;
+            DestroyImmediate(old);
+        }
+    }
+
+    void OnClick()
+    {
+        if (!enabled || (value && group != 0 && !optionCanBeNone)) return;
+        value = !value;
+        if (value && group != 0) foreach (UIToggle t in FindObjectsOfType<UIToggle>()) if (t != this && t.group == group) t.value = false;
+    }
 }
 
 public class UIProgressBar : UIWidgetContainer
