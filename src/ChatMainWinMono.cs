@@ -961,7 +961,7 @@ public class ChatMainWinMono : BaseMono
 
     private void ToFamilyCreateHandler(GameObject go) 
     {
-        UI.Controller.UIManager.CreateWin("FamilyCreateWin");
+        FamilyCreateController.OpenByType();
     }
 
     private void SearchBtnCall(GameObject go)

@@ -77,6 +77,7 @@ public class FamilyMemberMono : BaseMono
     void OnDestroy()
     {
 		EventManager.EventSystem.RemoveEvent(EventManager.EventID.FAMILY_JOB_CHANGE, OnJobChangeHandler);
+		_ctrl.UnRegisterUIEvent(EventManager.UIEventID.SET_FORMATION_DATA, OnSetFormationDataHandler);
     }
 
 	void OnSetFormationDataHandler(EventManager.EventMultiArgs args)

@@ -91,6 +91,7 @@ public class FormationLookMono : BaseMono
 
     public void DestoryCallBack()
     {
+        _ctrl.UnRegisterUIEvent(EventManager.UIEventID.SET_FORMATION_DATA, OnSetFormationDataHandler);
         _list.Clear();
     }
 

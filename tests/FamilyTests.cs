@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net.WebSockets;
 using System.Runtime.CompilerServices;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Player;
 using UnityEngine;
@@ -89,12 +90,15 @@ public class FamilyTests : IDisposable
     {
         UILabel label = Host.Find(win).GetComponentsInChildren<UILabel>().FirstOrDefault(l => l.gameObject.activeInHierarchy && l.text.Contains(text));
         Assert.True(label != null, "no row " + text);
+        // Transform.Find on a placeholder prefab makes what it is asked for: look up the full path instead.
         Transform t = label.transform;
-        while (t != null && t.Find(path) == null) t = t.parent;
+        while (t != null && GameObject.Find(PathOf(t) + "/" + path) == null) t = t.parent;
         Assert.NotNull(t);
-        t.Find(path).gameObject.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+        GameObject.Find(PathOf(t) + "/" + path).SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
         Host.Execute("wait 0.3");
     }
+
+    static string PathOf(Transform t) => (t.parent == null ? "" : PathOf(t.parent)) + "/" + t.name;
 
     /// <summary>Opens FamilyDetailWin from the family chat and a member's window from its list.</summary>
     void OpenMember(string name)
@@ -379,7 +383,9 @@ public class FamilyTests : IDisposable
                 {
                     var r = _ws.ReceiveAsync(buf, CancellationToken.None).Result;
                     if (r.MessageType == WebSocketMessageType.Close) break;
-                    lock (_got) _got.Add(Encoding.UTF8.GetString(buf, 0, r.Count));
+                    // The server escapes non-ASCII text as \uXXXX (the game decodes it with TextUtils.DeUnicode).
+                    string text = Regex.Replace(Encoding.UTF8.GetString(buf, 0, r.Count), @"\\u([0-9a-fA-F]{4})", u => ((char)Convert.ToInt32(u.Groups[1].Value, 16)).ToString());
+                    lock (_got) _got.Add(text);
                 }
             }
             catch (Exception) { }

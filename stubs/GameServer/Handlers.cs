@@ -465,12 +465,13 @@ namespace GameServer
                 },
                 ["/guild/playerinfo"] = q =>
                 {
+                    // The profile windows show "job" as it comes: the title's name.
                     var m = MemberOf(q, "pid");
                     var team = m == s.Me ? s.Teams[s.Point - 1] : m.Team;
                     var fam = s.Families.GetValueOrDefault(m.Family);
                     return Json.O("info", Json.O("head", m.Icon, "nickname", m.Name, "lv", m.Lv),
                         "player", Json.O("glamour", m.Glamour, "hp", m.Hp, "pid", m.Id, "zl", team.Select((h, i) => s.HeroJson(h, i + 1))),
-                        "guild", Json.O("name", fam?.Name ?? "", "face", fam?.Icon ?? 0, "job", m.Job), "house", Json.O("like", m.Likes, "house_id", m.House));
+                        "guild", Json.O("name", fam?.Name ?? "", "face", fam?.Icon ?? 0, "job", fam == null ? "" : new[] { "成员", "长老", "族长" }[m.Job - 1000]), "house", Json.O("like", m.Likes, "house_id", m.House));
                 },
                 ["/guild/edit"] = q =>
                 {

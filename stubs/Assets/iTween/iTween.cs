@@ -91,12 +91,18 @@ public class iTween : MonoBehaviour
         return current;
     }
 
+    // Without a delay the tween starts (and stops the older one of its kind on the object) in Start, before this frame's Updates.
+    void Start() { if (delay <= 0f) Begin(); }
+
     void Begin()
     {
         started = true;
         foreach (iTween other in running.ToArray())
             if (other != this && other != null && other.started && other.kind == kind && other.gameObject == gameObject)
+            {
+                other.enabled = false;
                 Destroy(other);
+            }
         Transform t = transform;
         switch (kind)
         {
