@@ -679,6 +679,7 @@ public class ChatMainWinMono : BaseMono
     public void DestoryCallBack()
     {
         EventManager.EventSystem.RemoveEvent(EventManager.EventID.FAMILY_MEMBERLIST_UPDATE, onFamilyUpdateEventCall);
+        CloseSocket();
         if (_chatDataList != null)
         {
             _chatDataList.Clear();
@@ -699,7 +700,6 @@ public class ChatMainWinMono : BaseMono
             _searchFamilyCellList.Clear();
         }
         _searchFamilyCellList = null;
-        CloseSocket();
     }
     //-----------------------新聊天代码----------------------------
 

@@ -22,8 +22,13 @@ public class FamilyTests : IDisposable
 
     public void Dispose()
     {
-        foreach (var c in _chats) c.Dispose();
-        _server?.Stop();
+        // The chat window drops its handler from the game's static event list only when closed: close it as the game would.
+        try { UI.Controller.UIManager.DestroyWin("ChatMainWin"); }
+        finally
+        {
+            foreach (var c in _chats) c.Dispose();
+            _server?.Stop();
+        }
     }
 
     /// <summary>Starts the server (setup changes its state first), boots and taps into the main screen.</summary>
