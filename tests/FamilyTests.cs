@@ -22,8 +22,9 @@ public class FamilyTests : IDisposable
 
     public void Dispose()
     {
-        // The chat window drops its handler from the game's static event list only when closed: close it as the game would.
-        try { UI.Controller.UIManager.DestroyWin("ChatMainWin"); }
+        // Windows keep state in their controllers and the game's static event lists until closed (the chat
+        // window's handler, the bottom bar's home/fight type): close them all as the game does at a battle's end.
+        try { UI.Controller.UIManager.RemoveAllWinExpect("Loading"); }
         finally
         {
             foreach (var c in _chats) c.Dispose();
