@@ -357,11 +357,13 @@ namespace UnityEngine
     {
         public AndroidJavaObject(string className, params object[] args) { }
         public void Call(string methodName, params object[] args) { }
-        public ReturnType Call<ReturnType>(string methodName, params object[] args) => default;
+        // A Java object answer is a blank object (so chained calls stay neutral); other answers are default.
+        static T Neutral<T>() => typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(null) : default;
+        public ReturnType Call<ReturnType>(string methodName, params object[] args) => Neutral<ReturnType>();
         public void CallStatic(string methodName, params object[] args) { }
-        public ReturnType CallStatic<ReturnType>(string methodName, params object[] args) => default;
-        public FieldType Get<FieldType>(string fieldName) => default;
-        public FieldType GetStatic<FieldType>(string fieldName) => default;
+        public ReturnType CallStatic<ReturnType>(string methodName, params object[] args) => Neutral<ReturnType>();
+        public FieldType Get<FieldType>(string fieldName) => Neutral<FieldType>();
+        public FieldType GetStatic<FieldType>(string fieldName) => Neutral<FieldType>();
         public void Set<FieldType>(string fieldName, FieldType val) { }
         public void SetStatic<FieldType>(string fieldName, FieldType val) { }
         public IntPtr GetRawObject() => IntPtr.Zero;
