@@ -22,9 +22,10 @@ public class HeroTests : IDisposable
 
     public void Dispose() => _server.Stop();
 
+    // Lets the frames run (at least one, so what a tap or a reply started ends its frame) until done.
     static void WaitFor(Func<bool> done, float seconds = 5f)
     {
-        for (float t = 0; t < seconds && !done(); t += 0.1f) Host.Execute("wait 0.1");
+        for (float t = 0; t < seconds && (t == 0 || !done()); t += 0.1f) Host.Execute("wait 0.1");
         Assert.True(done());
     }
 
@@ -33,12 +34,17 @@ public class HeroTests : IDisposable
     // Logs in and opens the hero panel (fight bar slot 1).
     void EnterHeroes()
     {
-        Host.Boot();
-        WaitFor(() => Host.Find("LoginWin") != null);
-        Host.Execute("click LoginWin/Container");
-        WaitFor(() => Host.Find("MainBottomWin") != null && Host.Find("HeroMainWin") != null, 10f);
+        LogIn();
         Host.Execute("click MainBottomWin/Container/menu/icon2");
         Host.Execute("wait 0.5");
+    }
+
+    void LogIn()
+    {
+        Host.Boot();
+        WaitFor(() => Host.Find("LoginWin/Container/ServerName_Bg/ServerName")?.GetComponent<UILabel>().text == "一区 星辰");
+        Host.Execute("click LoginWin/Container");
+        WaitFor(() => Host.Find("MainBottomWin") != null && Host.Find("HeroMainWin") != null, 10f);
     }
 
     GameServer.Hero Hero(string uuid) => _server.State.Heroes.First(h => h.Uuid == uuid);
@@ -89,8 +95,7 @@ public class HeroTests : IDisposable
         Host.Execute("click HeroDetailWin/Container/widgetBg/buttonLayer/down");
         WaitFor(() => Host.Find("HeroFormationWin") != null);
         Host.Execute("click HeroFormationWin/Container/ScrollView/Grid/box0/cell");
-        WaitFor(() => _server.State.Teams[0][0].Uuid == "1003");
-        Assert.Null(Host.Find("HeroFormationWin"));
+        WaitFor(() => _server.State.Teams[0][0].Uuid == "1003" && Host.Find("HeroFormationWin") == null);
     }
 
     [Fact]
@@ -114,5 +119,160 @@ public class HeroTests : IDisposable
         Host.Execute("click HeroMainHelpWin/Container/closeBtn");
         Host.Execute("wait 0.1");
         Assert.Null(Host.Find("HeroMainHelpWin"));
+    }
+
+    [Fact]
+    public void Swap_PutsTheBenchHeroPickedIntoTheTeamHerosSlot()
+    {
+        EnterHeroes();
+        Host.Execute("click " + Form + "box0/cell");
+        WaitFor(() => Host.Find("HeroDetailWin") != null);
+        Host.Execute("click HeroDetailWin/Container/widgetBg/buttonLayer/exchange");
+        WaitFor(() => Host.Find("HeroFormationWin") != null);
+        Host.Execute("click HeroFormationWin/Container/ScrollView/Grid/box0/cell");
+        WaitFor(() => _server.State.Teams[0][0].Uuid == "1003");
+        Assert.Equal(new[] { "1003", "1001", "1002" }, _server.State.Teams[0].Select(h => h.Uuid));
+        Assert.Equal("hero_30004", Host.Find(Form + "box0/cell/non_empty/icon").GetComponent<UISprite>().spriteName);
+    }
+
+    [Fact]
+    public void Remove_TakesATeamHeroOut_ButNeverTheLast()
+    {
+        EnterHeroes();
+        Host.Execute("click " + Form + "box2/cell");
+        WaitFor(() => Host.Find("HeroDetailWin") != null);
+        Host.Execute("click HeroDetailWin/Container/widgetBg/buttonLayer/down");
+        WaitFor(() => _server.State.Teams[0].Count == 2 && Host.Find("HeroDetailWin") == null);
+        Assert.True(Host.Find(Form + "box2/cell/empty").activeSelf);
+
+        Host.Execute("click HeroMainWin/Container/FormInfo/form_tab/tab_1");
+        Host.Execute("click " + Form + "box0/cell");
+        WaitFor(() => Host.Find("HeroDetailWin") != null);
+        Host.Execute("click HeroDetailWin/Container/widgetBg/buttonLayer/down");
+        WaitFor(() => Host.Execute("show").Contains(GameText.GetStr("hero_message_4")));
+        Assert.Single(GameDataMgr.HERO_DATA_MGR.GetCurrentTeam());
+    }
+
+    [Fact]
+    public void Resolve_BreaksDownABenchHero_ThenTheOnesPickedInBulk_ForSoul()
+    {
+        _server.State.NewHero(30005, 1);
+        _server.State.NewHero(30006, 1);
+        long credit = _server.State.Credit;
+        EnterHeroes();
+        Host.Execute("click " + Form + "box12/cell");
+        WaitFor(() => Host.Find("HeroDetailWin") != null);
+        Host.Execute("click HeroDetailWin/Container/widgetBg/buttonLayer/exchange");
+        WaitFor(() => Host.Find("MessageDialog") != null);
+        string gone = UI.Controller.UIManager.GetControler<HeroDetailWinController>().SelectHero.uuid;
+        Host.Execute("click MessageDialog/Container/sure_btn");
+        WaitFor(() => _server.State.Heroes.Count == 5);
+        Assert.DoesNotContain(_server.State.Heroes, h => h.Uuid == gone);
+        Assert.Null(Host.Find("HeroDetailWin"));
+        Assert.True(_server.State.Credit > credit);
+        Assert.Equal(2, GameDataMgr.HERO_DATA_MGR.AllHeros.Count(h => h.ExsitFormation.Count == 0));
+
+        Host.Execute("click HeroMainWin/Container/FormList/scrollview/bgCell(Clone)/Sprite/normal/btn");
+        Host.Execute("click " + Form + "box12/cell/non_empty/select");
+        Host.Execute("click " + Form + "box13/cell/non_empty/select");
+        Host.Execute("click HeroMainWin/Container/FormList/scrollview/bgCell(Clone)/Sprite/resolve/ok_btn");
+        WaitFor(() => Host.Find("MessageDialog") != null);
+        Host.Execute("click MessageDialog/Container/sure_btn");
+        WaitFor(() => _server.State.Heroes.Count == 3);
+        WaitFor(() => GameDataMgr.HERO_DATA_MGR.GetAllHeroCount() == 3);
+        Assert.Null(Host.Find(Form + "box12"));
+    }
+
+    // Opens the shop on the fight bar (slot 0); the recruit list's free refresh comes in refreshIn seconds.
+    void EnterShop(int refreshIn = 3600)
+    {
+        EnterHeroes();
+        _server.State.RecruitNext = _server.State.Now + refreshIn;
+        Host.Execute("click MainBottomWin/Container/menu/icon1");
+        WaitFor(() => Host.Find("CuriseTroupeWin/Container/hotelpanel") != null);
+    }
+
+    const string Recruits = "CuriseTroupeWin/Container/curisepanel/FormList/scrollview/Container/";
+
+    [Fact]
+    public void Recruit_HiresAHeroForSoul_AndTheListRefreshesOnTheTimerAndForDiamonds()
+    {
+        _server.Handle("/hero/frush", new System.Collections.Generic.Dictionary<string, string> { ["cid"] = "10001" });
+        EnterShop(2);
+        Host.Execute("click CuriseTroupeWin/Container/Container/tab_1");
+        WaitFor(() => Host.Find(Recruits + "box0/cell/recruit_btn") != null);
+        GameServer.Recruit first = _server.State.Recruits[0];
+        long credit = _server.State.Credit;
+        Host.Execute("click " + Recruits + "box0/cell/recruit_btn");
+        WaitFor(() => Host.Find("MessageDialog") != null);
+        Host.Execute("click MessageDialog/Container/sure_btn");
+        WaitFor(() => _server.State.Heroes.Count == 5);
+        Assert.Equal(credit - first.Sell - first.Temple, _server.State.Credit);
+        Assert.Equal(first.HeroId, _server.State.Heroes[4].Id);
+        WaitFor(() => Host.Find(Recruits + "box0/cell/buy_img") != null);
+        Assert.Equal(5, GameDataMgr.HERO_DATA_MGR.GetAllHeroCount());
+
+        WaitFor(() => _server.State.Recruits[0] != first && Host.Find(Recruits + "box0/cell/buy_img") == null, 4f);
+        Assert.Equal(500, _server.State.Diamond);
+
+        GameServer.Recruit second = _server.State.Recruits[0];
+        Host.Execute("click CuriseTroupeWin/Container/curisepanel/refresh_bg_img/refresh_btn");
+        WaitFor(() => GameDataMgr.PLAYER_DATA.Diamond == 400);
+        Assert.NotSame(second, _server.State.Recruits[0]);
+    }
+
+    [Fact]
+    public void ChestShop_SellsAChestForDiamonds_AndOpensIt()
+    {
+        EnterShop();
+        Host.Execute("click CuriseTroupeWin/Container/hotelpanel/item1/buy_btn");
+        WaitFor(() => Host.Find("OpenBoxWin") != null);
+        Assert.Equal(1, _server.State.ChestsOpened);
+        Assert.True(_server.State.Diamond < 500);
+        Assert.Equal(_server.State.Diamond, (long)GameDataMgr.PLAYER_DATA.Diamond);
+    }
+
+    [Fact]
+    public void Fruit_RaisesIntimacy_CrossingAStageUnlocksAnActionThatPlays()
+    {
+        Hero("1000").Intimacy = 9.5;
+        EnterHeroes();
+        Host.Execute("click " + Form + "box0/cell");
+        WaitFor(() => Host.Find("HeroDetailWin") != null);
+        Host.Execute("click HeroDetailWin/Container/widgetBg/thermometer/Container");
+        WaitFor(() => Host.Find("IntimacyWin/Container/Grid/cell0") != null);
+        Host.Execute("click IntimacyWin/Container/Grid/cell0");
+        WaitFor(() => Host.Find("IntimacyDialog") != null);
+        Assert.Equal(10.5, Hero("1000").Intimacy);
+        Assert.Equal("10.5%", Label("HeroDetailWin/Container/widgetBg/thermometer/Label"));
+        // 30001 names one action only, so the second stage's name is empty.
+        Assert.Contains(GameText.Format("Intimacy_action_unlock", ""), Label("IntimacyDialog/Container/bg/Label"));
+        Host.Execute("click IntimacyDialog/Container/bg/sureBtn");
+        Host.Execute("click IntimacyWin/Container/CloseContainer");
+        Host.Execute("wait 0.1");
+
+        Host.Execute("click HeroDetailWin/Container/widgetBg/action");
+        WaitFor(() => Host.Find("IntimacyWin/Container/Grid/cell0") != null);
+        Host.Execute("click IntimacyWin/Container/Grid/cell0");
+        Host.Execute("wait 0.1");
+        player.ModelObjectBehaviour model = Host.Find("HeroDetailWin/Container/widgetBg/model/30001/Model").GetComponent<player.ModelObjectBehaviour>();
+        Assert.Equal(301, model.AnimationId);
+    }
+
+    [Fact]
+    public void LevelUpNotice_ShowsTheOldAndNewLevel_AfterTheExpOfABossWin()
+    {
+        _server.State.Exp = 90;
+        LogIn();
+        Host.Execute("click MainWin/Container/boss_sign");
+        WaitFor(() => Host.Find("BossInfoWin") != null);
+        Host.Execute("click BossInfoWin/Container/content_bg/battle_btn");
+        WaitFor(() => Host.Find("HeroRiseLvWin") != null, 30f);
+        Assert.Equal(2, _server.State.Level);
+        Assert.Equal(GameText.Format("dog_level", 1), Label("HeroRiseLvWin/Container/rise_lv_img/before_lv"));
+        Assert.Equal(GameText.Format("dog_level", 2), Label("HeroRiseLvWin/Container/rise_lv_img/after_lv"));
+        Host.Execute("click HeroRiseLvWin/Container");
+        Host.Execute("wait 0.1");
+        Assert.Null(Host.Find("HeroRiseLvWin"));
     }
 }
