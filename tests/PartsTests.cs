@@ -240,7 +240,7 @@ public class PartsTests
             EngineLoop.Run(0.1f);
             Assert.True(ripple == null && fish == null);
         }
-        finally { Scene.GameSceneManager.sceneCameraObj = oldCamera; }
+        finally { Scene.GameSceneManager.sceneCameraObj = oldCamera; UnityEngine.Random.InitState(Environment.TickCount); }
     }
 
     [Fact]
