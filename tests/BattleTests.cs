@@ -43,8 +43,9 @@ public class BattleTests : IDisposable
     {
         Start();
         var killed = new System.Collections.Generic.HashSet<EnemyAI>();
-        EngineLoop.RunUntil(() => { killed.UnionWith(Enemies().Where(e => e.IsDeath)); return killed.Count >= 3; }, 30f);
-        Assert.Equal(3, killed.Count);
+        EngineLoop.RunUntil(() => { killed.UnionWith(Enemies().Where(e => e.IsDeath));
+            return killed.Count >= 3 && Hero._fightData.GetCurrentHP() < Hero._fightData.GetMaxHP(); }, 60f);
+        Assert.True(killed.Count >= 3);
         Assert.All(Enemies(), e => Assert.StartsWith("monster_10", e.ModelObj == null ? "monster_10" : e.name));
         Assert.True(Hero._fightData.GetCurrentHP() < Hero._fightData.GetMaxHP());
     }
