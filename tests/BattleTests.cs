@@ -12,9 +12,6 @@ public class BattleTests : IDisposable
 {
     readonly GameServer.Server _server = new GameServer.Server(9500, 9503, 3999);
 
-    [ModuleInitializer]
-    internal static void UseLoopbackServers() => Environment.SetEnvironmentVariable("GAME_SERVER_HOST", "127.0.0.1");
-
     public void Dispose() => _server.Stop();
 
     /// <summary>Starts the server stand-in (after setup of its player), boots, logs in and runs to the main screen.</summary>

@@ -11,9 +11,6 @@ public class ChestTests : IDisposable
     readonly GameServer.Server _server;
     GameServer.State S => _server.State;
 
-    [ModuleInitializer]
-    internal static void UseLoopbackServers() => Environment.SetEnvironmentVariable("GAME_SERVER_HOST", "127.0.0.1");
-
     public ChestTests()
     {
         _server = new GameServer.Server(9500, 9503, 3999);

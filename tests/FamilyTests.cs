@@ -17,9 +17,6 @@ public class FamilyTests : IDisposable
     GameServer.Server _server;
     readonly List<Chat> _chats = new List<Chat>();
 
-    [ModuleInitializer]
-    internal static void UseLoopbackServers() => Environment.SetEnvironmentVariable("GAME_SERVER_HOST", "127.0.0.1");
-
     public void Dispose()
     {
         // Windows keep state in their controllers and the game's static event lists until closed (the chat

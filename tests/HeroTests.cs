@@ -11,9 +11,6 @@ public class HeroTests : IDisposable
     readonly GameServer.Server _server;
     const string Form = "HeroMainWin/Container/FormList/scrollview/Container/";
 
-    [ModuleInitializer]
-    internal static void UseLoopbackServers() => Environment.SetEnvironmentVariable("GAME_SERVER_HOST", "127.0.0.1");
-
     public HeroTests()
     {
         _server = new GameServer.Server(9500, 9503, 3999);

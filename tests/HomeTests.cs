@@ -12,9 +12,6 @@ public class HomeTests : IDisposable
     readonly GameServer.Server _server;
     GameServer.State S => _server.State;
 
-    [ModuleInitializer]
-    internal static void UseLoopbackServers() => Environment.SetEnvironmentVariable("GAME_SERVER_HOST", "127.0.0.1");
-
     public HomeTests()
     {
         _server = new GameServer.Server(9500, 9503, 3999);

@@ -9,10 +9,6 @@ public class LoginTests : IDisposable
 {
     readonly GameServer.Server _server;
 
-    // Before any test touches HttpConfigMgr: its host is read once, and must be the loopback one.
-    [ModuleInitializer]
-    internal static void UseLoopbackServers() => Environment.SetEnvironmentVariable("GAME_SERVER_HOST", "127.0.0.1");
-
     public LoginTests()
     {
         _server = new GameServer.Server(9500, 9503, 3999);

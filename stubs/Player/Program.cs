@@ -11,6 +11,8 @@ namespace Player
         public static void Main()
         {
             Console.OutputEncoding = System.Text.Encoding.UTF8;
+            // The servers this host plays against are the stand-ins on this machine, unless the setting names another.
+            if (Environment.GetEnvironmentVariable("GAME_SERVER_HOST") == null) Environment.SetEnvironmentVariable("GAME_SERVER_HOST", "127.0.0.1");
             BlockingCollection<string> lines = new BlockingCollection<string>();
             Thread reader = new Thread(() =>
             {
