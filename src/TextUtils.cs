@@ -1,4 +1,3 @@
-using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
 using LitJson;
@@ -11,13 +10,7 @@ public class TextUtils
     /// <summary>Lowercase hex MD5 of the UTF-8 bytes of str.</summary>
     public static string MD5(string str)
     {
-        byte[] hash = System.Security.Cryptography.MD5.HashData(Encoding.UTF8.GetBytes(str));
-        StringBuilder sb = new StringBuilder(32);
-        foreach (byte b in hash)
-        {
-            sb.Append(b.ToString("x2"));
-        }
-        return sb.ToString();
+        return System.Convert.ToHexStringLower(System.Security.Cryptography.MD5.HashData(Encoding.UTF8.GetBytes(str)));
     }
 
     /// <summary>Turns each \uXXXX escape in str into its character.</summary>

@@ -12,70 +12,70 @@ namespace UI.Controller
         private static int _openCount;
 
         /// <summary>
-        /// Every window the game opens: its UI name and its controller class, made with the name.
-        /// A new window is one more line here. A class that is not in the build is skipped.
+        /// Every window the game opens: its UI name and how its controller is made with the name.
+        /// A new window is one more line here.
         /// </summary>
-        private static readonly string[,] Windows =
+        private static readonly (string name, Func<string, ControllerBase> create)[] Windows =
         {
-            { UIName.LOGIN_WIN, "LoginWinController" },
-            { UIName.SELECT_SERVER_WIN, "SelectServerWinController" },
-            { UIName.OFFLINE_REWARD_WIN, "OfflineRewardWinController" },
-            { UIName.LOADING, "LoadingController" },
-            { UIName.WAITING, "WaitingController" },
-            { UIName.TIPS, "TipsWinController" },
-            { UIName.MESSAGE_DIALOG, "MessageDialogController" },
-            { UIName.MAIN_WIN, "MainWinController" },
-            { UIName.MAIN_TOP_WIN, "MainTopWinController" },
-            { UIName.MAIN_BOTTOM_WIN, "MainBottomWinController" },
-            { UIName.MONEY_TOP_WIN, "MoneyTopWinController" },
-            { UIName.NORMAL_BATTLE_WIN, "NormalBattleWinController" },
-            { UIName.SKILL_WIN, "SkillWinController" },
-            { UIName.DELL_SKILLA_TIME_WIN, "SkillDeleTimeController" },
-            { UIName.BOSS_INFO_WIN, "BossInfoWinController" },
-            { UIName.BATTLE_INFO_WIN, "BattleInfoWinController" },
-            { UIName.OFFER_REWARD_WIN, "OfferRewardWinController" },
-            { UIName.OFFER_REWARD_INFO_WIN, "OfferRewardInfoWinController" },
-            { UIName.LEVEL_CARD_WIN, "LevelCardWinController" },
-            { UIName.LEVEL_CARD_DROP_OUT_WIN, "LevelCardDropOutController" },
-            { UIName.LEVEL_SWEEP_WIN, "LevelCardSweepController" },
-            { UIName.HERO_MAIN_WIN, "HeroMainWinController" },
-            { UIName.HERO_LINEUP_HELP_WIN, "HeroMainHelpWinController" },
-            { UIName.HERO_FORMATION_WIN, "HeroFormationWinController" },
-            { UIName.HERO_DETAIL_WIN, "HeroDetailWinController" },
-            { UIName.HERO_DICT_DETAIL_WIN, "HeroDictDetailWinController" },
-            { UIName.HERO_RISE_LV_WIN, "RiseLvController" },
-            { UIName.INTIMACY_WIN, "IntimacyController" },
-            { UIName.INTIMACY_DIALOG, "IntimacyDialogController" },
-            { UIName.CURISE_TROUPE_WIN, "CuriseTroupeWinController" },
-            { UIName.BOX_WIN, "BoxWinController" },
-            { UIName.BOX_LOCK_TIP_WIN, "BoxLockTipWinController" },
-            { UIName.OPEN_BOX_WIN, "OpenBoxWinController" },
-            { UIName.ACTIVITY_REWARD_WIN, "ActivityRewardWinController" },
-            { UIName.BOX_SHOP_WIN, "BoxShopController" },
-            { UIName.BOX_SHOP_BUY_WIN, "BoxShopBuyController" },
-            { UIName.POINT_GOLD_WIN, "PointGoldWinController" },
-            { UIName.RECHARGE_WIN, "RechargeWinController" },
-            { UIName.CHAT_MAIN_WIN, "ChatMainWinController" },
-            { UIName.FAMILY_CREATE_WIN, "FamilyCreateController" },
-            { UIName.FAMILY_CHANGE_ICON_WIN, "FamilyChangeIconController" },
-            { UIName.FAMILY_DETAIL_WIN, "FamilyDetailController" },
-            { UIName.FAMILY_MEMBER_WIN, "FamilyMemberController" },
-            { UIName.FORMATION_LOOK_WIN, "FormationLookController" },
-            { UIName.RANK_WIN, "RankController" },
-            { UIName.ACHIEVEMENT_WIN, "AchievementWinController" },
-            { UIName.ACTIVITY_LIST_WIN, "ActivityListController" },
-            { UIName.ACTIVITY_SEVEN_WIN, "ActivitySevenController" },
-            { UIName.USER_SET_WIN, "UserSetWinController" },
-            { UIName.USER_SET_EDIT_WIN, "UserSetEditWinController" },
-            { UIName.CHANGE_ICON_WIN, "ChangeIconWinController" },
-            { UIName.GUIDE_MAIN_WIN, "GuideMainWinController" },
-            { UIName.HOME_HALL_WIN, "HomeHallWinController" },
-            { UIName.CLEAN_SHOP_WIN, "CleanShopWinController" },
-            { UIName.HOME_SHOP_WIN, "HomeShopWinController" },
-            { UIName.HOME_ITEM_WIN, "HomeItemWinController" },
-            { UIName.MYSTICAL_TREE_WIN, "MysticalTreeController" },
-            { UIName.TREE_BAG_WIN, "TreeBagWinController" },
-            { UIName.TREE_RISE_LV_WIN, "TreeRiseLvWinController" },
+            (UIName.LOGIN_WIN, name => new LoginWinController(name)),
+            (UIName.SELECT_SERVER_WIN, name => new SelectServerWinController(name)),
+            (UIName.OFFLINE_REWARD_WIN, name => new OfflineRewardWinController(name)),
+            (UIName.LOADING, name => new LoadingController(name)),
+            (UIName.WAITING, name => new WaitingController(name)),
+            (UIName.TIPS, name => new TipsWinController(name)),
+            (UIName.MESSAGE_DIALOG, name => new MessageDialogController(name)),
+            (UIName.MAIN_WIN, name => new MainWinController(name)),
+            (UIName.MAIN_TOP_WIN, name => new MainTopWinController(name)),
+            (UIName.MAIN_BOTTOM_WIN, name => new MainBottomWinController(name)),
+            (UIName.MONEY_TOP_WIN, name => new MoneyTopWinController(name)),
+            (UIName.NORMAL_BATTLE_WIN, name => new NormalBattleWinController(name)),
+            (UIName.SKILL_WIN, name => new SkillWinController(name)),
+            (UIName.DELL_SKILLA_TIME_WIN, name => new SkillDeleTimeController(name)),
+            (UIName.BOSS_INFO_WIN, name => new BossInfoWinController(name)),
+            (UIName.BATTLE_INFO_WIN, name => new BattleInfoWinController(name)),
+            (UIName.OFFER_REWARD_WIN, name => new OfferRewardWinController(name)),
+            (UIName.OFFER_REWARD_INFO_WIN, name => new OfferRewardInfoWinController(name)),
+            (UIName.LEVEL_CARD_WIN, name => new LevelCardWinController(name)),
+            (UIName.LEVEL_CARD_DROP_OUT_WIN, name => new LevelCardDropOutController(name)),
+            (UIName.LEVEL_SWEEP_WIN, name => new LevelCardSweepController(name)),
+            (UIName.HERO_MAIN_WIN, name => new HeroMainWinController(name)),
+            (UIName.HERO_LINEUP_HELP_WIN, name => new HeroMainHelpWinController(name)),
+            (UIName.HERO_FORMATION_WIN, name => new HeroFormationWinController(name)),
+            (UIName.HERO_DETAIL_WIN, name => new HeroDetailWinController(name)),
+            (UIName.HERO_DICT_DETAIL_WIN, name => new HeroDictDetailWinController(name)),
+            (UIName.HERO_RISE_LV_WIN, name => new RiseLvController(name)),
+            (UIName.INTIMACY_WIN, name => new IntimacyController(name)),
+            (UIName.INTIMACY_DIALOG, name => new IntimacyDialogController(name)),
+            (UIName.CURISE_TROUPE_WIN, name => new CuriseTroupeWinController(name)),
+            (UIName.BOX_WIN, name => new BoxWinController(name)),
+            (UIName.BOX_LOCK_TIP_WIN, name => new BoxLockTipWinController(name)),
+            (UIName.OPEN_BOX_WIN, name => new OpenBoxWinController(name)),
+            (UIName.ACTIVITY_REWARD_WIN, name => new ActivityRewardWinController(name)),
+            (UIName.BOX_SHOP_WIN, name => new BoxShopController(name)),
+            (UIName.BOX_SHOP_BUY_WIN, name => new BoxShopBuyController(name)),
+            (UIName.POINT_GOLD_WIN, name => new PointGoldWinController(name)),
+            (UIName.RECHARGE_WIN, name => new RechargeWinController(name)),
+            (UIName.CHAT_MAIN_WIN, name => new ChatMainWinController(name)),
+            (UIName.FAMILY_CREATE_WIN, name => new FamilyCreateController(name)),
+            (UIName.FAMILY_CHANGE_ICON_WIN, name => new FamilyChangeIconController(name)),
+            (UIName.FAMILY_DETAIL_WIN, name => new FamilyDetailController(name)),
+            (UIName.FAMILY_MEMBER_WIN, name => new FamilyMemberController(name)),
+            (UIName.FORMATION_LOOK_WIN, name => new FormationLookController(name)),
+            (UIName.RANK_WIN, name => new RankController(name)),
+            (UIName.ACHIEVEMENT_WIN, name => new AchievementWinController(name)),
+            (UIName.ACTIVITY_LIST_WIN, name => new ActivityListController(name)),
+            (UIName.ACTIVITY_SEVEN_WIN, name => new ActivitySevenController(name)),
+            (UIName.USER_SET_WIN, name => new UserSetWinController(name)),
+            (UIName.USER_SET_EDIT_WIN, name => new UserSetEditWinController(name)),
+            (UIName.CHANGE_ICON_WIN, name => new ChangeIconWinController(name)),
+            (UIName.GUIDE_MAIN_WIN, name => new GuideMainWinController(name)),
+            (UIName.HOME_HALL_WIN, name => new HomeHallWinController(name)),
+            (UIName.CLEAN_SHOP_WIN, name => new CleanShopWinController(name)),
+            (UIName.HOME_SHOP_WIN, name => new HomeShopWinController(name)),
+            (UIName.HOME_ITEM_WIN, name => new HomeItemWinController(name)),
+            (UIName.MYSTICAL_TREE_WIN, name => new MysticalTreeController(name)),
+            (UIName.TREE_BAG_WIN, name => new TreeBagWinController(name)),
+            (UIName.TREE_RISE_LV_WIN, name => new TreeRiseLvWinController(name)),
         };
 
         private static Dictionary<string, ControllerBase> Controllers
@@ -85,13 +85,9 @@ namespace UI.Controller
                 if (_controllers == null)
                 {
                     _controllers = new Dictionary<string, ControllerBase>();
-                    for (int i = 0; i < Windows.GetLength(0); i++)
+                    foreach (var window in Windows)
                     {
-                        Type type = Type.GetType(Windows[i, 1]);
-                        if (type != null)
-                        {
-                            _controllers[Windows[i, 0]] = (ControllerBase)Activator.CreateInstance(type, Windows[i, 0]);
-                        }
+                        _controllers[window.name] = window.create(window.name);
                     }
                 }
                 return _controllers;
