@@ -15,8 +15,7 @@ public class AchievementTests : IDisposable
 
     public AchievementTests()
     {
-        _server = new GameServer.Server(9500, 9503, 3999);
-        _server.Start();
+        _server = TestGame.StartServer();
         try { Start(); } catch { _server.Stop(); throw; }
     }
 
@@ -29,8 +28,7 @@ public class AchievementTests : IDisposable
     void Start()
     {
         ForgetSwitches();
-        Host.Boot();
-        Until(() => Shows("LoginWin/Container/ServerName_Bg") && Text("LoginWin/Container/ServerName_Bg/ServerName") == "一区 星辰", 15f);
+        TestGame.BootToLogin();
         Host.Execute("click LoginWin/Container");
         Until(() => Shows("MainWin/Container/achievement") && !Shows("Loading"), 15f);
     }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using Player;
 using UI.Controller;
 using UnityEngine;
@@ -19,9 +18,7 @@ public class BattleTests : IDisposable
     {
         if (setup != null) setup(_server.State);
         _server.Start();
-        Host.Boot();
-        EngineLoop.RunUntil(() => Host.Find("LoginWin") != null, 10f);
-        EngineLoop.Run(1f);
+        TestGame.BootToLogin();
         Click("LoginWin/Container");
         EngineLoop.RunUntil(() => UIManager.IsWinShow("MainWin"), 10f);
         Assert.True(UIManager.IsWinShow("MainWin"));

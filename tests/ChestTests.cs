@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using Player;
 using UnityEngine;
 using Xunit;
@@ -13,12 +12,10 @@ public class ChestTests : IDisposable
 
     public ChestTests()
     {
-        _server = new GameServer.Server(9500, 9503, 3999);
-        _server.Start();
+        _server = TestGame.StartServer();
         try
         {
-            Host.Boot();
-            WaitFor(() => Host.Find("LoginWin/Container/ServerName_Bg/ServerName")?.GetComponent<UILabel>().text == "一区 星辰");
+            TestGame.BootToLogin();
             Click("LoginWin/Container");
             WaitFor(() => Shown("MainBottomWin/Container/menu/icon4") && !Shown("LoginWin") && !Shown("Loading"));
         }

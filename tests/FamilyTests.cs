@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.WebSockets;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -35,8 +34,7 @@ public class FamilyTests : IDisposable
         _server = new GameServer.Server(9500, 9503, 3999);
         setup?.Invoke(_server.State);
         _server.Start();
-        Host.Boot();
-        WaitFor(() => Host.Find("LoginWin/Container") != null && Label("LoginWin/Container/ServerName_Bg/ServerName") != "");
+        TestGame.BootToLogin();
         Host.Execute("click LoginWin/Container");
         WaitFor(() => Host.Find("MainBottomWin") != null && Host.Find("ChatMainWin") != null, 10f);
         return _server.State;

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using Player;
 using Xunit;
 
@@ -13,8 +12,7 @@ public class HeroTests : IDisposable
 
     public HeroTests()
     {
-        _server = new GameServer.Server(9500, 9503, 3999);
-        _server.Start();
+        _server = TestGame.StartServer();
     }
 
     public void Dispose() => _server.Stop();
@@ -38,8 +36,7 @@ public class HeroTests : IDisposable
 
     void LogIn()
     {
-        Host.Boot();
-        WaitFor(() => Host.Find("LoginWin/Container/ServerName_Bg/ServerName")?.GetComponent<UILabel>().text == "一区 星辰");
+        TestGame.BootToLogin();
         Host.Execute("click LoginWin/Container");
         WaitFor(() => Host.Find("MainBottomWin") != null && Host.Find("HeroMainWin") != null, 10f);
     }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using Player;
 using UnityEngine;
 using Xunit;
@@ -14,12 +13,10 @@ public class HomeTests : IDisposable
 
     public HomeTests()
     {
-        _server = new GameServer.Server(9500, 9503, 3999);
-        _server.Start();
+        _server = TestGame.StartServer();
         try
         {
-            Host.Boot();
-            WaitFor(() => Host.Find("LoginWin/Container/ServerName_Bg/ServerName")?.GetComponent<UILabel>().text == "一区 星辰");
+            TestGame.BootToLogin();
             Host.Execute("click LoginWin/Container");
             WaitFor(() => Host.Find("MainWin") != null && Host.Find("MainBottomWin") != null, 10f);
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using Player;
 using Xunit;
 
@@ -11,10 +10,8 @@ public class LoginTests : IDisposable
 
     public LoginTests()
     {
-        _server = new GameServer.Server(9500, 9503, 3999);
-        _server.Start();
-        Host.Boot();
-        WaitFor(() => Host.Find("LoginWin/Container/ServerName_Bg/ServerName")?.GetComponent<UILabel>().text == "一区 星辰");
+        _server = TestGame.StartServer();
+        TestGame.BootToLogin();
     }
 
     public void Dispose() => _server.Stop();

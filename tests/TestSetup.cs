@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
+using Player;
 using Xunit;
 
 // The engine stand-in keeps one scene and one frame loop per process, as Unity does: tests run one at a time.
@@ -11,4 +12,25 @@ static class TestSetup
     // tests start the server stand-in on the code's own ports.
     [ModuleInitializer]
     internal static void UseLoopbackServers() => Environment.SetEnvironmentVariable("GAME_SERVER_HOST", "127.0.0.1");
+}
+
+/// <summary>The game as a new player meets it: the server stand-in on the code's own ports, the Player's host.</summary>
+static class TestGame
+{
+    public static GameServer.Server StartServer()
+    {
+        GameServer.Server server = new GameServer.Server(9500, 9503, 3999);
+        server.Start();
+        return server;
+    }
+
+    /// <summary>Boots the game and lets it run until LoginWin shows the default server of the list.</summary>
+    public static void BootToLogin()
+    {
+        Host.Boot();
+        for (float t = 0; t < 5f && !DefaultServerShown(); t += 0.1f) Host.Execute("wait 0.1");
+        Assert.True(DefaultServerShown());
+    }
+
+    static bool DefaultServerShown() => Host.Find("LoginWin/Container/ServerName_Bg/ServerName")?.GetComponent<UILabel>().text == "一区 星辰";
 }
