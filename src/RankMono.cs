@@ -71,6 +71,8 @@ public class RankMono : MonoBehaviour
     {
         _ctrl.SetScrollViewRenderQueue(_scrollView.gameObject);
         UIEventListener.Get(_btnClose).onClick = _ctrl.ToBack;
+        ComponentData.Get(_tab0.gameObject).Id = 0;
+        ComponentData.Get(_tab1.gameObject).Id = 1;
         UIEventListener.Get(_tab0.gameObject).onClick = OnTabHandler;
         UIEventListener.Get(_tab1.gameObject).onClick = OnTabHandler;
     }

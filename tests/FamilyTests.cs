@@ -130,8 +130,6 @@ public class FamilyTests : IDisposable
     {
         var s = Start();
         Click("MainWin/Container/rank");
-        // The prefab gives the tabs their ids 0 and 1.
-        ComponentData.Get(Host.Find("RankWin/Container/tabBg/tab1")).Id = 1;
         Click("RankWin/Container/tabBg/tab1");
         WaitFor(() => GameDataMgr.RANK_DATA.CharmRankList.Count == s.Players.Count);
         Assert.Equal(s.Players.Max(p => p.Hp), (int)GameDataMgr.RANK_DATA.CharmRankList[0].fighting);
