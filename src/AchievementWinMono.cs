@@ -212,6 +212,8 @@ public class AchievementWinMono : BaseMono
 			
 			GameObject btnObject = FindGameObject(btnName);
 			
+			ComponentData.Get(btnObject).Tag = i;
+			
 			UIEventListener.Get(btnObject).onClick = OnClickChangeFunc;
 			
 			// Tab 2 starts selected; its collider is disabled so clicking the active tab again
