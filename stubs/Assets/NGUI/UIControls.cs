@@ -116,10 +116,12 @@ public class UIProgressBar : UIWidgetContainer
 
 public class UISlider : UIProgressBar { }
 
-/// <summary>Setting value (as typing does) cuts it to characterLimit and runs onChange when it changed;
-/// Submit() (the Enter key) runs onSubmit.</summary>
+/// <summary>Setting value (as typing does) cuts it to characterLimit, shows it in label (as the selected field
+/// does) and runs onChange when it changed; Submit() (the Enter key) runs onSubmit. Where no prefab links a
+/// label, it takes the UILabel under its object.</summary>
 public class UIInput : MonoBehaviour
 {
+    public UILabel label;
     public string defaultText = "";
     public int characterLimit;
     public List<EventDelegate> onChange = new List<EventDelegate>();
@@ -133,6 +135,8 @@ public class UIInput : MonoBehaviour
         {
             string v = value ?? "";
             if (characterLimit > 0 && v.Length > characterLimit) v = v.Substring(0, characterLimit);
+            if (label == null) label = GetComponentInChildren<UILabel>();
+            if (label != null) label.text = v;
             if (v == mValue) return;
             mValue = v;
             EventDelegate.Execute(onChange);
