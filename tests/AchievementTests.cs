@@ -55,8 +55,6 @@ public class AchievementTests : IDisposable
     {
         Click("MainWin/Container/achievement");
         Until(() => Shows(Ach + "scrollview/grid/box0/cell"));
-        // The tab buttons carry their tab number (1 to 3) in the prefab.
-        for (int i = 1; i <= 3; i++) ComponentData.Get(Find(Ach + "title_bg/btn_" + i)).Tag = i;
     }
 
     void OpenSettings()
@@ -71,6 +69,9 @@ public class AchievementTests : IDisposable
         OpenAchievements();
         Assert.Equal("初出茅庐", Text(Ach + "scrollview/grid/box0/cell/name_bg/name_lab"));
         Assert.Equal("进度：1/5", Text(Ach + "scrollview/grid/box0/cell/schedule_lab"));
+        // The active tab's collider is off, so a tap on it changes nothing.
+        Click(Ach + "title_bg/btn_2");
+        Assert.True(Find(Ach + "title_bg/btn_2").GetComponent<UIToggle>().value);
 
         Click(Ach + "title_bg/btn_1");
         Assert.True(Find(Ach + "title_bg/btn_1").GetComponent<UIToggle>().value);
@@ -239,11 +240,11 @@ public class AchievementTests : IDisposable
     {
         OpenSettings();
         long diamond = (long)GameDataMgr.PLAYER_DATA.Diamond;
-        Find(Set + "item5_bg/content_bg/content_lab").GetComponent<UILabel>().text = "NOPE";
+        Host.Execute("type " + Set + "item5_bg/content_bg NOPE");
         Click(Set + "item5_bg/exchange_btn", 1f);
         Assert.Equal(diamond, (long)GameDataMgr.PLAYER_DATA.Diamond);
 
-        Find(Set + "item5_bg/content_bg/content_lab").GetComponent<UILabel>().text = "VIP888";
+        Host.Execute("type " + Set + "item5_bg/content_bg VIP888");
         Click(Set + "item5_bg/exchange_btn", 1f);
         Assert.Equal(diamond + 100, (long)GameDataMgr.PLAYER_DATA.Diamond);
         Assert.Equal("", Text(Set + "item5_bg/content_bg/content_lab"));

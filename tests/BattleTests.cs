@@ -49,14 +49,11 @@ public class BattleTests : IDisposable
     {
         Start();
         DropItemBehaviour drop = null;
-        EngineLoop.RunUntil(() => (drop = GameFightMgr.GetDropLayer().GetComponentsInChildren<DropItemBehaviour>()
-            .FirstOrDefault(d => d.DropType == 0 && d.Target == null)) != null, 60f);
-        Assert.NotNull(drop);
+        EngineLoop.RunUntil(() => (drop = Host.Find("World/DropLayer/Object_100(Clone)")?.GetComponent<DropItemBehaviour>()) != null
+            && drop.Target == null, 60f);
+        Assert.True(drop != null && drop.Target == null);
         ulong gold = GameDataMgr.PLAYER_DATA.Gold;
-        Camera cam = Scene.GameSceneManager.sceneCameraObj.GetComponent<Camera>();
-        Input.SetMouse(cam.WorldToScreenPoint(drop.transform.position), true);
-        EngineLoop.Run(0.1f);
-        Input.SetMouse(Vector3.zero, false);
+        Assert.Equal("", Host.Execute("tap World/DropLayer/Object_100(Clone)"));
         Assert.True(drop == null);
         Assert.Equal(gold + 10, GameDataMgr.PLAYER_DATA.Gold);
         Assert.Equal((gold + 10).ToString(), Label("MainTopWin/Container/money/Label"));

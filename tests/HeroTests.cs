@@ -81,6 +81,19 @@ public class HeroTests : IDisposable
     }
 
     [Fact]
+    public void HeroModel_TurnsWhenDragged()
+    {
+        EnterHeroes();
+        Host.Execute("click " + Form + "box0/cell");
+        const string model = "HeroDetailWin/Container/widgetBg/model";
+        UnityEngine.Transform m = null;
+        WaitFor(() => (m = Host.Find(model)?.GetComponentsInChildren<UnityEngine.Transform>().FirstOrDefault(t => t.name == "Model")) != null);
+        UnityEngine.Quaternion before = m.rotation;
+        Assert.Equal("", Host.Execute("drag " + model + " 30 0"));
+        Assert.Equal(30f, UnityEngine.Quaternion.Angle(before, m.rotation), 1);
+    }
+
+    [Fact]
     public void Deploy_PutsABenchHeroIntoTheSlotPicked()
     {
         EnterHeroes();

@@ -145,7 +145,14 @@ namespace Player
                     input.value = tp < 0 ? "" : arg.Substring(tp + 1);
                     input.Submit();
                     return "";
-                default: return "commands: show, click PATH, press PATH, release PATH, type PATH TEXT, wait SECONDS, quit";
+                case "tap": return Tap(arg);
+                case "drag":
+                    string[] d = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                    float dx, dy;
+                    if (d.Length != 3 || !float.TryParse(d[1], NumberStyles.Float, CultureInfo.InvariantCulture, out dx)
+                        || !float.TryParse(d[2], NumberStyles.Float, CultureInfo.InvariantCulture, out dy)) return "drag PATH DX DY";
+                    return Send(d[0], "OnDrag", new Vector2(dx, dy));
+                default: return "commands: show, click PATH, press PATH, release PATH, type PATH TEXT, tap PATH, drag PATH DX DY, wait SECONDS, quit";
             }
         }
 
@@ -156,11 +163,27 @@ namespace Player
             return path.Length == 0 ? null : GameObject.Find("/UIRoot/" + path) ?? GameObject.Find("/" + path);
         }
 
+        // As NGUI's UICamera: an object whose collider is switched off gets no event.
         static string Send(string path, string message, object value)
         {
             GameObject go = Find(path);
             if (go == null) return "no object: " + path;
+            foreach (Collider c in go.GetComponents<Collider>()) if (!c.enabled) return "";
             go.SendMessage(message, value, SendMessageOptions.DontRequireReceiver);
+            return "";
+        }
+
+        /// <summary>The mouse pressed for a frame, then released for one, over the object's place as the
+        /// scene camera shows it.</summary>
+        static string Tap(string path)
+        {
+            GameObject go = Find(path);
+            if (go == null) return "no object: " + path;
+            Vector3 at = GameObject.Find("/Scene/Cameras/SceneCamera").GetComponent<Camera>().WorldToScreenPoint(go.transform.position);
+            Input.SetMouse(at, true);
+            Frame();
+            Input.SetMouse(at, false);
+            Frame();
             return "";
         }
 
