@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts the game: the server stand-ins on 127.0.0.1 (server list 9500, game 9503, chat 3999), then the
-# Player, which reads its commands (show, click PATH, press PATH, release PATH, type PATH TEXT, wait S, quit)
-# from standard input.
+# Player, which reads its commands (show, click PATH, press PATH, release PATH, type PATH TEXT, tap PATH,
+# drag PATH DX DY, wait S, quit) from standard input.
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build stubs/GameServer/GameServer.csproj -v q -nologo >&2
