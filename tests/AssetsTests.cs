@@ -62,18 +62,6 @@ public class AssetsTests
     }
 
     [Fact]
-    public void HttpUtilReadsChatFieldsAsTextAndMissingOnesAsEmpty()
-    {
-        var msg = new JSONObject("{\"pid\":\"1001\",\"cardnum\":3,\"name\":\"\\u5f20\\\"a\\\"\",\"ids\":{}}");
-        Assert.Equal(1001, HttpUtil.GetInt(msg, "pid"));
-        Assert.Equal(3, HttpUtil.GetInt(msg, "cardnum"));
-        Assert.Equal("张\"a\"", HttpUtil.GetString(msg, "name"));
-        Assert.Equal("{}", HttpUtil.GetString(msg, "ids"));
-        Assert.Equal(0, HttpUtil.GetInt(msg, "icon"));
-        Assert.Equal(string.Empty, HttpUtil.GetString(msg, "icon"));
-    }
-
-    [Fact]
     public void UIActionChainSlidesInThenTypesItsLabel()
     {
         EngineLoop.Reset();

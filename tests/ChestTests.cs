@@ -69,12 +69,9 @@ public class ChestTests : IDisposable
         return cards;
     }
 
-    [Fact] // jobs 25, 26: the top bar, then the chest panel with the currency bar
-    public void MainScreen_TopBarShowsThePlayer_ChestPanelBringsTheCurrencyBar()
+    [Fact] // job 26: the chest panel with the currency bar (job 25, the top bar, is LoginTests.TapIn_...)
+    public void ChestPanel_BringsTheCurrencyBar()
     {
-        Assert.Equal("新手玩家", Label("MainTopWin/Container/name"));
-        Assert.Equal(S.Gold.ToString(), Label("MainTopWin/Container/money/Label"));
-        Assert.Equal("500", Label("MainTopWin/Container/diamond/Label"));
         OpenBoxWin();
         Assert.Equal("1000", Money(1));
         Click("MainBottomWin/Container/menu/icon3");

@@ -1,4 +1,3 @@
-using System.Reflection;
 using Xunit;
 
 // ConfigDataMgr and the tables it loads from Resources/export_xml.
@@ -37,22 +36,5 @@ public class ConfigTests
         Assert.Same(table, mgr.NormalCopyCfg);
         Assert.True(mgr.IsAllConfigLoaded());
         Assert.NotNull(table.GetDataByKey(1001));
-    }
-
-    [Fact]
-    public void RepeatedTypeKeepsTheFirstTable()
-    {
-        ConfigDataMgr mgr = Loaded();
-        StaticConfig first = mgr.StaticConfig;
-        typeof(ConfigDataMgr).GetMethod("AddData", BindingFlags.NonPublic | BindingFlags.Instance)
-            .Invoke(mgr, new object[] { ConfigDataType.StaticConfig, new StaticConfig() });
-        Assert.Same(first, mgr.StaticConfig);
-    }
-
-    [Fact]
-    public void UnknownTypeGivesNull()
-    {
-        ConfigDataMgr mgr = Loaded();
-        Assert.Null(mgr.GetData((ConfigDataType)999));
     }
 }

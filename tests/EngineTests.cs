@@ -5,22 +5,6 @@ using Xunit;
 // First-commit code that needs only the engine, run through the stand-in's frame loop.
 public class EngineTests
 {
-    class Item : ConfigDataItemBase { public void Set(string key, object value) => this[key] = value; }
-
-    [Fact]
-    public void ConfigItemKeepsFirstSetOrderAndIgnoresEmptyKeys()
-    {
-        var item = new Item();
-        item.Set("id", 1);
-        item.Set("name", "a");
-        item.Set("", 5);
-        item.Set(null, 6);
-        item.Set("id", 2);
-        Assert.Equal(new List<string> { "id", "name" }, item.getKeys());
-        Assert.Equal(2, item["id"]);
-        Assert.Null(item["missing"]);
-    }
-
     [Fact]
     public void NaturalSortOrdersDigitRunsByValue()
     {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Player;
 using UnityEngine;
@@ -62,9 +63,13 @@ public class HomeTests : IDisposable
         HomeObjectAI[] heroes = GameFightMgr.GetHomeMgr().GetComponentsInChildren<HomeObjectAI>();
         Assert.Equal(S.Teams[S.Point - 1].Count, heroes.Length);
         Vector3 start = heroes[0].transform.position;
-        Host.Execute("wait 8");
+        var played = new HashSet<int>();
+        for (int i = 0; i < 80; i++)
+        {
+            Host.Execute("wait 0.1");
+            played.Add(heroes[0].MyHeroModel.CurrentAnimation);
+        }
         Assert.NotEqual(start, heroes[0].transform.position);
-        var played = heroes[0].MyHeroModel.PlayedAnimations;
         Assert.Contains(201, played);
         Assert.Contains(played, a => HeroData.HeroCell.HeroAnimationList.Contains(a));
         Assert.Contains(player.Model.IDLE, played);

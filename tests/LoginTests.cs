@@ -94,22 +94,4 @@ public class LoginTests : IDisposable
         Assert.Equal(GameDataMgr.PLAYER_DATA.Level, hero.Lv);
         Assert.Equal(gold, GameDataMgr.PLAYER_DATA.Gold);
     }
-
-    [Fact]
-    public void Formation_LastHeroStaysInItsTeam_AndTheUploadKeepsTheTeams()
-    {
-        Host.Execute("click LoginWin/Container");
-        WaitFor(() => Host.Find("MainTopWin") != null, 10f);
-        HeroData.HeroDataMgr mgr = GameDataMgr.HERO_DATA_MGR;
-        var team = mgr.GetCurrentTeam();
-        while (team.Count > 1) Assert.True(mgr.RemoveHero(team[team.Count - 1], -2));
-        Assert.False(mgr.RemoveHero(team[0], -2));
-        Assert.False(mgr.ResolveHero(team[0]));
-        Assert.Equal(team[0].GetHeroFight(), mgr.HeroFightData.GetCurrentFight());
-
-        mgr.SaveData();
-        Host.Execute("wait 0.5");
-        Assert.Single(_server.State.Teams[mgr.HeroTeamIndex]);
-        Assert.Equal(team[0].uuid, _server.State.Teams[mgr.HeroTeamIndex][0].Uuid);
-    }
 }

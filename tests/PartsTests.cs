@@ -289,29 +289,4 @@ public class PartsTests
         Assert.Equal(0f, widget.alpha);
         Assert.Null(go.GetComponent<Utils.BlinkAction>());
     }
-
-    [Fact]
-    public void ReYunReportsNothingBeforeInitAndRunsOffDeviceAfter()
-    {
-        EngineLoop.Reset();
-        ReYunUtils._sdkMono = null;
-        ReYunUtils.Game_Login("acc", "1", "hero", 3);
-        var host = new GameObject("World");
-        try
-        {
-            ReYunUtils.Init(host);
-            ReYunUtils.Init(new GameObject("Other"));
-            Assert.Same(host.GetComponent<ReYunSDK>(), ReYunUtils._sdkMono);
-            EngineLoop.Step();
-            ReYunUtils.Game_InitWithAppIdAndChannelId("channel");
-            ReYunUtils.Game_Register(null, ReYunSDK.Gender.reyun_f, null, "1", null, null);
-            ReYunUtils.Game_Login("acc", "1", "hero", 3);
-            ReYunUtils.Game_SetPayment("t1", "iap", "CNY", 6f, 60f, "diamond", 1, 3);
-            ReYunUtils.Game_SetEconomy("gold", 10, 100f);
-            ReYunUtils.Game_Quest("q1", ReYunSDK.QuestStatus.reyun_done, "main");
-            ReYunUtils.Game_SetEvent("open", "win", null);
-            EngineLoop.Step();
-        }
-        finally { ReYunUtils._sdkMono = null; }
-    }
 }

@@ -50,6 +50,22 @@ public class ProtoTests
     }
 
     [Fact]
+    public void MsgHeaderReadsLengthDlsnAndIdBigEndian_IgnoresShortBuffers()
+    {
+        var header = new MsgHeader();
+        ushort id = (ushort)ProtoID.SC_TUITU_TIMES_UPDATE;
+        header.ReadHeaderFromBuffer(new byte[] { 0, 0, 1, 0x0A, 0, 1, 0, 2, (byte)(id >> 8), (byte)id, 99 });
+        header.ReadHeaderFromBuffer(new byte[] { 0, 0, 0, 9 });
+        Assert.Equal(266u, header.sumLen);
+        Assert.Equal(65538u, header.dlsn);
+        Assert.Equal(ProtoID.SC_TUITU_TIMES_UPDATE, header.id);
+        // A header read again holds the new values only.
+        header.ReadHeaderFromBuffer(new byte[] { 0, 0, 0, 12, 0, 0, 0, 3, 0, 0 });
+        Assert.Equal(12u, header.sumLen);
+        Assert.Equal(3u, header.dlsn);
+    }
+
+    [Fact]
     public void PriorityQueuePopsLargestFirst()
     {
         var queue = new PriorityQueue<int>(1);

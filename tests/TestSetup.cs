@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Runtime.CompilerServices;
 using Player;
 using Xunit;
@@ -27,9 +28,17 @@ static class TestGame
     /// <summary>Boots the game and lets it run until LoginWin shows the default server of the list.</summary>
     public static void BootToLogin()
     {
-        Host.Boot();
-        for (float t = 0; t < 5f && !DefaultServerShown(); t += 0.1f) Host.Execute("wait 0.1");
-        Assert.True(DefaultServerShown());
+        // What the game logs while it boots (a failed /serverlist.php, say) goes into the failure message.
+        TextWriter console = Console.Out;
+        StringWriter log = new StringWriter();
+        Console.SetOut(log);
+        try
+        {
+            Host.Boot();
+            for (float t = 0; t < 5f && !DefaultServerShown(); t += 0.1f) Host.Execute("wait 0.1");
+        }
+        finally { Console.SetOut(console); }
+        Assert.True(DefaultServerShown(), "the screen:\n" + Host.Execute("show") + "\nthe log:\n" + log);
     }
 
     static bool DefaultServerShown() => Host.Find("LoginWin/Container/ServerName_Bg/ServerName")?.GetComponent<UILabel>().text == "一区 星辰";

@@ -12,7 +12,6 @@ namespace player
     {
         public const int IDLE = 101;
         public GameObject ModelRootObj { get; private set; }
-        public List<int> PlayedAnimations = new List<int>();
         private ModelObjectBehaviour _behaviour;
 
         public Model(string id)
@@ -36,7 +35,6 @@ namespace player
 
         public void playAnimation(int idAnimation, WrapMode mode, float speed = 1f)
         {
-            PlayedAnimations.Add(idAnimation);
             if (_behaviour != null)
             {
                 _behaviour.Play(idAnimation, mode, speed, getAnimEvents(idAnimation));
