@@ -37,10 +37,13 @@ public class BattleTests : IDisposable
     {
         Start();
         var killed = new System.Collections.Generic.HashSet<EnemyAI>();
+        var models = new System.Collections.Generic.HashSet<string>();
         EngineLoop.RunUntil(() => { killed.UnionWith(Enemies().Where(e => e.IsDeath));
+            models.UnionWith(Enemies().Where(e => e.ModelObj != null).Select(e => e.name));
             return killed.Count >= 3 && Hero._fightData.GetCurrentHP() < Hero._fightData.GetMaxHP(); }, 60f);
         Assert.True(killed.Count >= 3);
-        Assert.All(Enemies(), e => Assert.StartsWith("monster_10", e.ModelObj == null ? "monster_10" : e.name));
+        Assert.NotEmpty(models);
+        Assert.All(models, n => Assert.StartsWith("monster_10", n));
         Assert.True(Hero._fightData.GetCurrentHP() < Hero._fightData.GetMaxHP());
     }
 
@@ -270,6 +273,7 @@ public class BattleTests : IDisposable
         Start();
         EngineLoop.RunUntil(() => GameFightMgr.GetFightEnemys().Count(e => !e.IsDeath) >= 2, 30f);
         EnemyAI[] hit = GameFightMgr.GetFightEnemys().Where(e => !e.IsDeath).ToArray();
+        Assert.True(hit.Length >= 2);
         Click(Skills + "skill_content/skill_img_3");
         EngineLoop.Run(1f);
         Assert.All(hit, e => Assert.True(e == null || e.IsDeath));
