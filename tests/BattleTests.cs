@@ -216,7 +216,8 @@ public class BattleTests : IDisposable
         Assert.Equal(2001, GameDataMgr.PLAYER_DATA.TempOfferBoss);
         Assert.Equal("悬赏剑客", Label("BattleInfoWin/Container/boss_name_lab"));
         Assert.Equal(4950, s.Gold);
-        EngineLoop.RunUntil(() => Label("NormalBattleWin/Container/FightWin/reward_0/num") == "x100", 60f);
+        EngineLoop.RunUntil(() => Label("NormalBattleWin/Container/FightWin/reward_1/num") == "x100", 60f);
+        Assert.Equal(1100, s.Credit);
         Assert.Equal(1, s.Offers[2001].Success);
         Assert.True(s.Offers.ContainsKey(2002));
         EngineLoop.Run(2f);

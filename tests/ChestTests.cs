@@ -135,7 +135,8 @@ public class ChestTests : IDisposable
         Click(Grid + "1");
         WaitFor(() => Shown("OpenBoxWin"));
         Assert.Equal(2, S.Chests.Count);
-        Assert.True(RevealAll() >= 2);
+        // Chest 101's row has no stone nor rare_stone: its gold is its only card.
+        Assert.Equal(1, RevealAll());
         Assert.Equal(GameText.GetStr("box_lock"), Label(Grid + "1/item/state_tab"));
         Assert.Equal((gold + 100).ToString(), Money(0));
     }
@@ -158,7 +159,7 @@ public class ChestTests : IDisposable
         Click("BoxLockTipWin/Container/bg/buy_btn");
         WaitFor(() => Shown("OpenBoxWin"));
         Assert.False(S.Chests.Exists(c => c.ChestId == 103));
-        Assert.InRange(S.Diamond, diamond - 6 + 10, diamond - 6 + 20);
+        Assert.InRange(S.Diamond, diamond - 6 + 10, diamond - 6 + 30);
         RevealAll();
         Assert.False(Shown("BoxLockTipWin"));
         Assert.Equal(S.Diamond.ToString(), Money(2));

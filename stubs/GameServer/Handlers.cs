@@ -112,9 +112,9 @@ namespace GameServer
                     if (id != s.Fighting || !s.Offers.TryGetValue(id, out var o)) throw new Fail("没有进行中的战斗");
                     s.Fighting = 0; o.Success = 1;
                     int type = c.Int("challenge_copy_config", id, "type"), num = c.Int("challenge_copy_config", id, "num"), item = c.Int("challenge_copy_config", id, "item_id");
-                    if (item != 0) s.Give(item, num); else if (type == 2) s.Diamond += num; else s.Gold += num;
+                    if (item != 0) s.Give(item, num); else if (type == 2) s.Diamond += num; else s.Credit += num;
                     if (c.Has("challenge_copy_config", id + 1) && !s.Offers.ContainsKey(id + 1)) s.Offers[id + 1] = new Offer();
-                    return Json.O("award", Award(item == 0 && type != 2 ? num : 0, 0, item == 0 && type == 2 ? num : 0, 0, 0));
+                    return Json.O("award", Award(0, 0, item == 0 && type == 2 ? num : 0, item == 0 && type != 2 ? num : 0, 0));
                 },
                 ["/hero/frush"] = q =>
                 {

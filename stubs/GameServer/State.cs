@@ -131,7 +131,12 @@ namespace GameServer
             return h;
         }
         public Hero HeroOf(string uuid) => Heroes.FirstOrDefault(h => h.Uuid == uuid) ?? throw new Fail("英雄不存在");
-        public int Power(IEnumerable<Hero> team) => team.Sum(h => Cfg.Int("object_upgrade_config", h.Id + "," + h.Phase, "hp", 500) + h.Lv * 50);
+        /// <summary>A team's power as the client counts it (HeroCell.GetHeroFight): the phase row's hp, grown by hp_grow for
+        /// each level above 1, raised by the fight bonus of the intimacy stage reached; in floats, as the client does.</summary>
+        public int Power(IEnumerable<Hero> team) => team.Sum(h => (int)(Cfg.Int("object_upgrade_config", h.Id + "," + h.Phase, "hp")
+            * (1f + (float)Cfg.Num("object_upgrade_config", h.Id + "," + h.Phase, "hp_grow") * (h.Lv - 1))
+            * (1f + Cfg.Keys("intimacy_date_config").Where(k => Cfg.Int("intimacy_date_config", k, "progress") <= h.Intimacy)
+                .OrderBy(k => Cfg.Int("intimacy_date_config", k, "progress")).Select(k => (float)Cfg.Num("intimacy_date_config", k, "fight")).LastOrDefault())));
         public int Glamour => Cfg.Int("home_date_config", Me.House, "love") + Heroes.Sum(h => Cfg.Int("object_upgrade_config", h.Id + "," + h.Phase, "charm"));
         /// <summary>The phase type (0-4) as the client counts it (UtilTools.GetPhaseType).</summary>
         public static int PhaseType(int phase) => phase >= 14 ? 4 : phase >= 9 ? 3 : phase >= 5 ? 2 : phase >= 2 ? 1 : 0;
@@ -169,12 +174,13 @@ namespace GameServer
             return (g, x);
         }
 
-        /// <summary>Rolls the contents of chest chestId and adds them: gold, diamonds, fragments of its level or lower.</summary>
+        /// <summary>Rolls the contents of chest chestId and adds them: gold, diamonds, fragments of its level or lower. As
+        /// BoxLockTipWinMono reads the row: diamond "a,b" is a to a+b, the card count is stone + rare_stone.</summary>
         public JsonData OpenChest(int chestId)
         {
-            int lvl = Cfg.Int("chest_copy_config", chestId, "chest_lvl", 1), cards = Cfg.Int("chest_copy_config", chestId, "card_num", 5);
+            int lvl = Cfg.Int("chest_copy_config", chestId, "chest_lvl", 1), cards = Cfg.Int("chest_copy_config", chestId, "stone") + Cfg.Int("chest_copy_config", chestId, "rare_stone");
             var d = Cfg.Str("chest_copy_config", chestId, "diamond", "0").Split(',').Select(int.Parse).ToArray();
-            int gold = 100 * lvl, diamond = d.Length > 1 ? Rng.Next(d[0], d[1] + 1) : d[0];
+            int gold = 100 * lvl, diamond = d.Length > 1 ? Rng.Next(d[0], d[0] + d[1] + 1) : d[0];
             var frags = Cfg.Keys("box_shop_config").Where(k => Cfg.Int("box_shop_config", k, "chest_lvl") <= lvl).Select(int.Parse).ToList();
             var got = new Dictionary<int, int>();
             for (int i = 0; i < cards && frags.Count > 0; i++) { var f = frags[Rng.Next(frags.Count)]; got[f] = got.GetValueOrDefault(f) + 1; }
