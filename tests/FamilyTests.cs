@@ -86,21 +86,6 @@ public class FamilyTests : IDisposable
         Host.Execute("wait 0.3");
     }
 
-    /// <summary>Taps the object at path inside the nearest ancestor of the active label under win that reads text.</summary>
-    static void ClickIn(string win, string text, string path)
-    {
-        UILabel label = Host.Find(win).GetComponentsInChildren<UILabel>().FirstOrDefault(l => l.gameObject.activeInHierarchy && l.text.Contains(text));
-        Assert.True(label != null, "no row " + text);
-        // Transform.Find on a placeholder prefab makes what it is asked for: look up the full path instead.
-        Transform t = label.transform;
-        while (t != null && GameObject.Find(PathOf(t) + "/" + path) == null) t = t.parent;
-        Assert.NotNull(t);
-        GameObject.Find(PathOf(t) + "/" + path).SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
-        Host.Execute("wait 0.3");
-    }
-
-    static string PathOf(Transform t) => (t.parent == null ? "" : PathOf(t.parent)) + "/" + t.name;
-
     /// <summary>Opens FamilyDetailWin from the family chat and a member's window from its list.</summary>
     void OpenMember(string name)
     {
@@ -327,34 +312,43 @@ public class FamilyTests : IDisposable
         Assert.DoesNotContain(GameDataMgr.FAMILY_DATA.MemberList, m => m.playerId == 10003);
     }
 
-    // ---- fragments and homes (jobs 104, 105, 80, 81) ----
+    // ---- fragments and homes (jobs 105, 81): the seeded members' request and home share ----
+
+    // The family chat lists the newest first: 小红's home share, then 小明's request.
+    const string HomeCard = "ChatMainWin/Container/FamilyList/HasFamily/scrollview/Container/box0/cell/HomeCell/";
+    const string GiftCard = "ChatMainWin/Container/FamilyList/HasFamily/scrollview/Container/box1/cell/GiftCell/";
 
     [Fact]
-    public void GiftFragment_ToAMembersRequest()
+    public void GiftFragment_ToAMembersRequest_SeenAgainAfterGoingHomeAndBack()
     {
         var s = Start();
-        var mate = Other(10002);
         OpenChat(0);
-        mate.Emit("gcard", "", "3", "{\"item_id\":\"30001\"}");
-        WaitFor(() => Shows(GameText.Format("family_gift_name_tip", "小明")));
+        WaitFor(() => Label(GiftCard + "bg/bar/Label") == GameText.Format("family_gift_name_tip", "小明"));
         int before = s.Patch[230001];
-        ClickIn("ChatMainWin/Container/FamilyList/HasFamily", GameText.Format("family_gift_name_tip", "小明"), "visitLayer/visit");
+        Click(GiftCard + "visitLayer/visit");
         WaitFor(() => s.Patch[230001] == before - 1);
-        WaitFor(() => mate.Saw("\"lastnum\":\"1\""));
+
+        Click("MainBottomWin/Container/menu/icon3");
+        Click("MainWin/Container/leftBtnGrid/right1");
+        WaitFor(() => Host.Find("HomeHallWin/Container/content/func_sign/battle_btn") != null, 10f);
+        Click("HomeHallWin/Container/content/func_sign/battle_btn");
+        WaitFor(() => Host.Find("MainWin") != null && Host.Find("ChatMainWin") != null, 10f);
+        OpenChat(0);
+        WaitFor(() => Label(GiftCard + "infoLayer/bg/familyInfo/name") == GameText.Format("family_gift_get_tip", 1, 10));
+        Assert.Equal(GameText.Format("family_gift_has_tip", before - 1), Label(GiftCard + "visitLayer/num"));
     }
 
     [Fact]
-    public void VisitHome_SharedInFamilyChat()
+    public void VisitHome_FromAMembersHomeCard()
     {
-        Start();
-        var mate = Other(10002);
+        var s = Start();
+        var hong = s.Player(10003);
         OpenChat(0);
-        mate.Emit("speak", "", "2", "{\"realID\":\"10002\",\"name\":\"小明\",\"heroIcon\":\"T10002\",\"familyFlag\":\"1\",\"heroName\":\"小明\"," +
-            "\"familyName\":\"星光家族\",\"heroLv\":\"5\",\"heroFight\":\"900\",\"heroCharm\":\"250\",\"visitCnt\":\"2\",\"heroID\":\"10002\",\"homeID\":\"302\"," +
-            "\"zl\":[{\"uuid\":\"100020\",\"dicid\":30005,\"lv\":5,\"phas\":2,\"intimacy\":\"10\",\"zl\":1}]}");
-        WaitFor(() => Shows(GameText.Format("family_visit_title", "小明")));
-        ClickIn("ChatMainWin/Container/FamilyList/HasFamily", GameText.Format("family_visit_title", "小明"), "visitLayer/visit");
-        WaitFor(() => Host.Find("HomeHallWin") != null, 10f);
+        WaitFor(() => Label(HomeCard + "bg/bar/Label") == GameText.Format("family_visit_title", "小红"));
+        Assert.Equal(hong.Hp.ToString(), Label(HomeCard + "infoLayer/bg/familyInfo/fight/value"));
+        Click(HomeCard + "visitLayer/visit");
+        WaitFor(() => Host.Find("HomeHallWin/Container/bottom2_content/praise_btn") != null, 10f);
+        Assert.Equal(GameText.GetStr("home_good_title") + "  " + hong.Likes, Label("HomeHallWin/Container/bottom2_content/praise_btn/praise_bg/explain_img/explain_lab"));
     }
 
     /// <summary>A second chat client: the Socket.IO v2 text protocol over a raw WebSocket.</summary>

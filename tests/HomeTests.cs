@@ -133,10 +133,14 @@ public class HomeTests : IDisposable
     [Fact]
     public void FriendsHome_IsLikedOnce_AndTheWayBackLeadsToBattle()
     {
-        GoHome();
-        GameServer.Member friend = S.Player(10002);
+        // 小红's home card in the family chat (the newest of its seeded messages).
+        GameServer.Member friend = S.Player(10003);
         int likes = friend.Likes;
-        GameFightMgr.GetLevelMgr().EnterFriendLevel(friend.House.ToString(), GameDataMgr.HERO_DATA_MGR.GetCurrentTeam(), likes, friend.Id);
+        WaitFor(() => Shown("ChatMainWin/Container/tab/Container/tab_0"));
+        Click("MainBottomWin/Container/menu/icon5");
+        Click("ChatMainWin/Container/tab/Container/tab_0");
+        WaitFor(() => Shown("ChatMainWin/Container/FamilyList/HasFamily/scrollview/Container/box0/cell/HomeCell/visitLayer/visit"));
+        Click("ChatMainWin/Container/FamilyList/HasFamily/scrollview/Container/box0/cell/HomeCell/visitLayer/visit");
         WaitFor(() => Shown("HomeHallWin/Container/bottom2_content/praise_btn") && Host.Find("HomeHallWin").GetComponent<HomeHallWinMono>() != null, 10f);
         Assert.False(Shown(Hall + "room_bg"));
         Assert.Equal(GameText.GetStr("home_good_title") + "  " + likes, Label("HomeHallWin/Container/bottom2_content/praise_btn/praise_bg/explain_img/explain_lab"));

@@ -1,7 +1,8 @@
 // Stand-in for the game's Socket.IO chat server (Engine.IO v3 / Socket.IO v2 text frames over a
 // WebSocket at /socket.io/?EIO=3&transport=websocket). The client emits {type, msg:{name, speak, pid,
 // icon, msgtype, data?}}; the server answers with events login/speak/worldspeak/gcard/cardtime/cardnum,
-// each carrying {msg:{...}, time}.
+// each carrying {msg:{...}, time}. It keeps each room's messages (a family's, the world's) and sends them
+// to a client that logs in; the seeded members' own (小明's fragment request, 小红's home share) among them.
 using System.Net;
 using System.Net.WebSockets;
 using System.Text;
@@ -15,8 +16,48 @@ namespace GameServer
         readonly List<Conn> _conns = new List<Conn>();
         readonly Dictionary<string, JsonData> _gifts = new Dictionary<string, JsonData>();
         readonly Dictionary<int, long> _cardEnd = new Dictionary<int, long>();
+        /// <summary>Each room's messages in order: a family's by its id, the world's under 0.</summary>
+        readonly Dictionary<int, List<(string ev, JsonData msg, string time)>> _rooms = new();
         int _logId;
-        const int CardCooldown = 3600, CardWanted = 10, MaxGiftEach = 5;
+        const int CardCooldown = 3600, CardWanted = 10, MaxGiftEach = 5, RoomKeeps = 50;
+
+        /// <summary>The seeded members' messages, as their clients would send them: 小明 asks for fragments of a hero whose
+        /// fragments the player holds, 小红 shares her home (ChatMainWinMono.SendVisitHomeMsg from her /guild/playerinfo).</summary>
+        void ChatSeed()
+        {
+            var ming = State.Player(10002);
+            Request(ming.Id, ming.Family, Json.O("name", ming.Name, "speak", "", "pid", ming.Id.ToString(), "icon", ming.Icon, "msgtype", "3",
+                "data", Json.O("item_id", (State.Patch.Keys.First() - 200000).ToString())));
+            var hong = State.Player(10003);
+            var info = _handlers["/guild/playerinfo"](new Dictionary<string, string> { ["pid"] = hong.Id.ToString() });
+            string F(string part, string k) => info[part][k].ToString();
+            Keep(hong.Family, "speak", Json.O("name", hong.Name, "speak", "", "pid", hong.Id.ToString(), "icon", hong.Icon, "msgtype", "2",
+                "data", Json.O("realID", hong.Id.ToString(), "name", hong.Name, "heroIcon", F("info", "head"), "familyFlag", F("guild", "face"),
+                    "heroName", F("info", "nickname"), "familyName", F("guild", "name"), "heroLv", F("info", "lv"), "heroFight", F("player", "hp"),
+                    "heroCharm", F("player", "glamour"), "visitCnt", F("house", "like"), "heroID", F("player", "pid"), "homeID", F("house", "house_id"),
+                    "zl", info["player"]["zl"])));
+        }
+
+        void Keep(int room, string ev, JsonData msg)
+        {
+            if (!_rooms.TryGetValue(room, out var list)) _rooms[room] = list = new();
+            list.Add((ev, msg, DateTime.Now.ToString("HH:mm")));
+            if (list.Count > RoomKeeps) list.RemoveAt(0);
+        }
+
+        /// <summary>A fragment request of pid for the hero data.item_id of m: kept in the family's room, tracked by its logid.</summary>
+        JsonData Request(int pid, int fam, JsonData m)
+        {
+            int hero = int.Parse(Str(m["data"], "item_id"));
+            _cardEnd[pid] = State.Now + CardCooldown;
+            var g = JsonMapper.ToObject(m.ToJson());
+            g["pid"] = pid.ToString(); g["msgtype"] = "3"; g["logid"] = (++_logId).ToString(); g["item_id"] = (200000 + hero).ToString();
+            g["num"] = CardWanted.ToString(); g["lastnum"] = "0"; g["ids"] = Json.O();
+            g["cardnum"] = (pid == State.Me.Id ? State.Patch.GetValueOrDefault(200000 + hero) : 0).ToString();
+            _gifts[Str(g, "logid")] = g;
+            Keep(fam, "gcard", g);
+            return g;
+        }
 
         void ChatAccept(HttpListenerContext ctx)
         {
@@ -65,7 +106,7 @@ namespace GameServer
             finally { c.Lock.Release(); }
         }
 
-        void Emit(Conn c, string ev, JsonData msg) => Send(c, "42[" + new JsonData(ev).ToJson() + "," + Json.O("msg", msg, "time", DateTime.Now.ToString("HH:mm")).ToJson() + "]");
+        void Emit(Conn c, string ev, JsonData msg, string time = null) => Send(c, "42[" + new JsonData(ev).ToJson() + "," + Json.O("msg", msg, "time", time ?? DateTime.Now.ToString("HH:mm")).ToJson() + "]");
 
         static string Str(JsonData d, string k) => d != null && d.IsObject && d.Keys.Contains(k) && d[k] != null ? d[k].ToString() : "";
 
@@ -107,27 +148,32 @@ namespace GameServer
                     c.Login = true;
                     Emit(c, "login", m);
                     Emit(c, "cardtime", Json.O("cardtime", Math.Max(0, _cardEnd.GetValueOrDefault(c.Pid) - State.Now).ToString()));
+                    // The family's room, then the world's (room 0 holds only the world's).
+                    foreach (var room in new[] { c.Fam, 0 }.Distinct())
+                        foreach (var k in _rooms.GetValueOrDefault(room) ?? new())
+                        {
+                            // The player's own request carries their count of its fragment, which may have changed since.
+                            if (k.ev == "gcard" && Str(k.msg, "pid") == State.Me.Id.ToString()) k.msg["cardnum"] = State.Patch.GetValueOrDefault(int.Parse(Str(k.msg, "item_id"))).ToString();
+                            Emit(c, k.ev, k.msg, k.time);
+                        }
                     break;
                 case "speak":
                 {
                     // A letOut naming a removed member reaches that member too, whose client then drops the family.
                     string outPid = Str(m.Keys.Contains("data") ? m["data"] : null, "out");
                     foreach (var o in all.Where(o => Family(c.Fam).Contains(o) || (outPid != "" && o.Pid.ToString() == outPid))) Emit(o, "speak", m);
+                    if (c.Fam != 0) Keep(c.Fam, "speak", m);
                     break;
                 }
                 case "worldspeak":
                     foreach (var o in all) Emit(o, "worldspeak", m);
+                    Keep(0, "worldspeak", m);
                     break;
                 case "gcard":
                 {
                     if (_cardEnd.GetValueOrDefault(c.Pid) > State.Now) { Error("请求冷却中"); break; }
-                    if (!int.TryParse(Str(m.Keys.Contains("data") ? m["data"] : null, "item_id"), out var hero)) { Error("请选择英雄"); break; }
-                    _cardEnd[c.Pid] = State.Now + CardCooldown;
-                    var g = JsonMapper.ToObject(m.ToJson());
-                    g["pid"] = c.Pid.ToString(); g["msgtype"] = "3"; g["logid"] = (++_logId).ToString(); g["item_id"] = (200000 + hero).ToString();
-                    g["num"] = CardWanted.ToString(); g["lastnum"] = "0"; g["ids"] = Json.O();
-                    g["cardnum"] = (c.Pid == State.Me.Id ? State.Patch.GetValueOrDefault(200000 + hero) : 0).ToString();
-                    _gifts[Str(g, "logid")] = g;
+                    if (!int.TryParse(Str(m.Keys.Contains("data") ? m["data"] : null, "item_id"), out _)) { Error("请选择英雄"); break; }
+                    var g = Request(c.Pid, c.Fam, m);
                     foreach (var o in Family(c.Fam)) Emit(o, "gcard", g);
                     Emit(c, "cardtime", Json.O("cardtime", CardCooldown.ToString()));
                     break;

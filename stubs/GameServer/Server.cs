@@ -42,6 +42,7 @@ namespace GameServer
             _listPort = listPort; _gamePort = gamePort; _chatPort = chatPort;
             State = new State(new Cfg(resources != null ? Path.Combine(resources, "export_xml") : Cfg.Find()));
             _handlers = Handlers();
+            ChatSeed();
         }
 
         public void Start()
