@@ -312,10 +312,9 @@ public class FamilyTests : IDisposable
         Assert.DoesNotContain(GameDataMgr.FAMILY_DATA.MemberList, m => m.playerId == 10003);
     }
 
-    // ---- fragments and homes (jobs 105, 81): the seeded members' request and home share ----
+    // ---- fragments (job 105): the seeded 小明's request; 小红's home share (jobs 81, 82) is in HomeTests ----
 
     // The family chat lists the newest first: 小红's home share, then 小明's request.
-    const string HomeCard = "ChatMainWin/Container/FamilyList/HasFamily/scrollview/Container/box0/cell/HomeCell/";
     const string GiftCard = "ChatMainWin/Container/FamilyList/HasFamily/scrollview/Container/box1/cell/GiftCell/";
 
     [Fact]
@@ -336,19 +335,6 @@ public class FamilyTests : IDisposable
         OpenChat(0);
         WaitFor(() => Label(GiftCard + "infoLayer/bg/familyInfo/name") == GameText.Format("family_gift_get_tip", 1, 10));
         Assert.Equal(GameText.Format("family_gift_has_tip", before - 1), Label(GiftCard + "visitLayer/num"));
-    }
-
-    [Fact]
-    public void VisitHome_FromAMembersHomeCard()
-    {
-        var s = Start();
-        var hong = s.Player(10003);
-        OpenChat(0);
-        WaitFor(() => Label(HomeCard + "bg/bar/Label") == GameText.Format("family_visit_title", "小红"));
-        Assert.Equal(hong.Hp.ToString(), Label(HomeCard + "infoLayer/bg/familyInfo/fight/value"));
-        Click(HomeCard + "visitLayer/visit");
-        WaitFor(() => Host.Find("HomeHallWin/Container/bottom2_content/praise_btn") != null, 10f);
-        Assert.Equal(GameText.GetStr("home_good_title") + "  " + hong.Likes, Label("HomeHallWin/Container/bottom2_content/praise_btn/praise_bg/explain_img/explain_lab"));
     }
 
     /// <summary>A second chat client: the Socket.IO v2 text protocol over a raw WebSocket.</summary>

@@ -131,15 +131,16 @@ public class HomeTests : IDisposable
     }
 
     [Fact]
-    public void FriendsHome_IsLikedOnce_AndTheWayBackLeadsToBattle()
+    public void FriendsHome_VisitedFromHerFamilyCard_IsLikedOnce_AndTheWayBackLeadsToBattle()
     {
-        // 小红's home card in the family chat (the newest of its seeded messages).
+        // 小红's home card in the family chat (the newest of its seeded messages), its power hers.
         GameServer.Member friend = S.Player(10003);
         int likes = friend.Likes;
         WaitFor(() => Shown("ChatMainWin/Container/tab/Container/tab_0"));
         Click("MainBottomWin/Container/menu/icon5");
         Click("ChatMainWin/Container/tab/Container/tab_0");
         WaitFor(() => Shown("ChatMainWin/Container/FamilyList/HasFamily/scrollview/Container/box0/cell/HomeCell/visitLayer/visit"));
+        Assert.Equal(friend.Hp.ToString(), Label("ChatMainWin/Container/FamilyList/HasFamily/scrollview/Container/box0/cell/HomeCell/infoLayer/bg/familyInfo/fight/value"));
         Click("ChatMainWin/Container/FamilyList/HasFamily/scrollview/Container/box0/cell/HomeCell/visitLayer/visit");
         WaitFor(() => Shown("HomeHallWin/Container/bottom2_content/praise_btn") && Host.Find("HomeHallWin").GetComponent<HomeHallWinMono>() != null, 10f);
         Assert.False(Shown(Hall + "room_bg"));
