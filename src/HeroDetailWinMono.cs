@@ -451,13 +451,15 @@ public class HeroDetailWinMono : BaseMono
     }
 
     /// <summary>
-    /// On success this does a full redraw, which rereads the piece counts and the sweep count.
+    /// On success the reply's pieces go to the bag, then a full redraw rereads the piece counts and
+    /// the sweep count.
     /// </summary>
     private void onSaoDangCall(LitJson.JsonData jsonData)
     {
         if (HttpUtil.IsBackSucc(jsonData))
         {
-
+            LitJson.JsonData patch = jsonData["data"]["activeitem"]["patch"];
+            GameDataMgr.BOX_SHOP.AddPieceOther(int.Parse(patch["id"].ToString()), uint.Parse(patch["num"].ToString()));
             UpdateWin();
 
         }

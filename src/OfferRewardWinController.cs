@@ -24,7 +24,10 @@ public class OfferRewardWinController : ControllerBase
 	/// <summary>Highest and lowest offer id the server sent; ids above maxId are still locked.</summary>
 	public int maxId;
 	public int firstId;
-	/// <summary>How many offer bosses are beaten; they leave the list.</summary>
+	/// <summary>
+	/// How many of the window's 100 offer ids leave the list: the beaten bosses and the ids
+	/// challenge_copy_config has no row for.
+	/// </summary>
 	public int countItem;
 
 	public OfferRewardWinController(string uiName)
@@ -57,6 +60,7 @@ public class OfferRewardWinController : ControllerBase
 			firstId = firstId == 0 ? id : System.Math.Min(firstId, id);
 			countItem += boss.success;
 		}
+		countItem += 100 - ConfigDataMgr.getInstance().ChallengeCopyCfg.GetAllData().Count;
 	}
 
 	protected override void UICreateCallback()

@@ -80,8 +80,8 @@ public static class UtilTools
     /// <summary>
     /// Every reply passes here before its callback. A successful reply carries the player's totals in
     /// "player" {gold, diamond, credit (soul), experience, level, killcard (sweeps), glamour (charm),
-    /// hero[] (heroes changed, {uuid, dicid, lv, phas})}: the totals go into the player data, heroes
-    /// not yet known join the hero list, and the top bars are refreshed. Any other reply changes
+    /// hero[] (heroes changed, {uuid, dicid, lv, phas, intimacy})}: the totals go into the player data,
+    /// heroes not yet known join the hero list, and the top bars are refreshed. Any other reply changes
     /// nothing. (Fragments and hero levels/phases are applied by the callers themselves.)
     /// </summary>
     public static void SynchronousPlayerInfo(JsonData reply)
@@ -111,7 +111,8 @@ public static class UtilTools
                 if (GameDataMgr.HERO_DATA_MGR.GetHeroCellByUUID(uuid) == null)
                 {
                     GameDataMgr.HERO_DATA_MGR.AddHero(new HeroCell(uuid, HttpUtil.GetInt(heroes[i], "dicid"),
-                        HttpUtil.GetInt(heroes[i], "lv"), HttpUtil.GetInt(heroes[i], "phas")));
+                        HttpUtil.GetInt(heroes[i], "lv"), HttpUtil.GetInt(heroes[i], "phas"),
+                        heroes[i].Keys.Contains("intimacy") ? HttpUtil.GetFloat(heroes[i], "intimacy") : 50f));
                 }
             }
         }

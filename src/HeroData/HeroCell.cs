@@ -150,7 +150,8 @@ namespace HeroData
 
         /// <summary>
         /// Needs the gold of the next level (a shortfall opens PointGoldWin) and asks /hero/heroLv; on
-        /// "0" the level rises by one and done runs (the reply's player totals carry the gold left).
+        /// "0" the level rises by one, the hero panel is redrawn and done runs (the reply's player
+        /// totals carry the gold left).
         /// </summary>
         public void LevelUp(Action done)
         {
@@ -170,6 +171,7 @@ namespace HeroData
                 }
                 Lv++;
                 GameDataMgr.HERO_DATA_MGR.UpdateFightData();
+                UI.Controller.UIManager.GetControler<HeroMainWinController>().RequestUpdate();
                 if (done != null)
                 {
                     done();
