@@ -225,6 +225,12 @@ public class BattleTests : IDisposable
         Assert.False(GameFightMgr.GetEnemyCreateMgr()._battleFight);
         EngineLoop.RunUntil(() => UIEventListener.CanClick, 5f);
         Assert.True(UIEventListener.CanClick);
+        // The beaten boss leaves the list; the five left are all challenge_copy_config holds.
+        Click("MainWin/Container/leftBtnGrid/right");
+        EngineLoop.Run(1f);
+        Assert.Equal("悬赏弓手", Label(OfferCell + "name_bg/name_lab"));
+        Assert.Equal("悬赏医师", Label("OfferRewardWin/Container/content_bg/scrollview/grid/box4/cell/name_bg/name_lab"));
+        Assert.False(Shown("OfferRewardWin/Container/content_bg/scrollview/grid/box5"));
     }
 
     const string Skills = "SkillWin/Container/";

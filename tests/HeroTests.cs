@@ -64,6 +64,51 @@ public class HeroTests : IDisposable
     }
 
     [Fact]
+    public void LevelUp_FromTheDetail_RedrawsTheHeroPanel()
+    {
+        _server.State.Level = 2;
+        EnterHeroes();
+        Host.Execute("click " + Form + "box0/cell");
+        WaitFor(() => Host.Find("HeroDetailWin") != null);
+        Host.Execute("click HeroDetailWin/Container/widgetBg/buttonLayer/upgrade");
+        WaitFor(() => Hero("1000").Lv == 2);
+        Host.Execute("click HeroDetailWin/Container/btnClose");
+        WaitFor(() => Host.Find(Form + "box0/cell/non_empty/Lv/lv") != null);
+        Assert.Equal(GameText.Format("dog_level", 2), Label(Form + "box0/cell/non_empty/Lv/lv"));
+        Assert.Null(Host.Find(Form + "box0/cell/non_empty/upgrade"));
+    }
+
+    const string Piece = "HeroDetailWin/Container/widgetBg/phaseLayer/PieceLayer/";
+
+    [Fact]
+    public void Sweep_FromTheDetail_AddsTheFragmentsGained()
+    {
+        _server.State.Patch[230001] = 3;
+        _server.State.KillCard = 11;
+        EnterHeroes();
+        Host.Execute("click " + Form + "box0/cell");
+        WaitFor(() => Host.Find("HeroDetailWin") != null);
+        Assert.Equal("3/5", Label(Piece + "exp/num"));
+        Host.Execute("click " + Piece + "saodao_btn");
+        WaitFor(() => _server.State.KillCard == 10);
+        WaitFor(() => Label(Piece + "exp/num") == "4/5");
+        Host.Execute("click " + Piece + "onekey");
+        WaitFor(() => _server.State.KillCard == 0);
+        WaitFor(() => Label(Piece + "exp/num") == "14/5");
+    }
+
+    [Fact]
+    public void Support_ShowsGained_WithItsPartnerInTheTeam()
+    {
+        EnterHeroes();
+        Host.Execute("click " + Form + "box0/cell");
+        WaitFor(() => Host.Find("HeroDetailWin") != null);
+        Assert.NotNull(Host.Find("HeroDetailWin/Container/supportLayer/need_0/get"));
+        Assert.NotNull(Host.Find("HeroDetailWin/Container/supportLayer/get"));
+        Assert.Null(Host.Find("HeroDetailWin/Container/supportLayer/lock"));
+    }
+
+    [Fact]
     public void PhaseUp_SpendsFragments_AndIsRefusedWithout()
     {
         EnterHeroes();
@@ -205,6 +250,7 @@ public class HeroTests : IDisposable
         Assert.Equal(first.HeroId, _server.State.Heroes[4].Id);
         WaitFor(() => Host.Find(Recruits + "box0/cell/buy_img") != null);
         Assert.Equal(5, GameDataMgr.HERO_DATA_MGR.GetAllHeroCount());
+        Assert.Equal((float)_server.State.Heroes[4].Intimacy, GameDataMgr.HERO_DATA_MGR.GetHeroCellByUUID(_server.State.Heroes[4].Uuid).Intimacty);
 
         WaitFor(() => _server.State.Recruits[0] != first && Host.Find(Recruits + "box0/cell/buy_img") == null, 4f);
         Assert.Equal(500, _server.State.Diamond);
