@@ -14,8 +14,6 @@ namespace UnityEngine
         internal static readonly List<Component> ticking = new List<Component>();
         static readonly List<(Object obj, float due)> destroys = new List<(Object, float)>();
 
-        public static IEnumerable<GameObject> Roots => GameObject.roots.ToArray();
-
         internal static void ScheduleDestroy(Object obj, float due) => destroys.Add((obj, due));
 
         static float FixedStep => Mathf.Max(Time.fixedDeltaTime, 1e-3f);
@@ -79,29 +77,24 @@ namespace UnityEngine
 
     public static class Time
     {
-        static float fixedDelta = 0.02f, scale = 1f;
+        static float fixedDelta = 0.02f;
         public static float time { get; private set; }
         static float delta;
         internal static bool inFixedStep;
         public static float deltaTime { get => inFixedStep ? fixedDelta : delta; private set => delta = value; }
         public static float unscaledTime { get; private set; }
-        public static float unscaledDeltaTime { get; private set; }
         public static float realtimeSinceStartup { get; private set; }
-        public static float timeSinceLevelLoad => time;
-        public static float smoothDeltaTime => deltaTime;
         public static float fixedTime { get; internal set; }
         public static int frameCount { get; private set; }
         public static float fixedDeltaTime { get => fixedDelta; set => fixedDelta = value; }
-        public static float timeScale { get => scale; set => scale = value; }
-        public static float maximumDeltaTime { get; set; } = 0.3333333f;
 
         internal static void Advance(float dt)
         {
             frameCount++;
-            unscaledDeltaTime = dt; deltaTime = dt * scale;
+            deltaTime = dt;
             time += deltaTime; unscaledTime += dt; realtimeSinceStartup += dt;
         }
-        internal static void Reset() { time = delta = fixedTime = unscaledTime = unscaledDeltaTime = realtimeSinceStartup = 0f; frameCount = 0; scale = 1f; fixedDelta = 0.02f; }
+        internal static void Reset() { time = delta = fixedTime = unscaledTime = realtimeSinceStartup = 0f; frameCount = 0; fixedDelta = 0.02f; }
     }
 
     public enum KeyCode { None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32, Mouse0 = 323, Mouse1 = 324, Mouse2 = 325 }
@@ -145,12 +138,7 @@ namespace UnityEngine
 
     public static class Screen
     {
-        public static int width { get; private set; } = 1280;
-        public static int height { get; private set; } = 720;
-        public static float dpi => 96f;
-        public static bool fullScreen { get; set; }
-        public static int sleepTimeout { get; set; }
-        public static void SetResolution(int width, int height, bool fullscreen) { Screen.width = width; Screen.height = height; fullScreen = fullscreen; }
+        public static int width { get; } = 1280;
+        public static int height { get; } = 720;
     }
-    public static class SleepTimeout { public const int NeverSleep = -1, SystemSetting = -2; }
 }
