@@ -1,26 +1,16 @@
 // Stand-in for Unity's platform-only and rendering pieces: renderers, cameras (plain projection math), colliders,
 // rigidbodies, Animation/Animator, audio, particles, NavMesh (an agent walks straight to its destination with the
-// frame loop), projectors, lightmaps, quality settings, Android JNI (neutral answers) and SceneManagement.
+// frame loop), projectors, lightmaps, quality settings, Android JNI (neutral answers) and the SceneManagement namespace.
 using System;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
-    public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
-    public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
+    public enum WrapMode { Once = 1, Loop = 2 }
 
     // ---- rendering ----
     public class Renderer : Component
     {
         Material[] mats = new Material[0];
-        public bool enabled { get; set; } = true;
-        public bool isVisible => enabled;
-        public int sortingOrder { get; set; }
-        public int sortingLayerID { get; set; }
-        public string sortingLayerName { get; set; } = "Default";
-        public bool receiveShadows { get; set; }
-        public Bounds bounds => new Bounds(transform.position, Vector3.zero);
         public Material sharedMaterial { get => mats.Length > 0 ? mats[0] : null; set { if (mats.Length == 0) mats = new Material[1]; mats[0] = value; } }
         public Material[] sharedMaterials { get => (Material[])mats.Clone(); set => mats = value ?? new Material[0]; }
         [NonSerialized] bool instanced;
@@ -38,7 +28,6 @@ namespace UnityEngine
         public Bounds localBounds { get; set; }
         public bool updateWhenOffscreen { get; set; }
     }
-    public class LineRenderer : Renderer { }
     public class MeshFilter : Component
     {
         Mesh m;
@@ -49,19 +38,11 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public static Camera main { get { foreach (var g in GameObject.AllActive()) if (g.tag == "MainCamera" && g.FindComponent(typeof(Camera)) is Camera c && c.enabled) return c; return null; } }
-        public static Camera current => main;
-        public static Camera[] allCameras => Object.FindObjectsOfType<Camera>();
         public float fieldOfView { get; set; } = 60f;
         public float nearClipPlane { get; set; } = 0.3f;
         public float farClipPlane { get; set; } = 1000f;
         public bool orthographic { get; set; }
         public float orthographicSize { get; set; } = 5f;
-        public float depth { get; set; }
-        public int cullingMask { get; set; } = -1;
-        public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
-        public Color backgroundColor { get; set; } = Color.black;
-        public RenderTexture targetTexture { get; set; }
-        public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
         public float aspect => (float)pixelWidth / pixelHeight;
         public int pixelWidth => Screen.width;
         public int pixelHeight => Screen.height;
@@ -86,7 +67,6 @@ namespace UnityEngine
         }
         public Vector3 ScreenToWorldPoint(Vector3 p) => ViewportToWorldPoint(new Vector3(p.x / pixelWidth, p.y / pixelHeight, p.z));
         public Vector3 ScreenToViewportPoint(Vector3 p) => new Vector3(p.x / pixelWidth, p.y / pixelHeight, p.z);
-        public Vector3 ViewportToScreenPoint(Vector3 p) => new Vector3(p.x * pixelWidth, p.y * pixelHeight, p.z);
         public Ray ViewportPointToRay(Vector3 v)
         {
             if (orthographic) { var o = ViewportToWorldPoint(new Vector3(v.x, v.y, nearClipPlane)); return new Ray(o, transform.forward); }
@@ -94,41 +74,22 @@ namespace UnityEngine
             return new Ray(transform.position, far - transform.position);
         }
         public Ray ScreenPointToRay(Vector3 p) => ViewportPointToRay(ScreenToViewportPoint(p));
-        public void Render() { }
     }
 
-    public struct Rect
-    {
-        public float x, y, width, height;
-        public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-        public float xMin => x; public float yMin => y; public float xMax => x + width; public float yMax => y + height;
-        public Vector2 center => new Vector2(x + width / 2f, y + height / 2f);
-        public bool Contains(Vector2 p) => p.x >= x && p.x < x + width && p.y >= y && p.y < y + height;
-    }
 
-    public class Light : Behaviour { public Color color { get; set; } = Color.white; public float intensity { get; set; } = 1f; }
     public class Projector : Behaviour
     {
         public Material material { get; set; }
         public float nearClipPlane { get; set; } = 0.1f;
         public float farClipPlane { get; set; } = 100f;
         public float fieldOfView { get; set; } = 30f;
-        public float aspectRatio { get; set; } = 1f;
-        public bool orthographic { get; set; }
-        public float orthographicSize { get; set; } = 10f;
         public int ignoreLayers { get; set; }
     }
-    public sealed class LightmapData { public Texture2D lightmapFar { get; set; } public Texture2D lightmapNear { get; set; } public Texture2D lightmapColor { get; set; } public Texture2D lightmapDir { get; set; } }
+    public sealed class LightmapData { }
     public static class LightmapSettings { public static LightmapData[] lightmaps { get; set; } = new LightmapData[0]; }
     public static class QualitySettings
     {
-        static int level;
-        public static int GetQualityLevel() => level;
-        public static void SetQualityLevel(int index) => level = index;
-        public static void SetQualityLevel(int index, bool applyExpensiveChanges) => level = index;
-        public static string[] names => new[] { "Fastest", "Fast", "Simple", "Good", "Beautiful", "Fantastic" };
-        public static int vSyncCount { get; set; }
-        public static int antiAliasing { get; set; }
+        public static int GetQualityLevel() => 0;
     }
 
     // ---- physics ----
@@ -136,8 +97,6 @@ namespace UnityEngine
     {
         public bool enabled { get; set; } = true;
         public bool isTrigger { get; set; }
-        public virtual Bounds bounds => new Bounds(transform.position, Vector3.zero);
-        public Rigidbody attachedRigidbody => GetComponent<Rigidbody>();
         // Ray against the collider's box in its local space (scale and rotation of the transform applied).
         public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
         {
@@ -161,12 +120,6 @@ namespace UnityEngine
         public Vector3 size { get; set; } = Vector3.one;
         internal override bool LocalBox(out Bounds b) { b = new Bounds(center, size); return true; }
     }
-    public class SphereCollider : Collider
-    {
-        public Vector3 center { get; set; }
-        public float radius { get; set; } = 0.5f;
-        internal override bool LocalBox(out Bounds b) { b = new Bounds(center, Vector3.one * radius * 2f); return true; }
-    }
     public class CapsuleCollider : Collider
     {
         public Vector3 center { get; set; }
@@ -175,114 +128,54 @@ namespace UnityEngine
         public int direction { get; set; } = 1;
         internal override bool LocalBox(out Bounds b) { var s = Vector3.one * radius * 2f; s[direction] = Math.Max(height, radius * 2f); b = new Bounds(center, s); return true; }
     }
-    public class MeshCollider : Collider { public Mesh sharedMesh { get; set; } }
     public class Rigidbody : Component
     {
         public bool useGravity { get; set; } = true;
         public float mass { get; set; } = 1f;
-        public bool isKinematic { get; set; }
-        public Vector3 velocity { get; set; }
-        public void AddForce(Vector3 force) { }
     }
 
     // ---- animation ----
-    public class AnimationClip : Object { public float length { get; set; } = 1f; public WrapMode wrapMode { get; set; } }
+    public class AnimationClip : Object { }
     // Play(name) records the clip; isPlaying stays true for one second of loop time (or always, when looping).
-    public class Animation : Behaviour, System.Collections.IEnumerable
+    public class Animation : Behaviour
     {
         const float PlayLength = 1f;
         float endTime = -1f;
         public string playingClip { get; private set; }
         public WrapMode wrapMode { get; set; }
         public AnimationClip clip { get; set; }
-        public bool playAutomatically { get; set; } = true;
         public bool isPlaying => playingClip != null && (wrapMode == WrapMode.Loop || Time.time < endTime);
         public bool IsPlaying(string name) => isPlaying && playingClip == name;
         public bool Play() => Play(clip != null ? clip.name : "");
         public bool Play(string animation) { playingClip = animation; endTime = Time.time + PlayLength; return true; }
-        public bool Play(string animation, PlayMode mode) => Play(animation);
-        public bool Play(PlayMode mode) => Play();
-        public void CrossFade(string animation) => Play(animation);
-        public void CrossFade(string animation, float fadeLength) => Play(animation);
-        public void Stop() => playingClip = null;
-        public void Stop(string name) { if (playingClip == name) playingClip = null; }
-        public void Sample() { }
-        public System.Collections.IEnumerator GetEnumerator() { yield break; }
     }
-    public class RuntimeAnimatorController : Object { }
     public class Animator : Behaviour
     {
-        readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
-        public string playingState { get; private set; }
-        public float speed { get; set; } = 1f;
-        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
-        public void Play(string stateName) => playingState = stateName;
-        public void Play(string stateName, int layer) => playingState = stateName;
-        public void Play(string stateName, int layer, float normalizedTime) => playingState = stateName;
-        public void CrossFade(string stateName, float transitionDuration) => playingState = stateName;
-        public void Rebind() => parameters.Clear();
-        public void SetTrigger(string name) => parameters[name] = true;
-        public void ResetTrigger(string name) => parameters.Remove(name);
-        public void SetBool(string name, bool value) => parameters[name] = value;
-        public bool GetBool(string name) => parameters.TryGetValue(name, out var v) && v is bool b && b;
-        public void SetFloat(string name, float value) => parameters[name] = value;
-        public float GetFloat(string name) => parameters.TryGetValue(name, out var v) && v is float f ? f : 0f;
-        public void SetInteger(string name, int value) => parameters[name] = value;
-        public int GetInteger(string name) => parameters.TryGetValue(name, out var v) && v is int i ? i : 0;
+        public void Play(string stateName) { }
+        public void Rebind() { }
     }
 
     // ---- audio, particles ----
-    public class AudioListener : Behaviour { public static float volume { get; set; } = 1f; public static bool pause { get; set; } }
+    public class AudioListener : Behaviour { }
     public class AudioSource : Behaviour
     {
-        public AudioClip clip { get; set; }
-        public float volume { get; set; } = 1f;
-        public float pitch { get; set; } = 1f;
-        public bool loop { get; set; }
-        public bool mute { get; set; }
-        public bool playOnAwake { get; set; } = true;
         public bool isPlaying { get; private set; }
-        public float time { get; set; }
         public void Play() => isPlaying = true;
-        public void Play(ulong delay) => isPlaying = true;
-        public void PlayOneShot(AudioClip clip) { }
-        public void PlayOneShot(AudioClip clip, float volumeScale) { }
         public void Stop() => isPlaying = false;
-        public void Pause() => isPlaying = false;
-        public void UnPause() => isPlaying = true;
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
     }
     public class ParticleSystem : Component
     {
-        public bool isPlaying { get; private set; }
-        public bool isStopped => !isPlaying;
-        public bool loop { get; set; }
-        public float duration { get; set; } = 1f;
-        public float startDelay { get; set; }
-        public float playbackSpeed { get; set; } = 1f;
-        public void Play() => isPlaying = true;
-        public void Play(bool withChildren) => isPlaying = true;
-        public void Stop() => isPlaying = false;
-        public void Stop(bool withChildren) => isPlaying = false;
-        public void Pause() => isPlaying = false;
-        public void Clear() { }
-        public void Clear(bool withChildren) { }
-        public void Simulate(float t) { }
+        public void Play() { }
     }
-    public class ParticleSystemRenderer : Renderer { }
 
     // ---- navigation (the pre-5.5 layout: these types sit in UnityEngine) ----
-    public enum ObstacleAvoidanceType { NoObstacleAvoidance, LowQualityObstacleAvoidance, MedQualityObstacleAvoidance, GoodQualityObstacleAvoidance, HighQualityObstacleAvoidance }
-    public enum NavMeshPathStatus { PathComplete, PathPartial, PathInvalid }
+    public enum ObstacleAvoidanceType { NoObstacleAvoidance, LowQualityObstacleAvoidance, HighQualityObstacleAvoidance }
     public sealed class NavMeshPath
     {
         public Vector3[] corners { get; internal set; } = new Vector3[0];
-        public NavMeshPathStatus status { get; internal set; } = NavMeshPathStatus.PathInvalid;
-        public void ClearCorners() => corners = new Vector3[0];
     }
     public static class NavMesh
     {
-        public const int AllAreas = -1;
         public static int GetAreaFromName(string areaName) => areaName == "Walkable" ? 0 : areaName == "Not Walkable" ? 1 : areaName == "Jump" ? 2 : 3;
     }
     public class NavMeshAgent : Behaviour
@@ -300,72 +193,52 @@ namespace UnityEngine
         public bool updatePosition { get; set; } = true;
         public bool updateRotation { get; set; } = true;
         public int avoidancePriority { get; set; } = 50;
-        public int areaMask { get; set; } = -1;
         public ObstacleAvoidanceType obstacleAvoidanceType { get; set; } = ObstacleAvoidanceType.HighQualityObstacleAvoidance;
         public bool isOnNavMesh => true;
         public bool hasPath { get; private set; }
-        public bool pathPending => false;
         public bool isStopped { get; set; }
-        public Vector3 velocity { get; private set; }
-        public Vector3 destination { get => dest; set => SetDestination(value); }
-        public float remainingDistance => hasPath ? Vector3.Distance(transform.position, dest) : 0f;
         public bool SetDestination(Vector3 target) { dest = target; hasPath = true; return true; }
         public bool CalculatePath(Vector3 targetPosition, NavMeshPath path)
         {
             path.corners = new[] { transform.position, targetPosition };
-            path.status = NavMeshPathStatus.PathComplete;
             return true;
         }
         public void Stop() => isStopped = true;
-        public void Stop(bool stopUpdates) => isStopped = true;
         public void Resume() => isStopped = false;
-        public void ResetPath() { hasPath = false; velocity = Vector3.zero; }
-        public bool Warp(Vector3 newPosition) { transform.position = newPosition; hasPath = false; return true; }
-        public void Move(Vector3 offset) => transform.position += offset;
 
         internal void Tick()
         {
-            if (!enabled || isStopped || !hasPath) { velocity = Vector3.zero; return; }
+            if (!enabled || isStopped || !hasPath) return;
             var pos = transform.position;
             var to = dest - pos;
             float dist = to.magnitude;
-            if (dist <= Math.Max(stoppingDistance, 1e-3f)) { velocity = Vector3.zero; if (dist <= 1e-3f) hasPath = false; return; }
+            if (dist <= Math.Max(stoppingDistance, 1e-3f)) { if (dist <= 1e-3f) hasPath = false; return; }
             float step = Math.Min(speed * Time.deltaTime, dist);    // whole steps: it stops once inside stoppingDistance, as Unity's agent does
             var dir = to / dist;
-            velocity = dir * speed;
             if (updatePosition) transform.position = pos + dir * step;
             if (updateRotation && (dir.x != 0f || dir.z != 0f)) transform.rotation = Quaternion.LookRotation(new Vector3(dir.x, 0f, dir.z));
         }
     }
-    public class NavMeshObstacle : Behaviour { public bool carving { get; set; } public float radius { get; set; } = 0.5f; }
 
     // ---- Android: neutral answers off the device ----
-    public struct jvalue { public bool z; public sbyte b; public char c; public short s; public int i; public long j; public float f; public double d; public IntPtr l; }
+    public struct jvalue { }
     public static class AndroidJNI
     {
         public static IntPtr CallObjectMethod(IntPtr obj, IntPtr methodID, jvalue[] args) => IntPtr.Zero;
-        public static void CallVoidMethod(IntPtr obj, IntPtr methodID, jvalue[] args) { }
-        public static IntPtr FindClass(string name) => IntPtr.Zero;
     }
     public static class AndroidJNIHelper
     {
         public static jvalue[] CreateJNIArgArray(object[] args) => new jvalue[args?.Length ?? 0];
         public static IntPtr GetMethodID(IntPtr javaClass, string methodName, string signature) => IntPtr.Zero;
-        public static IntPtr GetMethodID(IntPtr javaClass, string methodName) => IntPtr.Zero;
     }
     public class AndroidJavaObject : IDisposable
     {
         public AndroidJavaObject(string className, params object[] args) { }
-        public void Call(string methodName, params object[] args) { }
         // A Java object answer is a blank object (so chained calls stay neutral); other answers are default.
         static T Neutral<T>() => typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(null) : default;
         public ReturnType Call<ReturnType>(string methodName, params object[] args) => Neutral<ReturnType>();
         public void CallStatic(string methodName, params object[] args) { }
-        public ReturnType CallStatic<ReturnType>(string methodName, params object[] args) => Neutral<ReturnType>();
-        public FieldType Get<FieldType>(string fieldName) => Neutral<FieldType>();
         public FieldType GetStatic<FieldType>(string fieldName) => Neutral<FieldType>();
-        public void Set<FieldType>(string fieldName, FieldType val) { }
-        public void SetStatic<FieldType>(string fieldName, FieldType val) { }
         public IntPtr GetRawObject() => IntPtr.Zero;
         public IntPtr GetRawClass() => IntPtr.Zero;
         public void Dispose() { }
@@ -387,17 +260,6 @@ namespace UnityEngine
 
 namespace UnityEngine.SceneManagement
 {
-    public struct Scene { public string name { get; internal set; } public int buildIndex { get; internal set; } public bool isLoaded => true; }
-    public enum LoadSceneMode { Single, Additive }
-    // Loading a scene only records its name: the Player host builds the scene in code.
-    public static class SceneManager
-    {
-        static Scene active = new Scene { name = "Boot" };
-        public static Scene GetActiveScene() => active;
-        public static void LoadScene(string sceneName) => active = new Scene { name = sceneName };
-        public static void LoadScene(string sceneName, LoadSceneMode mode) => LoadScene(sceneName);
-        public static void LoadScene(int sceneBuildIndex) => active = new Scene { name = "Scene" + sceneBuildIndex, buildIndex = sceneBuildIndex };
-        public static AsyncOperation LoadSceneAsync(string sceneName) { LoadScene(sceneName); return new AsyncOperation(); }
-        public static AsyncOperation LoadSceneAsync(int sceneBuildIndex) { LoadScene(sceneBuildIndex); return new AsyncOperation(); }
-    }
+    // The scripts only import this namespace.
+    internal static class SceneManagementMarker { }
 }
