@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Resources, TextAsset and AssetBundle, and the asset types that come back blank
-// (Texture, Sprite, AudioClip, Shader, Material, Mesh): data files under the Resources folder load as TextAssets;
+// (Texture, Shader, Material, Mesh): data files under the Resources folder load as TextAssets;
 // anything else is a blank placeholder (for a GameObject, a placeholder prefab that makes what is asked of it).
 using System;
 using System.Collections.Generic;
@@ -39,11 +39,6 @@ namespace UnityEngine
             if (cache.TryGetValue(key, out var hit) && hit) return hit;
             return cache[key] = Make(path, systemTypeInstance);
         }
-        public static ResourceRequest LoadAsync(string path) => LoadAsync(path, typeof(Object));
-        public static ResourceRequest LoadAsync<T>(string path) where T : Object => LoadAsync(path, typeof(T));
-        public static ResourceRequest LoadAsync(string path, Type type) => new ResourceRequest { asset = Load(path, type) };
-        public static void UnloadAsset(Object assetToUnload) { }
-        public static AsyncOperation UnloadUnusedAssets() => new AsyncOperation();
 
         static Object Make(string path, Type type)
         {
@@ -70,15 +65,11 @@ namespace UnityEngine
         internal static GameObject Placeholder(string name) => new GameObject(name, false) { placeholder = true };
     }
 
-    public class ResourceRequest : AsyncOperation { public Object asset { get; internal set; } }
 
     public class TextAsset : Object
     {
         readonly byte[] data;
-        public TextAsset() : this(new byte[0]) { }
-        public TextAsset(string text) : this(Encoding.UTF8.GetBytes(text)) { }
         internal TextAsset(byte[] data) { this.data = data; }
-        public byte[] bytes => data;
         public string text => new StreamReader(new MemoryStream(data), Encoding.UTF8, true).ReadToEnd();
         public override string ToString() => text;
     }
@@ -86,9 +77,7 @@ namespace UnityEngine
     public class AssetBundle : Object
     {
         public static AssetBundle LoadFromMemory(byte[] binary) => new AssetBundle { name = "AssetBundle" };
-        public static AssetBundle LoadFromFile(string path) => new AssetBundle { name = Path.GetFileName(path) };
         public Object LoadAsset(string name) => LoadAsset(name, typeof(Object));
-        public T LoadAsset<T>(string name) where T : Object => (T)LoadAsset(name, typeof(T));
         public Object LoadAsset(string name, Type type)
         {
             string n = Path.GetFileNameWithoutExtension(name);
@@ -97,74 +86,30 @@ namespace UnityEngine
             o.name = n;
             return o;
         }
-        public void Unload(bool unloadAllLoadedObjects) { }
     }
 
-    public class Texture : Object
-    {
-        public int width { get; set; } = 2;
-        public int height { get; set; } = 2;
-        public FilterMode filterMode { get; set; }
-        public TextureWrapMode wrapMode { get; set; }
-    }
-    public enum FilterMode { Point, Bilinear, Trilinear }
-    public enum TextureWrapMode { Repeat, Clamp }
-    public enum TextureFormat { Alpha8 = 1, RGB24 = 3, RGBA32 = 4, ARGB32 = 5 }
-    public class Texture2D : Texture
-    {
-        public Texture2D() { }
-        public Texture2D(int width, int height) { this.width = width; this.height = height; }
-        public Texture2D(int width, int height, TextureFormat format, bool mipmap) : this(width, height) { }
-        public bool LoadImage(byte[] data) => data != null && data.Length > 0;
-        public void Apply() { }
-        public Color GetPixel(int x, int y) => Color.clear;
-        public void SetPixel(int x, int y, Color color) { }
-    }
-    public class RenderTexture : Texture { public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; } }
-    public class Sprite : Object { public Texture2D texture { get; set; } }
+    public class Texture : Object { }
 
-    public class AudioClip : Object
-    {
-        public float length { get; set; }
-        public int samples { get; set; }
-        public int channels { get; set; } = 1;
-        public int frequency { get; set; } = 44100;
-    }
 
     public class Shader : Object
     {
         static readonly Dictionary<string, Shader> shaders = new Dictionary<string, Shader>();
         public static Shader Find(string name) { if (!shaders.TryGetValue(name, out var s)) shaders[name] = s = new Shader { name = name }; return s; }
-        public static int PropertyToID(string name) => name.GetHashCode();
-        public bool isSupported => true;
     }
 
     public class Material : Object
     {
         readonly Dictionary<string, object> props = new Dictionary<string, object>();
-        public Material() { }
         public Material(Shader shader) { this.shader = shader; name = shader?.name; }
         public Material(Material source) { shader = source.shader; name = source.name; foreach (var kv in source.props) props[kv.Key] = kv.Value; renderQueue = source.renderQueue; }
         public Shader shader { get; set; }
         public int renderQueue { get; set; } = 2000;
-        public Color color { get => GetColor("_Color"); set => SetColor("_Color", value); }
-        public Texture mainTexture { get => GetTexture("_MainTex"); set => SetTexture("_MainTex", value); }
         public Vector2 mainTextureOffset { get => Get("_MainTex_ST_off", Vector2.zero); set => props["_MainTex_ST_off"] = value; }
-        public Vector2 mainTextureScale { get => Get("_MainTex_ST_scale", Vector2.one); set => props["_MainTex_ST_scale"] = value; }
         T Get<T>(string key, T def) => props.TryGetValue(key, out var v) && v is T t ? t : def;
-        public bool HasProperty(string name) => props.ContainsKey(name);
         public void SetColor(string name, Color value) => props[name] = value;
-        public Color GetColor(string name) => Get(name, Color.white);
         public void SetFloat(string name, float value) => props[name] = value;
-        public float GetFloat(string name) => Get(name, 0f);
-        public void SetInt(string name, int value) => props[name] = value;
-        public int GetInt(string name) => Get(name, 0);
-        public void SetVector(string name, Vector4 value) => props[name] = value;
-        public Vector4 GetVector(string name) => Get(name, Vector4.zero);
         public void SetTexture(string name, Texture value) => props[name] = value;
         public Texture GetTexture(string name) => Get<Texture>(name, null);
-        public void SetTextureOffset(string name, Vector2 value) => props[name + "_off"] = value;
-        public void SetTextureScale(string name, Vector2 value) => props[name + "_scale"] = value;
     }
 
     public class Mesh : Object
@@ -172,26 +117,11 @@ namespace UnityEngine
         public Vector3[] vertices { get; set; } = new Vector3[0];
         public Vector3[] normals { get; set; } = new Vector3[0];
         public Vector2[] uv { get; set; } = new Vector2[0];
-        public Vector2[] uv2 { get; set; } = new Vector2[0];
         public Color[] colors { get; set; } = new Color[0];
         public Color32[] colors32 { get; set; } = new Color32[0];
         public int[] triangles { get; set; } = new int[0];
-        public Vector4[] tangents { get; set; } = new Vector4[0];
-        public Matrix4x4[] bindposes { get; set; } = new Matrix4x4[0];
         public int subMeshCount { get; set; } = 1;
         public int vertexCount => vertices.Length;
-        public Bounds bounds { get; set; }
-        public void Clear() { vertices = new Vector3[0]; normals = new Vector3[0]; uv = new Vector2[0]; colors = new Color[0]; colors32 = new Color32[0]; triangles = new int[0]; }
-        public void RecalculateNormals() { }
-        public void RecalculateBounds()
-        {
-            if (vertices.Length == 0) { bounds = new Bounds(); return; }
-            var b = new Bounds(vertices[0], Vector3.zero);
-            foreach (var v in vertices) b.Encapsulate(v);
-            bounds = b;
-        }
-        public void MarkDynamic() { }
-        public void CombineMeshes(CombineInstance[] combine) => CombineMeshes(combine, true, true);
         public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes) => CombineMeshes(combine, mergeSubMeshes, true);
         public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes, bool useMatrices)
         {

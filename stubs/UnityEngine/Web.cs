@@ -12,9 +12,6 @@ namespace UnityEngine
     {
         internal readonly List<KeyValuePair<string, string>> fields = new List<KeyValuePair<string, string>>();
         public void AddField(string fieldName, string value) => fields.Add(new KeyValuePair<string, string>(fieldName, value ?? ""));
-        public void AddField(string fieldName, int i) => AddField(fieldName, i.ToString());
-        public Dictionary<string, string> headers => new Dictionary<string, string> { ["Content-Type"] = "application/x-www-form-urlencoded" };
-        public byte[] data => new FormUrlEncodedContent(fields).ReadAsByteArrayAsync().Result;
     }
 
     public sealed class WWW : IDisposable
@@ -27,9 +24,7 @@ namespace UnityEngine
         byte[] body;
         string err;
 
-        public string url { get; }
         public bool isDone => done;
-        public float progress => done ? 1f : 0f;
         public string error { get { lock (gate) return err; } }
         public byte[] bytes { get { lock (gate) return body ?? new byte[0]; } }
         public string text => Encoding.UTF8.GetString(bytes);
@@ -37,18 +32,8 @@ namespace UnityEngine
 
         public WWW(string url) : this(url, (HttpContent)null) { }
         public WWW(string url, WWWForm form) : this(url, new FormUrlEncodedContent(form.fields)) { }
-        public WWW(string url, byte[] postData) : this(url, postData == null ? null : new ByteArrayContent(postData)) { }
-        public WWW(string url, byte[] postData, Dictionary<string, string> headers) : this(url, WithHeaders(postData, headers)) { }
-        static HttpContent WithHeaders(byte[] data, Dictionary<string, string> headers)
-        {
-            if (data == null) return null;
-            var c = new ByteArrayContent(data);
-            if (headers != null) foreach (var h in headers) c.Headers.TryAddWithoutValidation(h.Key, h.Value);
-            return c;
-        }
         WWW(string url, HttpContent content)
         {
-            this.url = url;
             // As in Unity, a malformed address ends the request with an error instead of throwing.
             if (!Uri.TryCreate(url, UriKind.Absolute, out Uri uri)) { err = "Malformed URL: " + url; done = true; return; }
             lock (gate) pending++;
@@ -91,7 +76,5 @@ namespace UnityEngine
             lock (gate) if (pending > 0) Monitor.Wait(gate, TimeSpan.FromSeconds(seconds));
         }
 
-        public static string EscapeURL(string s) => Uri.EscapeDataString(s);
-        public static string UnEscapeURL(string s) => Uri.UnescapeDataString(s);
     }
 }
