@@ -20,12 +20,6 @@ public class EventDelegate
         return del;
     }
 
-    public static EventDelegate Set(List<EventDelegate> list, Callback callback)
-    {
-        list.Clear();
-        return Add(list, callback);
-    }
-
     public static void Execute(List<EventDelegate> list)
     {
         if (list == null) return;

@@ -1,28 +1,23 @@
-// Stand-in for NGUI's layout and scene pieces (UIGrid, UIScrollView, UIWrapContent, UIPanel, UIRoot,
-// UICamera, NGUITools) and the HUD Text add-on's UIFollowTarget. The grid really places its children;
+// Stand-in for NGUI's layout and scene pieces (UIGrid, UIScrollView, UIWrapContent, UIPanel, UICamera,
+// NGUITools) and the HUD Text add-on's UIFollowTarget. The grid really places its children;
 // the rest only hold what the scripts set.
 using System.Collections.Generic;
 using UnityEngine;
 
 public class UIGrid : UIWidgetContainer
 {
-    public enum Arrangement { Horizontal, Vertical }
-
-    public Arrangement arrangement = Arrangement.Horizontal;
     public int maxPerLine;
     public float cellWidth = 200f;
     public float cellHeight = 200f;
     public bool animateSmoothly;
     protected bool mReposition;
 
-    public bool repositionNow { set { if (value) { mReposition = true; enabled = true; } } }
-
     protected virtual void Start() { Reposition(); }
 
     protected virtual void Update() { if (mReposition) Reposition(); }
 
     /// <summary>Places the active children, in child order, cell by cell from (0,0): rightwards then
-    /// down (Horizontal), or downwards then right (Vertical), maxPerLine to a line (0: one line).</summary>
+    /// down, maxPerLine to a line (0: one line).</summary>
     public virtual void Reposition()
     {
         List<Transform> list = new List<Transform>();
@@ -41,9 +36,7 @@ public class UIGrid : UIWidgetContainer
         foreach (Transform t in list)
         {
             float z = t.localPosition.z;
-            Vector3 pos = arrangement == Arrangement.Horizontal
-                ? new Vector3(cellWidth * x, -cellHeight * y, z)
-                : new Vector3(cellWidth * y, -cellHeight * x, z);
+            Vector3 pos = new Vector3(cellWidth * x, -cellHeight * y, z);
             if (animateSmoothly && Application.isPlaying) SpringPosition.Begin(t.gameObject, pos, 15f);
             else t.localPosition = pos;
             if (++x >= maxPerLine && maxPerLine > 0) { x = 0; ++y; }
@@ -64,8 +57,6 @@ public class UIPanel : UIRect
     public int depth;
 }
 
-public class UIRoot : MonoBehaviour { }
-
 public class UICamera : MonoBehaviour { }
 
 public class UIFollowTarget : MonoBehaviour
@@ -76,13 +67,6 @@ public class UIFollowTarget : MonoBehaviour
 
 public static class NGUITools
 {
-    public static GameObject AddChild(GameObject parent)
-    {
-        GameObject go = new GameObject("GameObject");
-        Attach(parent, go);
-        return go;
-    }
-
     /// <summary>A copy of the prefab placed under the parent at its origin, unrotated, at scale 1.</summary>
     public static GameObject AddChild(GameObject parent, GameObject prefab)
     {
@@ -101,8 +85,6 @@ public static class NGUITools
         t.localScale = Vector3.one;
         go.layer = parent.layer;
     }
-
-    public static void SetActive(GameObject go, bool state) { if (go != null) go.SetActive(state); }
 
     /// <summary>A destroyed GameObject leaves its parent at once, so the parent's child count drops now.</summary>
     public static void Destroy(Object obj)

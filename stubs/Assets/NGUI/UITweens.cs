@@ -5,17 +5,12 @@ using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
 {
-    public static UITweener current;
-
     public float delay;
     public float duration = 1f;
     public List<EventDelegate> onFinished = new List<EventDelegate>();
 
     float mFactor;
-    float mDir = 1f;
     float mDelayLeft;
-
-    public float tweenFactor { get { return mFactor; } }
 
     public void AddOnFinished(EventDelegate.Callback del) { EventDelegate.Add(onFinished, del); }
 
@@ -28,31 +23,13 @@ public abstract class UITweener : MonoBehaviour
             if (mDelayLeft > 0f) return;
             dt = -mDelayLeft;
         }
-        mFactor += (duration > 0f ? dt / duration : 1f) * mDir;
-        bool done = mDir > 0f ? mFactor >= 1f : mFactor <= 0f;
-        if (done) mFactor = mDir > 0f ? 1f : 0f;
+        mFactor += duration > 0f ? dt / duration : 1f;
+        bool done = mFactor >= 1f;
+        if (done) mFactor = 1f;
         OnUpdate(mFactor, done);
         if (!done) return;
         enabled = false;
-        current = this;
         EventDelegate.Execute(onFinished);
-        current = null;
-    }
-
-    public void PlayForward() { Play(true); }
-    public void PlayReverse() { Play(false); }
-
-    public void Play(bool forward)
-    {
-        mDir = forward ? 1f : -1f;
-        mDelayLeft = delay;
-        enabled = true;
-    }
-
-    public void ResetToBeginning()
-    {
-        mFactor = mDir > 0f ? 0f : 1f;
-        OnUpdate(mFactor, false);
     }
 
     protected abstract void OnUpdate(float factor, bool isFinished);
@@ -63,7 +40,6 @@ public abstract class UITweener : MonoBehaviour
         if (comp == null) comp = go.AddComponent<T>();
         comp.duration = duration;
         comp.mFactor = 0f;
-        comp.mDir = 1f;
         comp.mDelayLeft = comp.delay;
         comp.enabled = true;
         return comp;

@@ -40,5 +40,5 @@ public class UILabel : UIWidget
 
 public static class NGUIText
 {
-    public enum Alignment { Automatic, Left, Center, Right, Justified }
+    public enum Alignment { Automatic, Left, Center, Right }
 }

@@ -7,12 +7,7 @@ namespace ThirdPartySdk
 {
     public static class Sdk
     {
-        public static bool Initialized { get; private set; }
-
-        public static void Init()
-        {
-            Initialized = true;
-        }
+        public static void Init() { }
 
         /// <summary>Calls back (false, null): no account signed in.</summary>
         public static void Login(Action<bool, string> onResult)

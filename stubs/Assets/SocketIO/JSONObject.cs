@@ -43,13 +43,6 @@ public class JSONObject
         return i < 0 ? null : list[i];
     }
 
-    public void AddField(string name, JSONObject value)
-    {
-        if (type == Type.NULL) type = Type.OBJECT;
-        keys.Add(name);
-        list.Add(value ?? new JSONObject());
-    }
-
     public void Add(JSONObject value)
     {
         if (type == Type.NULL) type = Type.ARRAY;

@@ -12,9 +12,9 @@ using WebSocketSharp;
 
 namespace SocketIO
 {
-    public enum EnginePacketType { UNKNOWN = -1, OPEN = 0, CLOSE = 1, PING = 2, PONG = 3, MESSAGE = 4, UPGRADE = 5, NOOP = 6 }
+    public enum EnginePacketType { UNKNOWN = -1, OPEN = 0, PING = 2, PONG = 3, MESSAGE = 4 }
 
-    public enum SocketPacketType { UNKNOWN = -1, CONNECT = 0, DISCONNECT = 1, EVENT = 2, ACK = 3, ERROR = 4, BINARY_EVENT = 5, BINARY_ACK = 6 }
+    public enum SocketPacketType { UNKNOWN = -1, EVENT = 2, BINARY_EVENT = 5, BINARY_ACK = 6 }
 
     public class Packet
     {
