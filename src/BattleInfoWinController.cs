@@ -7,7 +7,6 @@ using BattleInfoDefine;
 /// </summary>
 public class BattleInfoWinController : ControllerBase
 {
-	private BattleInfoWinMono monoComponent;
 	public string bossId;
 	public BossType nowBossType;
 
@@ -20,7 +19,7 @@ public class BattleInfoWinController : ControllerBase
 
 	protected override void UICreateCallback()
 	{
-		this.monoComponent = this.winObject.AddComponent<BattleInfoWinMono>();
+		this.winObject.AddComponent<BattleInfoWinMono>();
 	}
 
 	/// <summary>
@@ -28,7 +27,6 @@ public class BattleInfoWinController : ControllerBase
 	/// </summary>
 	protected override void UIDestroyCallback()
 	{
-		this.monoComponent = null;
 		this.nowBossType = BossType.NORMALBOSS;
 	}
 }

@@ -9,7 +9,6 @@ using UI.Controller;
 /// </summary>
 public class HeroFormationWinController : ControllerBase
 {
-    private HeroFormationWinMono monoComponent;
     public HeroData.HeroCell SelectHeroCell;
     public List<HeroData.HeroCell> FormationList;
     public string Title;
@@ -23,14 +22,13 @@ public class HeroFormationWinController : ControllerBase
 
     protected override void UICreateCallback()
     {
-        monoComponent = winObject.AddComponent<HeroFormationWinMono>();
+        winObject.AddComponent<HeroFormationWinMono>();
         UtilTools.HideButtomWin(true);
     }
 
     protected override void UIDestroyCallback()
     {
         UtilTools.HideButtomWin(false);
-        monoComponent = null;
         SelectHeroCell = null;
         FormationList = null;
         Title = null;

@@ -5,7 +5,6 @@ using UI.Controller;
 /// </summary>
 public class HeroMainHelpWinController : ControllerBase
 {
-    private HeroMainHelpWinMono monoComponent;
 
     public HeroMainHelpWinController(string uiName)
     {
@@ -16,12 +15,11 @@ public class HeroMainHelpWinController : ControllerBase
 
     protected override void UICreateCallback()
     {
-        monoComponent = winObject.AddComponent<HeroMainHelpWinMono>();
+        winObject.AddComponent<HeroMainHelpWinMono>();
     }
 
     protected override void UIDestroyCallback()
     {
-        monoComponent = null;
     }
 
     public void GoBack()

@@ -3,5 +3,4 @@
 /// </summary>
 public interface IGameData
 {
-    void ClearData();
 }

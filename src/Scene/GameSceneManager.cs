@@ -4,8 +4,8 @@ namespace Scene
     using Utils;
 
     /// <summary>
-    /// The current scene: its name, config, scene script and cameras, and the background music. The
-    /// game has one scene object, "Scene"; changing scene registers the new name and config on it.
+    /// The current scene: its name, scene script and cameras, and the background music. The
+    /// game has one scene object, "Scene"; changing scene registers the new name on it.
     /// </summary>
     public class GameSceneManager : Singleton<GameSceneManager>
     {
@@ -14,14 +14,11 @@ namespace Scene
         public static string sCurSenceName;
 
         public BaseScene SceneMono;
-        public SceneConfig CurSceneConfig;
-        public string BGMName;
         private AudioSource _bgm;
 
         public void sceneLoadCompleteAndInit(string sceneName, SceneConfig config)
         {
             sCurSenceName = sceneName;
-            CurSceneConfig = config;
             GameObject scene = GameObject.Find("Scene");
             if (scene != null)
             {
@@ -59,7 +56,6 @@ namespace Scene
 
         public void ChangeBGM(string path)
         {
-            BGMName = path;
             GetBGM().Play();
         }
     }

@@ -78,7 +78,6 @@ namespace asset
             _refCounts.TryGetValue(path, out count);
             _refCounts[path] = count + 1;
             TaskBase task = new TaskBase();
-            task.path = path;
             task.isDone = loadAsset(path, true) != null;
             if (callback != null)
             {

@@ -24,8 +24,6 @@ namespace player
             _behaviour.Owner = this;
         }
 
-        public int CurrentAnimation { get { return _behaviour != null ? _behaviour.AnimationId : 0; } }
-
         public List<ModelAnimationEventData> getAnimEvents(int idAnimation)
         {
             List<ModelAnimationEventData> list = new List<ModelAnimationEventData>();

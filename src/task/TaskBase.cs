@@ -5,7 +5,6 @@ namespace task
     /// </summary>
     public class TaskBase
     {
-        public string path;
         public bool isDone;
     }
 }
