@@ -1,5 +1,5 @@
-// Stand-in for NGUI's layout and scene pieces (UIGrid, UIScrollView, UIWrapContent, UIPanel, UICamera,
-// NGUITools) and the HUD Text add-on's UIFollowTarget. The grid really places its children;
+// Stand-in for NGUI's layout and scene pieces (UIGrid, UIScrollView, UIWrapContent, UIPanel, UIRoot,
+// UICamera, NGUITools) and the HUD Text add-on's UIFollowTarget. The grid really places its children;
 // the rest only hold what the scripts set.
 using System.Collections.Generic;
 using UnityEngine;
@@ -56,6 +56,8 @@ public class UIPanel : UIRect
 {
     public int depth;
 }
+
+public class UIRoot : MonoBehaviour { }
 
 public class UICamera : MonoBehaviour { }
 
