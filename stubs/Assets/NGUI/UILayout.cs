@@ -6,23 +6,18 @@ using UnityEngine;
 
 public class UIGrid : UIWidgetContainer
 {
-    public enum Arrangement { Horizontal, Vertical }
-
-    public Arrangement arrangement = Arrangement.Horizontal;
     public int maxPerLine;
     public float cellWidth = 200f;
     public float cellHeight = 200f;
     public bool animateSmoothly;
     protected bool mReposition;
 
-    public bool repositionNow { set { if (value) { mReposition = true; enabled = true; } } }
-
     protected virtual void Start() { Reposition(); }
 
     protected virtual void Update() { if (mReposition) Reposition(); }
 
     /// <summary>Places the active children, in child order, cell by cell from (0,0): rightwards then
-    /// down (Horizontal), or downwards then right (Vertical), maxPerLine to a line (0: one line).</summary>
+    /// down, maxPerLine to a line (0: one line).</summary>
     public virtual void Reposition()
     {
         List<Transform> list = new List<Transform>();
@@ -41,9 +36,7 @@ public class UIGrid : UIWidgetContainer
         foreach (Transform t in list)
         {
             float z = t.localPosition.z;
-            Vector3 pos = arrangement == Arrangement.Horizontal
-                ? new Vector3(cellWidth * x, -cellHeight * y, z)
-                : new Vector3(cellWidth * y, -cellHeight * x, z);
+            Vector3 pos = new Vector3(cellWidth * x, -cellHeight * y, z);
             if (animateSmoothly && Application.isPlaying) SpringPosition.Begin(t.gameObject, pos, 15f);
             else t.localPosition = pos;
             if (++x >= maxPerLine && maxPerLine > 0) { x = 0; ++y; }
@@ -76,13 +69,6 @@ public class UIFollowTarget : MonoBehaviour
 
 public static class NGUITools
 {
-    public static GameObject AddChild(GameObject parent)
-    {
-        GameObject go = new GameObject("GameObject");
-        Attach(parent, go);
-        return go;
-    }
-
     /// <summary>A copy of the prefab placed under the parent at its origin, unrotated, at scale 1.</summary>
     public static GameObject AddChild(GameObject parent, GameObject prefab)
     {
@@ -101,8 +87,6 @@ public static class NGUITools
         t.localScale = Vector3.one;
         go.layer = parent.layer;
     }
-
-    public static void SetActive(GameObject go, bool state) { if (go != null) go.SetActive(state); }
 
     /// <summary>A destroyed GameObject leaves its parent at once, so the parent's child count drops now.</summary>
     public static void Destroy(Object obj)
