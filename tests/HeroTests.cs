@@ -135,7 +135,9 @@ public class HeroTests : IDisposable
         WaitFor(() => (m = Host.Find(model)?.GetComponentsInChildren<UnityEngine.Transform>().FirstOrDefault(t => t.name == "Model")) != null);
         UnityEngine.Quaternion before = m.rotation;
         Assert.Equal("", Host.Execute("drag " + model + " 30 0"));
-        Assert.Equal(30f, UnityEngine.Quaternion.Angle(before, m.rotation), 1);
+        UnityEngine.Quaternion after = m.rotation;
+        double dot = Math.Abs(before.x * after.x + before.y * after.y + before.z * after.z + before.w * after.w);
+        Assert.Equal(30, 2 * Math.Acos(Math.Min(dot, 1)) * 180 / Math.PI, 1);
     }
 
     [Fact]

@@ -67,7 +67,7 @@ public class HomeTests : IDisposable
         for (int i = 0; i < 80; i++)
         {
             Host.Execute("wait 0.1");
-            played.Add(heroes[0].MyHeroModel.CurrentAnimation);
+            played.Add(heroes[0].MyHeroModel.ModelRootObj.GetComponent<player.ModelObjectBehaviour>().AnimationId);
         }
         Assert.NotEqual(start, heroes[0].transform.position);
         Assert.Contains(201, played);

@@ -142,6 +142,7 @@ namespace UnityEngine
         }
         public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
         public T[] GetComponents<T>() => Collect<T>(typeof(T), false).ToArray();
+        public T GetComponentInChildren<T>() { var l = Collect<T>(typeof(T), true); return l.Count > 0 ? l[0] : default; }
         public T[] GetComponentsInChildren<T>() => Collect<T>(typeof(T), true).ToArray();
 
         List<T> Collect<T>(Type type, bool children)
