@@ -698,7 +698,24 @@ public class SkillWinMono : BaseMono
 	}
 	public void initSkill(int index)
 	{
-		// Refills the bar and hides the cooldown overlay for a slot whose cooldown ended.
+		// Refills the bar and hides the cooldown overlay for a slot whose cooldown ended or was
+		// cleared, and drops its remaining time and stored expiry so no later opening resumes it.
+		saveTime[index] = 0;
+		switch(index)
+		{
+			case 0:
+				GameDataMgr.PLAYER_DATA.skill1Time = 0;
+				break;
+			case 1:
+				GameDataMgr.PLAYER_DATA.skill2Time = 0;
+				break;
+			case 2:
+				GameDataMgr.PLAYER_DATA.skill3Time = 0;
+				break;
+			case 3:
+				GameDataMgr.PLAYER_DATA.skill4Time = 0;
+				break;
+		}
 		skillBarTab[index].fillAmount = 1f;
 		skillLbTab[index].Find("lb_container").gameObject.SetActive(false);
 	}

@@ -73,6 +73,7 @@ public class BattleTests : IDisposable
         Assert.Equal(1002, GameDataMgr.PLAYER_DATA.levelCard);
         Assert.Equal(1002, s.Label);
         Assert.Equal("第2关", Label("MainWin/Container/left/pro"));
+        Assert.Equal("每分钟经验+120", Label("MainWin/Container/left/value"));
         EngineLoop.Run(4f);
         Assert.True(UIEventListener.CanClick);
         Assert.Contains(Enemies(), e => e._fightData != null && e._fightData.Fight == 150);
@@ -248,6 +249,7 @@ public class BattleTests : IDisposable
         Click(Skills + "skill_content/skill_img_1");
         Assert.True(Shown(Skills + "skill2_panel"));
         Click(Skills + "skill2_panel/skill2");
+        Assert.Contains("label=\"攻击吸血\"", Host.Execute("show"));
         EngineLoop.Run(1f);
         Assert.Equal(0.3f, Hero._fightData.PSkill_2Vampire);
         Assert.False(Shown(Skills + "skill2_panel"));
@@ -289,6 +291,14 @@ public class BattleTests : IDisposable
         Assert.False(Shown(Skills + "skill_content/skill_img_2/lb_container"));
         Assert.Equal(0, s.SkillEnd[3]);
         Assert.Equal(498UL, GameDataMgr.PLAYER_DATA.Diamond);
+
+        // The next skill bar (back from home) shows no cooldown left on it.
+        Click("MainWin/Container/leftBtnGrid/right1");
+        EngineLoop.RunUntil(() => Shown("HomeHallWin/Container/content/func_sign/battle_btn"), 10f);
+        Click("HomeHallWin/Container/content/func_sign/battle_btn");
+        EngineLoop.RunUntil(() => UIManager.IsWinShow("SkillWin"), 10f);
+        EngineLoop.Run(2f);
+        Assert.Equal("", Label(Skills + "skill_content/skill_img_2/lb_container/lb_bar_img/time_lab"));
     }
 
     [Fact]
