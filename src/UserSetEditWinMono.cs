@@ -106,7 +106,7 @@ public class UserSetEditWinMono : BaseMono
                 HttpHelper.GetMgr().SendRequest(postData, "/character/guest", OnChangeGuestCall, -1);
             }           
         }
-        else {
+        else if (!_controller.EditType.Equals(1)) {
             if (_controller.IsFreeName || GameDataMgr.PLAYER_DATA.DiamondEnough(_controller.COST_CHANGE_NAME))
             {
                 _controller.ToChangePlayerName(ui.value);

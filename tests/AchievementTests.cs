@@ -192,6 +192,15 @@ public class AchievementTests : IDisposable
         Click("UserSetEditWin/Container/bg/sure_btn", 1f);
         Assert.Equal("天天向上", Text(Set + "item2_bg/content_bg/content_lab"));
         Assert.Equal("天天向上", _server.State.Me.Guest);
+
+        // Confirmed again unchanged: the signature editor closes and renames no one.
+        string name = GameDataMgr.PLAYER_DATA.Name;
+        Click(Set + "item2_bg/edit_btn");
+        Host.Execute("type UserSetEditWin/Container/bg/input_img 天天向上");
+        Click("UserSetEditWin/Container/bg/sure_btn", 1f);
+        Assert.False(Shows("UserSetEditWin/Container"));
+        Assert.Equal(name, Text("MainTopWin/Container/name"));
+        Assert.False(_server.State.FreeNameUsed);
     }
 
     [Fact]
