@@ -207,7 +207,7 @@ public class IntimacyMono : BaseMono
             }
             else
             {
-                UtilTools.ShowMessage(GameText.GetStr("Intimacy_no_enough"), "[24fcff]");
+                UtilTools.ShowMessage(GameText.GetStr("Intimacy_action_lock"), "[24fcff]");
             }
 
         }

@@ -119,6 +119,8 @@ public class FamilyTests : IDisposable
         var s = Start();
         Click("MainWin/Container/rank");
         WaitFor(() => Shows("小明"));
+        Assert.Contains("魅力榜", Label("RankWin/Container/tabBg/tab0/Label"));
+        Assert.Contains("战力榜", Label("RankWin/Container/tabBg/tab1/Label"));
         int where = s.Players.OrderByDescending(p => p.Glamour).ToList().IndexOf(s.Me) + 1;
         Assert.Equal(GameDataMgr.RANK_DATA.CharmInfo.rank, where);
         Assert.Equal(s.Players.Count, GameDataMgr.RANK_DATA.FightRankList.Count);
