@@ -126,8 +126,8 @@ public class CuriseTroupeWinMono : BaseMono
         if (data["code"].Equals("0"))
         {
             curiseDataList = data["data"]["list"];
-            // Only the first successful reply sets the countdown. Later replies, including paid
-            // refreshes, keep counting from the running value and ignore their own nexttime.
+            // Only a reply while no countdown runs (the first, or the one asked for when it ended)
+            // sets the countdown. Paid refreshes keep counting from the running value.
             if (_tempTime == 0)
             {
                 // If nexttime is 0, _tempTime stays 0 and the next reply starts a second
@@ -239,11 +239,12 @@ public class CuriseTroupeWinMono : BaseMono
     /// </summary>
     private void curiseTimerUpdate()
     {
-        // Ticks once per second. When it reaches 0 it asks for a free refresh (buy=0), keeps
-        // counting down below zero, and the next reply does not reset it.
+        // Ticks once per second. When it reaches 0 it stops and asks for a free refresh (buy=0),
+        // whose reply starts a fresh countdown.
         _tempTime--;
         if(_tempTime == 0)
         {
+            CancelInvoke("curiseTimerUpdate");
             curiseTimerCall();
         }
         string timeStr = UtilTools.TimeTransform(_tempTime);

@@ -54,6 +54,18 @@ public class HeroTests : IDisposable
     }
 
     [Fact]
+    public void Guide2_FingerOnTheHeroButton_WhoseWindowOpensItsDialog()
+    {
+        _server.State.MaxLabel = 1002;
+        LogIn();
+        Assert.NotNull(Host.Find("MainBottomWin/Container/menu/icon2/fingerEffect(Clone)"));
+        Host.Execute("click MainBottomWin/Container/menu/icon2");
+        WaitFor(() => Host.Find("GuideMainWin/Container/Sprite") != null);
+        Host.Execute("click GuideMainWin/Container/Sprite");
+        WaitFor(() => Host.Execute("show").Contains("label=\"在这里可以查看和培养英雄。\""));
+    }
+
+    [Fact]
     public void LevelUp_RaisesATeamHeroUpToThePlayersLevelOnly()
     {
         _server.State.Level = 2;
@@ -158,12 +170,15 @@ public class HeroTests : IDisposable
         WaitFor(() => Host.Find("HeroDetailWin") != null);
         Host.Execute("click HeroDetailWin/Container/widgetBg/buttonLayer/exchange");
         WaitFor(() => Host.Find("MessageDialog") != null);
+        // The dialog's promise (object_upgrade_config resolve 5) is what comes in: soul.
+        Assert.Contains("获得5魂", Host.Execute("show"));
         string gone = UI.Controller.UIManager.GetControler<HeroDetailWinController>().SelectHero.uuid;
         Host.Execute("click MessageDialog/Container/sure_btn");
         WaitFor(() => _server.State.Heroes.Count == 5);
         Assert.DoesNotContain(_server.State.Heroes, h => h.Uuid == gone);
         Assert.Null(Host.Find("HeroDetailWin"));
-        Assert.True(_server.State.Credit > credit);
+        Assert.Equal(credit + 5, _server.State.Credit);
+        Assert.Equal((ulong)credit + 5, GameDataMgr.PLAYER_DATA.Soul);
         Assert.Equal(2, GameDataMgr.HERO_DATA_MGR.AllHeros.Count(h => h.ExsitFormation.Count == 0));
 
         Host.Execute("click HeroMainWin/Container/FormList/scrollview/bgCell(Clone)/Sprite/normal/btn");
@@ -171,6 +186,7 @@ public class HeroTests : IDisposable
         Host.Execute("click " + Form + "box13/cell/non_empty/select");
         Host.Execute("click HeroMainWin/Container/FormList/scrollview/bgCell(Clone)/Sprite/resolve/ok_btn");
         WaitFor(() => Host.Find("MessageDialog") != null);
+        Assert.Contains("遣散选中的2个英雄，换取魂", Host.Execute("show"));
         Host.Execute("click MessageDialog/Container/sure_btn");
         WaitFor(() => _server.State.Heroes.Count == 3);
         WaitFor(() => GameDataMgr.HERO_DATA_MGR.GetAllHeroCount() == 3);
@@ -208,6 +224,13 @@ public class HeroTests : IDisposable
 
         WaitFor(() => _server.State.Recruits[0] != first && Host.Find(Recruits + "box0/cell/buy_img") == null, 4f);
         Assert.Equal(500, _server.State.Diamond);
+        // Then a fresh hour's countdown, one second a second.
+        const string Timer = "CuriseTroupeWin/Container/curisepanel/refresh_bg_img/curise_name";
+        Host.Execute("wait 1");
+        TimeSpan left = TimeSpan.Parse(Label(Timer));
+        Assert.InRange(left.TotalSeconds, 3590, 3599);
+        Host.Execute("wait 3");
+        Assert.InRange((left - TimeSpan.Parse(Label(Timer))).TotalSeconds, 2, 4);
 
         GameServer.Recruit second = _server.State.Recruits[0];
         Host.Execute("click CuriseTroupeWin/Container/curisepanel/refresh_bg_img/refresh_btn");

@@ -119,7 +119,8 @@ namespace GameServer
                 ["/hero/frush"] = q =>
                 {
                     if (S(q, "buy") == "1") { s.Spend(ref s.Diamond, 100, "钻石"); NewRecruits(); }
-                    else if (s.RecruitNext <= s.Now || s.Recruits.Count == 0) { NewRecruits(); s.RecruitNext = s.Now + 3600; }
+                    // Due a second early: the client's whole-second countdown, ticked once at its start, reaches 0 then.
+                    else if (s.RecruitNext <= s.Now + 1 || s.Recruits.Count == 0) { NewRecruits(); s.RecruitNext = s.Now + 3600; }
                     return Json.O("list", s.Recruits.Select(r => Json.O("id", r.Id.ToString(), "hero_id", r.HeroId, "lv", r.Lv, "hero_quality", r.Quality,
                         "sell_price", r.Sell, "temple_price", r.Temple, "selled", r.Sold)), "nexttime", Left(s.RecruitNext));
                 },
