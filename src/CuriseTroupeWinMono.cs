@@ -130,8 +130,8 @@ public class CuriseTroupeWinMono : BaseMono
             // sets the countdown. Paid refreshes keep counting from the running value.
             if (_tempTime == 0)
             {
-                // If nexttime is 0, _tempTime stays 0 and the next reply starts a second
-                // InvokeRepeating, so the timer would tick twice a second.
+                // The first tick comes at once, so the countdown ends a second before nexttime;
+                // a nexttime of 0 would start it below zero, never to end.
                 _tempTime = Convert.ToInt32(data["data"]["nexttime"].ToString());
                 InvokeRepeating("curiseTimerUpdate", 0, 1);
 
