@@ -151,7 +151,9 @@ namespace Player
                     float dx, dy;
                     if (d.Length != 3 || !float.TryParse(d[1], NumberStyles.Float, CultureInfo.InvariantCulture, out dx)
                         || !float.TryParse(d[2], NumberStyles.Float, CultureInfo.InvariantCulture, out dy)) return "drag PATH DX DY";
-                    return Send(d[0], "OnDrag", new Vector2(dx, dy));
+                    // As NGUI, a drag ends with OnDragEnd when the finger lifts.
+                    string dragged = Send(d[0], "OnDrag", new Vector2(dx, dy));
+                    return dragged.Length > 0 ? dragged : Send(d[0], "OnDragEnd", null);
                 default: return "commands: show, click PATH, press PATH, release PATH, type PATH TEXT, tap PATH, drag PATH DX DY, wait SECONDS, quit";
             }
         }

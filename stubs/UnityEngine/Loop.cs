@@ -97,25 +97,13 @@ namespace UnityEngine
         internal static void Reset() { time = delta = fixedTime = unscaledTime = realtimeSinceStartup = 0f; frameCount = 0; fixedDelta = 0.02f; }
     }
 
-    public enum KeyCode { None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32, Mouse0 = 323, Mouse1 = 324, Mouse2 = 325 }
-
     // Input keeps what the host sets; GetXxxDown/Up are true for the frame after the change.
     public static class Input
     {
         static readonly bool[] held = new bool[3], down = new bool[3], up = new bool[3];
-        static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>(), keysDown = new HashSet<KeyCode>(), keysUp = new HashSet<KeyCode>();
         public static Vector3 mousePosition { get; private set; }
-        public static int touchCount { get; private set; }
-        public static bool multiTouchEnabled { get; set; }
-        public static bool anyKey => keys.Count > 0 || held[0] || held[1] || held[2];
-        public static bool anyKeyDown => keysDown.Count > 0 || down[0] || down[1] || down[2];
-        public static bool GetMouseButton(int button) => held[button];
         public static bool GetMouseButtonDown(int button) => down[button];
         public static bool GetMouseButtonUp(int button) => up[button];
-        public static bool GetKey(KeyCode key) => keys.Contains(key);
-        public static bool GetKeyDown(KeyCode key) => keysDown.Contains(key);
-        public static bool GetKeyUp(KeyCode key) => keysUp.Contains(key);
-        public static float GetAxis(string axisName) => 0f;
 
         // Stand-in-only setters for the host.
         public static void SetMouse(Vector3 position, bool pressed, int button = 0)
@@ -125,15 +113,9 @@ namespace UnityEngine
             if (!pressed && held[button]) up[button] = true;
             held[button] = pressed;
         }
-        public static void SetKey(KeyCode key, bool pressed)
-        {
-            if (pressed && keys.Add(key)) keysDown.Add(key);
-            if (!pressed && keys.Remove(key)) keysUp.Add(key);
-        }
-        public static void SetTouchCount(int count) => touchCount = count;
 
-        internal static void EndFrame() { Array.Clear(down); Array.Clear(up); keysDown.Clear(); keysUp.Clear(); }
-        internal static void Reset() { EndFrame(); Array.Clear(held); keys.Clear(); mousePosition = Vector3.zero; touchCount = 0; }
+        internal static void EndFrame() { Array.Clear(down); Array.Clear(up); }
+        internal static void Reset() { EndFrame(); Array.Clear(held); mousePosition = Vector3.zero; }
     }
 
     public static class Screen

@@ -37,7 +37,6 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        public static Camera main { get { foreach (var g in GameObject.AllActive()) if (g.tag == "MainCamera" && g.FindComponent(typeof(Camera)) is Camera c && c.enabled) return c; return null; } }
         public float fieldOfView { get; set; } = 60f;
         public float nearClipPlane { get; set; } = 0.3f;
         public float farClipPlane { get; set; } = 1000f;
@@ -65,7 +64,6 @@ namespace UnityEngine
             var l = new Vector3((v.x - 0.5f) * 2f * h.x * d, (v.y - 0.5f) * 2f * h.y * d, v.z);
             return transform.position + transform.rotation * l;
         }
-        public Vector3 ScreenToWorldPoint(Vector3 p) => ViewportToWorldPoint(new Vector3(p.x / pixelWidth, p.y / pixelHeight, p.z));
         public Vector3 ScreenToViewportPoint(Vector3 p) => new Vector3(p.x / pixelWidth, p.y / pixelHeight, p.z);
         public Ray ViewportPointToRay(Vector3 v)
         {
@@ -109,7 +107,7 @@ namespace UnityEngine
             var p = transform.TransformPoint(o + d.normalized * dl);
             float dist = Vector3.Distance(ray.origin, p);
             if (dist > maxDistance) return false;
-            hitInfo = new RaycastHit { point = p, distance = dist, collider = this, normal = -ray.direction };
+            hitInfo = new RaycastHit { point = p };
             return true;
         }
         internal virtual bool LocalBox(out Bounds b) { b = default; return false; }
@@ -244,18 +242,6 @@ namespace UnityEngine
         public void Dispose() { }
     }
     public class AndroidJavaClass : AndroidJavaObject { public AndroidJavaClass(string className) : base(className) { } }
-
-    public static class Physics
-    {
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity, int layerMask = -1)
-        {
-            hitInfo = default;
-            float best = float.PositiveInfinity;
-            foreach (var c in Object.FindObjectsOfType<Collider>())
-                if ((layerMask & (1 << c.gameObject.layer)) != 0 && c.Raycast(ray, out var h, maxDistance) && h.distance < best) { best = h.distance; hitInfo = h; }
-            return best < float.PositiveInfinity;
-        }
-    }
 }
 
 namespace UnityEngine.SceneManagement
