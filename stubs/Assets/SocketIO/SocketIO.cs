@@ -126,7 +126,10 @@ namespace SocketIO
         void Send(Packet packet)
         {
             WebSocket socket = ws;
-            if (socket != null && connected) socket.Send(encoder.Encode(packet));
+            if (socket == null || !connected) return;
+            // A socket the server closed before its close event came refuses the send: nothing is sent.
+            try { socket.Send(encoder.Encode(packet)); }
+            catch (InvalidOperationException) { }
         }
 
         // On the socket's thread: answers pings, takes the ping interval, queues the events.
