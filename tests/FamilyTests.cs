@@ -16,16 +16,11 @@ public class FamilyTests : IDisposable
     GameServer.Server _server;
     readonly List<Chat> _chats = new List<Chat>();
 
+    // The windows are closed by the next boot (TestGame.BootToLogin).
     public void Dispose()
     {
-        // Windows keep state in their controllers and the game's static event lists until closed (the chat
-        // window's handler, the bottom bar's home/fight type): close them all as the game does at a battle's end.
-        try { UI.Controller.UIManager.RemoveAllWinExpect("Loading"); }
-        finally
-        {
-            foreach (var c in _chats) c.Dispose();
-            _server?.Stop();
-        }
+        foreach (var c in _chats) c.Dispose();
+        _server?.Stop();
     }
 
     /// <summary>Starts the server (setup changes its state first), boots and taps into the main screen.</summary>

@@ -234,7 +234,7 @@ public class HeroTests : IDisposable
         Assert.Contains("获得5魂", Host.Execute("show"));
         string gone = UI.Controller.UIManager.GetControler<HeroDetailWinController>().SelectHero.uuid;
         Host.Execute("click MessageDialog/Container/sure_btn");
-        WaitFor(() => _server.State.Heroes.Count == 5);
+        WaitFor(() => _server.State.Heroes.Count == 5 && GameDataMgr.PLAYER_DATA.Soul != (ulong)credit);
         Assert.DoesNotContain(_server.State.Heroes, h => h.Uuid == gone);
         Assert.Null(Host.Find("HeroDetailWin"));
         Assert.Equal(credit + 5, _server.State.Credit);

@@ -28,8 +28,9 @@ static class TestGame
     /// <summary>Boots the game and lets it run until LoginWin shows the default server of the list.</summary>
     public static void BootToLogin()
     {
-        // Windows keep state in their controllers until closed (the bottom bar's home/fight type, say), and one
-        // process boots the game many times here: close them all first, as the game does at a battle's end.
+        // Windows keep state in their controllers and the game's static event lists until closed (the chat window's
+        // handler, the bottom bar's home/fight type), and one process boots the game many times here: close them all
+        // first, as the game does at a battle's end.
         UI.Controller.UIManager.RemoveAllWinExpect("Loading");
         // What the game logs while it boots (a failed /serverlist.php, say) goes into the failure message.
         TextWriter console = Console.Out;
