@@ -110,9 +110,7 @@ public static class UtilTools
                 string uuid = HttpUtil.GetString(heroes[i], "uuid");
                 if (GameDataMgr.HERO_DATA_MGR.GetHeroCellByUUID(uuid) == null)
                 {
-                    GameDataMgr.HERO_DATA_MGR.AddHero(new HeroCell(uuid, HttpUtil.GetInt(heroes[i], "dicid"),
-                        HttpUtil.GetInt(heroes[i], "lv"), HttpUtil.GetInt(heroes[i], "phas"),
-                        heroes[i].Keys.Contains("intimacy") ? HttpUtil.GetFloat(heroes[i], "intimacy") : 50f));
+                    GameDataMgr.HERO_DATA_MGR.AddHero(HeroCell.FromJson(heroes[i]));
                 }
             }
         }

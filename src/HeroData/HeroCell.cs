@@ -36,6 +36,13 @@ namespace HeroData
             updateHeroCell();
         }
 
+        /// <summary>A hero as a reply sends it: {uuid, dicid, lv, phas, intimacy (50 when missing)}.</summary>
+        public static HeroCell FromJson(JsonData item)
+        {
+            return new HeroCell(HttpUtil.GetString(item, "uuid"), HttpUtil.GetInt(item, "dicid"), HttpUtil.GetInt(item, "lv"),
+                HttpUtil.GetInt(item, "phas"), item.Keys.Contains("intimacy") ? HttpUtil.GetFloat(item, "intimacy") : 50f);
+        }
+
         public static string GetHeroName(string heroId)
         {
             ObjectDataConfigItem cfg = Singleton<ConfigDataMgr>.getInstance().ObjectDataCfg.GetDataByKey(heroId);

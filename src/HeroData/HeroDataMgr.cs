@@ -42,10 +42,7 @@ namespace HeroData
             JsonData heroes = zl["hero"];
             for (int i = 0; i < heroes.Count; i++)
             {
-                JsonData item = heroes[i];
-                AllHeros.Add(new HeroCell(HttpUtil.GetString(item, "uuid"), HttpUtil.GetInt(item, "dicid"),
-                    HttpUtil.GetInt(item, "lv"), HttpUtil.GetInt(item, "phas"),
-                    item.Keys.Contains("intimacy") ? HttpUtil.GetFloat(item, "intimacy") : 50f));
+                AllHeros.Add(HeroCell.FromJson(heroes[i]));
             }
             JsonData teams = zl["team"];
             for (int t = 0; t < TEAM_COUNT && t < teams.Count; t++)
