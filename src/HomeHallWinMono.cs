@@ -240,6 +240,11 @@ public class HomeHallWinMono : BaseMono
     /// <param name="data"></param>
     private void receiveBoxCall(LitJson.JsonData data)
     {
+        if (HttpUtil.IsBackSucc(data))
+        {
+            GameDataMgr.PLAYER_DATA.isReceivePraise = true;
+            UtilTools.ShowBoxRewards(data, string.Empty);
+        }
     }
     /// <summary>
     /// 清洁

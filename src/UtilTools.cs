@@ -309,23 +309,29 @@ public static class UtilTools
         }
         HttpHelper.GetMgr().SendRequest(req, path, (JsonData data) =>
         {
-            if (HttpUtil.IsBackSucc(data) && data["data"] != null && data["data"].IsObject && data["data"].Keys.Contains("activeitem"))
-            {
-                List<BoxRewardInfo> rewards = GetBoxRewards(data["data"]["activeitem"]);
-                OpenBoxWinController ctrl = UIManager.GetControler<OpenBoxWinController>();
-                if (rewards.Count > 0 && ctrl != null)
-                {
-                    string kind = HttpUtil.GetString(data["data"], "chest_id");
-                    ctrl.BoxID = kind != string.Empty ? kind : (id != string.Empty ? id : ctrl.BoxID);
-                    ctrl.RewardList = rewards;
-                    UIManager.CreateWin("OpenBoxWin");
-                }
-            }
+            ShowBoxRewards(data, id);
             if (onBack != null)
             {
                 onBack(data);
             }
         });
+    }
+
+    /// <summary>A good chest reply's rewards (data.activeitem): fragments into the bag, "OpenBoxWin" shows them.</summary>
+    public static void ShowBoxRewards(JsonData data, string id)
+    {
+        if (HttpUtil.IsBackSucc(data) && data["data"] != null && data["data"].IsObject && data["data"].Keys.Contains("activeitem"))
+        {
+            List<BoxRewardInfo> rewards = GetBoxRewards(data["data"]["activeitem"]);
+            OpenBoxWinController ctrl = UIManager.GetControler<OpenBoxWinController>();
+            if (rewards.Count > 0 && ctrl != null)
+            {
+                string kind = HttpUtil.GetString(data["data"], "chest_id");
+                ctrl.BoxID = kind != string.Empty ? kind : (id != string.Empty ? id : ctrl.BoxID);
+                ctrl.RewardList = rewards;
+                UIManager.CreateWin("OpenBoxWin");
+            }
+        }
     }
 
     private static List<BoxRewardInfo> GetBoxRewards(JsonData item)

@@ -235,7 +235,7 @@ public class FamilyTests : IDisposable
         Click("ChatMainWin/Container/FamilyList/HasFamily/FamilyInfo/bg/setInfo/bg/set");
         WaitFor(() => Shows("小红"));
         Assert.Equal("星光家族", Label("FamilyDetailWin/Container/head/name"));
-        Assert.Equal("3/50", Label("FamilyDetailWin/Container/head/memberNum"));
+        Assert.Equal(s.Players.Count(p => p.Family == 1) + "/50", Label("FamilyDetailWin/Container/head/memberNum"));
         Assert.Equal(s.Players.Where(p => p.Family == 1).Sum(p => p.Glamour).ToString(), Label("FamilyDetailWin/Container/head/totalCharm"));
     }
 

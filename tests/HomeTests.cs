@@ -64,7 +64,8 @@ public class HomeTests : IDisposable
         Assert.Equal(S.Teams[S.Point - 1].Count, heroes.Length);
         Vector3 start = heroes[0].transform.position;
         var played = new HashSet<int>();
-        for (int i = 0; i < 80; i++)
+        // A run to a random point, a special action, then a wait: up to 15 seconds.
+        for (int i = 0; i < 150 && !(played.Contains(201) && played.Contains(player.Model.IDLE) && played.Any(a => HeroData.HeroCell.HeroAnimationList.Contains(a))); i++)
         {
             Host.Execute("wait 0.1");
             played.Add(heroes[0].MyHeroModel.ModelRootObj.GetComponent<player.ModelObjectBehaviour>().AnimationId);
@@ -121,18 +122,48 @@ public class HomeTests : IDisposable
         Assert.Equal(S.Glamour, GameDataMgr.PLAYER_DATA.CurrentCharm);
     }
 
+    const string FamilyChat = "ChatMainWin/Container/FamilyList/HasFamily/scrollview/Container/box";
+
     [Fact]
-    public void LikeChest_RefusedBelow20Likes_ClaimedAt20()
+    public void LikeChest_RefusedBelow20Likes_ReachedByLikingTheFamilysHomes_ClaimedOnce()
     {
         GoHome();
         Click(Hall + "func_sign/good_btn");
         Host.Execute("wait 0.5");
         Assert.False(S.LikeChest);
         Assert.Contains(GameText.GetStr("home_praise_no_tip"), Host.Execute("show"));
+        Click(Hall + "func_sign/battle_btn");
 
-        GameDataMgr.PLAYER_DATA.homePraiseCount = 20;
+        // The family chat's home cards, newest first: 小红's (box0), then, past 小明's request (box1), the other members'.
+        foreach (int box in new[] { 0, 2, 3, 4, 5, 6, 7, 8, 9, 10 })
+        {
+            int liked = S.Liked.Count;
+            WaitFor(() => Shown("MainWin") && Shown("ChatMainWin/Container/tab/Container/tab_0"), 10f);
+            Click("MainBottomWin/Container/menu/icon5");
+            Click("ChatMainWin/Container/tab/Container/tab_0");
+            WaitFor(() => Shown(FamilyChat + box + "/cell/HomeCell/visitLayer/visit"));
+            Click(FamilyChat + box + "/cell/HomeCell/visitLayer/visit");
+            WaitFor(() => Shown("HomeHallWin/Container/bottom2_content/praise_btn") && Host.Find("HomeHallWin").GetComponent<HomeHallWinMono>() != null, 10f);
+            Click("HomeHallWin/Container/bottom2_content/praise_btn");
+            WaitFor(() => S.Liked.Count == liked + 1 && GameDataMgr.PLAYER_DATA.homePraiseCount == 11 + liked);
+            Click(Hall + "func_sign/battle_btn");
+        }
+        WaitFor(() => Shown("MainWin"), 10f);
+        GoHome();
+        Assert.Equal("20/20", Label(Hall + "func_sign/good_btn/lb_bg/lb_lab"));
+
         Click(Hall + "func_sign/good_btn");
-        WaitFor(() => S.LikeChest);
+        WaitFor(() => S.LikeChest && Shown("OpenBoxWin"));
+        var rewards = UI.Controller.UIManager.GetControler<OpenBoxWinController>().RewardList;
+        BoxRewardInfo piece = rewards.Single(r => r.type == ERewardType.PIECE);
+        Assert.Equal((uint)S.Patch[piece.dictID], GameDataMgr.BOX_SHOP.PrieceNum(piece.dictID));
+        Assert.Equal((ulong)S.Gold, GameDataMgr.PLAYER_DATA.Gold);
+        Click("OpenBoxWin/Container/Container/click");
+        for (int i = 0; i < 40 && Shown("OpenBoxWin"); i++) { Host.Execute("wait 1"); Host.Execute("click OpenBoxWin/Container/Container2/click"); }
+        Assert.False(Shown("OpenBoxWin"));
+
+        Click(Hall + "func_sign/good_btn");
+        WaitFor(() => Host.Execute("show").Contains(GameText.GetStr("home_praise_tip")));
     }
 
     [Fact]

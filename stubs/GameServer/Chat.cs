@@ -2,7 +2,7 @@
 // WebSocket at /socket.io/?EIO=3&transport=websocket). The client emits {type, msg:{name, speak, pid,
 // icon, msgtype, data?}}; the server answers with events login/speak/worldspeak/gcard/cardtime/cardnum,
 // each carrying {msg:{...}, time}. It keeps each room's messages (a family's, the world's) and sends them
-// to a client that logs in; the seeded members' own (小明's fragment request, 小红's home share) among them.
+// to a client that logs in; the seeded members' own (小明's fragment request, the others' home shares) among them.
 using System.Net;
 using System.Net.WebSockets;
 using System.Text;
@@ -21,21 +21,26 @@ namespace GameServer
         int _logId;
         const int CardCooldown = 3600, CardWanted = 10, MaxGiftEach = 5, RoomKeeps = 50;
 
-        /// <summary>The seeded members' messages, as their clients would send them: 小明 asks for fragments of a hero whose
-        /// fragments the player holds, 小红 shares her home (ChatMainWinMono.SendVisitHomeMsg from her /guild/playerinfo).</summary>
+        /// <summary>The seeded members' messages, as their clients would send them: the other 星光家族 members share their
+        /// homes (ChatMainWinMono.SendVisitHomeMsg from their /guild/playerinfo), then 小明 asks for fragments of a hero whose
+        /// fragments the player holds, and 小红 shares her home last.</summary>
         void ChatSeed()
         {
+            void Share(Member m)
+            {
+                var info = _handlers["/guild/playerinfo"](new Dictionary<string, string> { ["pid"] = m.Id.ToString() });
+                string F(string part, string k) => info[part][k].ToString();
+                Keep(m.Family, "speak", Json.O("name", m.Name, "speak", "", "pid", m.Id.ToString(), "icon", m.Icon, "msgtype", "2",
+                    "data", Json.O("realID", m.Id.ToString(), "name", m.Name, "heroIcon", F("info", "head"), "familyFlag", F("guild", "face"),
+                        "heroName", F("info", "nickname"), "familyName", F("guild", "name"), "heroLv", F("info", "lv"), "heroFight", F("player", "hp"),
+                        "heroCharm", F("player", "glamour"), "visitCnt", F("house", "like"), "heroID", F("player", "pid"), "homeID", F("house", "house_id"),
+                        "zl", info["player"]["zl"])));
+            }
+            foreach (var m in State.Players.Where(p => p.Family == 1 && p.Id > 10003)) Share(m);
             var ming = State.Player(10002);
             Request(ming.Id, ming.Family, Json.O("name", ming.Name, "speak", "", "pid", ming.Id.ToString(), "icon", ming.Icon, "msgtype", "3",
                 "data", Json.O("item_id", (State.Patch.Keys.First() - 200000).ToString())));
-            var hong = State.Player(10003);
-            var info = _handlers["/guild/playerinfo"](new Dictionary<string, string> { ["pid"] = hong.Id.ToString() });
-            string F(string part, string k) => info[part][k].ToString();
-            Keep(hong.Family, "speak", Json.O("name", hong.Name, "speak", "", "pid", hong.Id.ToString(), "icon", hong.Icon, "msgtype", "2",
-                "data", Json.O("realID", hong.Id.ToString(), "name", hong.Name, "heroIcon", F("info", "head"), "familyFlag", F("guild", "face"),
-                    "heroName", F("info", "nickname"), "familyName", F("guild", "name"), "heroLv", F("info", "lv"), "heroFight", F("player", "hp"),
-                    "heroCharm", F("player", "glamour"), "visitCnt", F("house", "like"), "heroID", F("player", "pid"), "homeID", F("house", "house_id"),
-                    "zl", info["player"]["zl"])));
+            Share(State.Player(10003));
         }
 
         void Keep(int room, string ev, JsonData msg)

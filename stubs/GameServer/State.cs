@@ -105,6 +105,9 @@ namespace GameServer
             Players.Add(Me);
             Npc(10002, "小明", 1, 1001, 30005, 5); Npc(10003, "小红", 1, 1000, 30006, 3);
             Npc(10004, "阿强", 2, 1002, 30007, 8); Npc(10005, "阿花", 2, 1000, 30008, 4);
+            // More 星光家族 members, whose home shares let a new player give the 10 likes the like chest wants.
+            string[] names = { "小刚", "小丽", "小芳", "小军", "小雪", "小月", "小星", "小亮", "小玲" };
+            for (int i = 0; i < names.Length; i++) Npc(10006 + i, names[i], 1, 1000, 30005 + i % 4, 2 + i % 3);
             foreach (var id in new[] { 30001, 30002, 30003, 30004 }) NewHero(id, 1);
             // A new player's chests: one ready to open, two not yet started.
             Chests.Add(new Chest { Id = NextId++, ChestId = 101, Started = true });
