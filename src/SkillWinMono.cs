@@ -425,21 +425,27 @@ public class SkillWinMono : BaseMono
 	
 	private void reSkillTime(int value)
 	{
+		// Expiry is cooldown plus now, in whole seconds. A 120 s cooldown at client time
+		// 5000 gives 5120.
+		setSkillExpiry(value, (int)(skillCDTime[value]) + (int)UtilTools.GetClientTime());
+	}
+
+	/// <summary>Stores a slot's cooldown expiry (0: none) where the next opening of the window reads it.</summary>
+	private void setSkillExpiry(int value, int time)
+	{
 		switch(value)
 		{
 			case 0:
-				// Expiry is cooldown plus now, in whole seconds. A 120 s cooldown at client time
-				// 5000 gives 5120.
-				GameDataMgr.PLAYER_DATA.skill1Time = (int)(skillCDTime[value]) + (int)UtilTools.GetClientTime();
+				GameDataMgr.PLAYER_DATA.skill1Time = time;
 				break;
 			case 1:
-				GameDataMgr.PLAYER_DATA.skill2Time = (int)(skillCDTime[value]) + (int)UtilTools.GetClientTime();
+				GameDataMgr.PLAYER_DATA.skill2Time = time;
 				break;
 			case 2:
-				GameDataMgr.PLAYER_DATA.skill3Time = (int)(skillCDTime[value]) + (int)UtilTools.GetClientTime();
+				GameDataMgr.PLAYER_DATA.skill3Time = time;
 				break;
 			case 3:
-				GameDataMgr.PLAYER_DATA.skill4Time = (int)(skillCDTime[value]) + (int)UtilTools.GetClientTime();
+				GameDataMgr.PLAYER_DATA.skill4Time = time;
 				break;
 		}
 	}
@@ -701,21 +707,7 @@ public class SkillWinMono : BaseMono
 		// Refills the bar and hides the cooldown overlay for a slot whose cooldown ended or was
 		// cleared, and drops its remaining time and stored expiry so no later opening resumes it.
 		saveTime[index] = 0;
-		switch(index)
-		{
-			case 0:
-				GameDataMgr.PLAYER_DATA.skill1Time = 0;
-				break;
-			case 1:
-				GameDataMgr.PLAYER_DATA.skill2Time = 0;
-				break;
-			case 2:
-				GameDataMgr.PLAYER_DATA.skill3Time = 0;
-				break;
-			case 3:
-				GameDataMgr.PLAYER_DATA.skill4Time = 0;
-				break;
-		}
+		setSkillExpiry(index, 0);
 		skillBarTab[index].fillAmount = 1f;
 		skillLbTab[index].Find("lb_container").gameObject.SetActive(false);
 	}
