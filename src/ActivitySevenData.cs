@@ -41,6 +41,7 @@ public class ActivityData:IGameData
 	/// earlier index unless ClearData runs first.
 	/// </summary>
 	public void SetInitSeven(JsonData list,int lq){
+		_todayGet = lq;
 		if (list == null)
 			return;
 		_sevenList.Clear();
