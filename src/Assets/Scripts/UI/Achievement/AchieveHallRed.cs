@@ -136,9 +136,9 @@ namespace Assets.Scripts.UI.Achievement
                     }
                     else if (type == 10)
                     {
-                        // No JSON is passed to GetCountWithType here, so types 10 and 11 read a
-                        // count of 0.
-                        if (parameter <= GetCountWithType(10) && !receiveList.ContainsKey(id))
+                        // The reply JSON is passed to GetCountWithType here, so types 10 and 11
+                        // read the chest and hp counts.
+                        if (parameter <= GetCountWithType(10, data) && !receiveList.ContainsKey(id))
                         {
                             showType(isHall, true); //大厅小红点
                             isRed = true;
@@ -148,7 +148,7 @@ namespace Assets.Scripts.UI.Achievement
                     }
                     else if (type == 11)
                     {
-                        if (parameter >= GetCountWithType(11) && !receiveList.ContainsKey(id))
+                        if (parameter >= GetCountWithType(11, data) && !receiveList.ContainsKey(id))
                         {
                             showType(isHall, true); //大厅小红点
                             isRed = true;
