@@ -334,8 +334,9 @@ public class BaseObjectData : IGameData
         // skill factor, truncated. For example 1000 × 0.06 × 0.5 × 1.5 × 1 = 45, and a crit
         // doubles it to 90.
         int attackDamage = (int)(GetCurrentFight() * TeamAttackFactory * defValue * selfValue * skillExtra);
-        // The canCrit argument is not checked, so every call can crit.
-        attackDamage = handleCritDamage(attackDamage);
+        // Only calls with canCrit set can crit.
+        if (canCrit)
+            attackDamage = handleCritDamage(attackDamage);
         return attackDamage;
     }
 
@@ -642,6 +643,10 @@ public class BaseObjectData : IGameData
     /// </summary>
     public virtual void Relife()
     {
+        for (int k = 0; k < _fightBuffStateList.Count; k++)
+        {
+            _fightBuffStateList[k].end();
+        }
         HP = Fight;
         isDizzy = false;
 
