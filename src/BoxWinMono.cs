@@ -169,12 +169,11 @@ public class BoxWinMono : BaseMono
         {
             if (freeBoxTime1 != 0)
             {
-                freeBoxTime1 = 0;
-                initTime = freeBoxTime2;
+                initTime = freeBoxTime1;
             }
             else if (freeBoxTime2 != 0)
             {
-                freeBoxTime2 = 0;
+                initTime = freeBoxTime2;
             }
 
         }
@@ -185,12 +184,15 @@ public class BoxWinMono : BaseMono
         }
     }
     /// <summary>
-    /// Runs once a second. When initTime reaches 0, one more free chest is ready and the timer
-    /// stops. If fewer than two are ready, it is restarted for the other one.
+    /// Runs once a second and counts both free timers down with initTime, so each keeps its chest's
+    /// remaining time. When initTime reaches 0, one more free chest is ready and the timer stops.
+    /// If fewer than two are ready, it is restarted for the other one.
     /// </summary>
     void titleTimerCall()
     {
         initTime--;
+        if (freeBoxTime1 > 0) freeBoxTime1--;
+        if (freeBoxTime2 > 0) freeBoxTime2--;
         titleTimerLab.text = UtilTools.TimeSecs(initTime);
         if (initTime == 0)
         {

@@ -15,9 +15,7 @@ public class ChestTests : IDisposable
         _server = TestGame.StartServer();
         try
         {
-            TestGame.BootToLogin();
-            Click("LoginWin/Container");
-            WaitFor(() => Shown("MainBottomWin/Container/menu/icon4") && !Shown("LoginWin") && !Shown("Loading"));
+            LogIn();
         }
         catch
         {
@@ -27,6 +25,13 @@ public class ChestTests : IDisposable
     }
 
     public void Dispose() => _server.Stop();
+
+    static void LogIn()
+    {
+        TestGame.BootToLogin();
+        Click("LoginWin/Container");
+        WaitFor(() => Shown("MainBottomWin/Container/menu/icon4") && !Shown("LoginWin") && !Shown("Loading"));
+    }
 
     static void WaitFor(Func<bool> done, float seconds = 6f)
     {
@@ -177,6 +182,22 @@ public class ChestTests : IDisposable
         Assert.StartsWith("239:", Label("BoxWin/Container/title_bg/title_time_tab"));
         Click("BoxWin/Container/title_bg/title_btn");
         Assert.False(Shown("OpenBoxWin"));
+    }
+
+    [Fact] // job 70: with both free chests unlocking, the second is ready when its own time is up
+    public void BoxWin_SecondFreeChestWaitsForItsOwnTimer()
+    {
+        S.Free[0] = S.Now + 13;
+        S.Free[1] = S.Now + 5;
+        // The chest panel loads at login.
+        LogIn();
+        OpenBoxWin();
+        UISprite first = Host.Find("BoxWin/Container/title_bg/box1").GetComponent<UISprite>();
+        UISprite second = Host.Find("BoxWin/Container/title_bg/box2").GetComponent<UISprite>();
+        WaitFor(() => first.color == Color.white && second.color == Color.gray);
+        Host.Execute("wait 4");
+        Assert.Equal(Color.gray, second.color);
+        WaitFor(() => second.color == Color.white, 8f);
     }
 
     [Fact] // job 71: an extra slot for diamonds, in order
