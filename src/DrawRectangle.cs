@@ -50,7 +50,7 @@ public class DrawRectangle : MonoBehaviour
     void Awake()
     {
         meshFilter = this.gameObject.GetComponent<MeshFilter>();
-        center = this.transform.position;
+        center = Vector3.zero;
         m_Material = new Material(Shader.Find("GUI/Text Shader"));
         var meshRenderer = this.gameObject.GetComponent<MeshRenderer>();
         meshRenderer.sharedMaterial = m_Material;
