@@ -34,7 +34,7 @@ public class DrawTriangle : MonoBehaviour
     void Awake()
     {
         meshFilter = this.gameObject.GetComponent<MeshFilter>();
-        center = this.transform.position;
+        center = Vector3.zero;
         m_Material = new Material(Shader.Find("GUI/Text Shader"));
         var meshRenderer = this.gameObject.GetComponent<MeshRenderer>();
         meshRenderer.sharedMaterial = m_Material;
@@ -47,10 +47,10 @@ public class DrawTriangle : MonoBehaviour
         a0 = center;
         a0.y = a0.y + r;
         b0 = center;
-        b0.x = b0.x - r / Mathf.Cos(Pi * (30f) / 360f);
+        b0.x = b0.x - r * Mathf.Cos(Pi * (30f) / 180f);
         b0.y = b0.y - (r / 2f);
         c0 = center;
-        c0.x = c0.x + (r / Mathf.Cos(Pi * (30f) / 360f));
+        c0.x = c0.x + (r * Mathf.Cos(Pi * (30f) / 180f));
         c0.y = c0.y - (r / 2f);
         Vector3 a1 = Vector3.Lerp(center, a0, _a);
         Vector3 b1 = Vector3.Lerp(center, b0, _b);
