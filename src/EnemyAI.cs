@@ -177,13 +177,23 @@ public class EnemyAI : MonoBehaviour
 
     public void ManualTriggerOut()
     {
-        _isStopping = false;
+        if (_isStopping)
+        {
+            _isStopping = false;
+            _meshAgent.Resume();
+            if (ModelObj != null)
+            {
+                ModelObj.playAnimation(201, WrapMode.Loop, 1f);
+            }
+        }
     }
 
     public void CheckFightPosEmpty()
     {
-        if (checkEmptyFightPos() != -1)
+        int num = checkEmptyFightPos();
+        if (num != -1)
         {
+            ((getSide() != 1) ? GameFightMgr.GetRightFightState() : GameFightMgr.GetLeftFightState())[num] = 0;
         }
     }
 
