@@ -387,7 +387,7 @@ public class FamilyData:IGameData
 
         // Updates fields in place and fires no event. Name, total charm and members are untouched.
         _icon = HttpUtil.GetInt(value, "icon");
-        _needCharm =  HttpUtil.GetInt(value, "glamour");
+        _needCharm =  HttpUtil.GetInt(value, "hglamour");
         _notice = HttpUtil.GetString(value, "ano");
         _limitType = HttpUtil.GetInt(value, "type");
         FamilyPosition = HttpUtil.GetString(value, "area");
