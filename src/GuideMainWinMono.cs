@@ -95,7 +95,7 @@ public class GuideMainWinMono : BaseMono
 
     public void OnClickDialogCall(GameObject sender)
     {
-        if (_isWaitingOver)
+        if (_isWaitingOver || IsInvoking("UpdateWin"))
         {
             return;
         }

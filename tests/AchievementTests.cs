@@ -302,6 +302,8 @@ public class AchievementTests : IDisposable
         Assert.False(typewriter.isActive);
         Assert.Equal("欢迎来到这片大陆！", label.text);
 
+        // A second tap before the next line shows skips nothing.
+        Host.Execute("click GuideMainWin/Container/Sprite");
         Click("GuideMainWin/Container/Sprite", 1f);
         Assert.Equal("击败首领就能前往下一关。", label.text);
         Click("GuideMainWin/Container/Sprite", 1f);
