@@ -376,6 +376,7 @@ public class HeroCreateMgr : MonoBehaviour
     /// </summary>
     public void ResetHero()
     {
+        CancelInvoke("Relife");
         CancelInvoke("BuffHandle");
         CancelInvoke("fightAI");
         CancelInvoke("doFight");
