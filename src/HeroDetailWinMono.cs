@@ -256,6 +256,7 @@ public class HeroDetailWinMono : BaseMono
                     else
                     {
                         supportGo.SetActive(false);
+                        supportCount++;
                     }
                 }
                 else
@@ -263,7 +264,7 @@ public class HeroDetailWinMono : BaseMono
                     supportGo.SetActive(false);
                 }
 
-                // "get" shows only when every listed id, zeros included, is owned. This is
+                // "get" shows only when every listed id is owned, zero slots counting as owned. This is
                 // evaluated per loop pass, so the result after the last pass is what stays
                 // visible.
                 if (supportCount >= ids.Length)
