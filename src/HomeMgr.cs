@@ -72,7 +72,7 @@ public class HomeMgr : MonoBehaviour
         for (int i = 0; i < heroCell.Count; i++)
         {
             HeroCell objFormat = heroCell[i];
-            Transform tfPos = GameFightMgr.GetHomeObjPos()[9];
+            Transform tfPos = GameFightMgr.GetHomeObjPos()[i];
             if (objFormat == null || tfPos == null)
             {
                 continue;
