@@ -170,7 +170,7 @@ public class IntimacyController : ControllerBase
 
                         // Config keys start at 1 and the name array starts at 0, so key 3 gives
                         // _actionNames[2]. An index past the end gives an empty name.
-                        int key = int.Parse(d.key)-1; //key??????1??0??×?
+                        int key = d != null ? int.Parse(d.key)-1 : _actionNames.Length; //key??????1??0??×?
                         var v2 = key >= _actionNames.Length ? string.Empty : _actionNames[key];
                         var v3 = GameText.Format("Intimacy_action_unlock", v2);
                         IntimacyDialogController.Open(v3);
