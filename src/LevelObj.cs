@@ -26,15 +26,17 @@ public class LevelObj
 
             UnityEngine.Object asset = Singleton<AssetManager>.getInstance().getAsset(levelStr);
             // On a missing asset or a failed instantiate, LevelModel stays null and the loading
-            // slider is not moved to 1.0.
+            // slider is still moved to 1.0.
             if (asset == null)
             {
+                LoadingController.SetSlider(1.0f);
                 return;
             }
 
             LevelModel = UnityEngine.Object.Instantiate(asset) as GameObject;
             if (LevelModel == null)
             {
+                LoadingController.SetSlider(1.0f);
                 return;
             }
 
