@@ -195,7 +195,7 @@ public class LoginWinMono : BaseMono {
             GameDataMgr.PLAYER_DATA.CurrentCharm = int.Parse(playerData["glamour"].ToString());
             GameDataMgr.PLAYER_DATA.FamilyID = int.Parse(playerData["guild"].ToString());
             GameDataMgr.PLAYER_DATA.HomeID = int.Parse(playerData["house"].ToString());
-            GameDataMgr.PLAYER_DATA.GuideListStr = playerData["newhand"] != null ? playerData["newhand"].ToString() : string.Empty;
+            GameDataMgr.PLAYER_DATA.GuideListStr = playerData.Keys.Contains("newhand") && playerData["newhand"] != null ? playerData["newhand"].ToString() : string.Empty;
             GameDataMgr.HERO_DATA_MGR.HeroTeamIndex = int.Parse(playerData["point"].ToString()) - 1;
             GameDataMgr.HERO_DATA_MGR.ReceiveFormationInfo(playerData["zl"]);
             GameDataMgr.PLAYER_DATA.SaoDangCount = int.Parse(playerData["killcard"].ToString());
