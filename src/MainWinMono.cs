@@ -344,6 +344,11 @@ class MainWinMono : MonoBehaviour
     private void callBackBossInfo(JsonData data)
     {
         UtilTools.HideWaitWin();
+        if (data == null || !data["code"].Equals("0"))
+        {
+            Debug.LogError("callBackBossInfo get null or error json");
+            return;
+        }
         BossInfoWinController winCon = UIManager.GetControler<BossInfoWinController>();
         if (winCon != null)
         {
