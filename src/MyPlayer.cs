@@ -137,6 +137,7 @@ public class MyPlayer : IGameData
 	{
 		if (Gold >= value) 
 		{
+			Gold -= value;
 			if(buyGoldSucess!=null)
 			{
 				buyGoldSucess();
