@@ -46,16 +46,17 @@ public class NaturalSortComparer<T> : IComparer<string>,IDisposable
             if (x1[i] != y1[i])
             {
                 int result = PartCompare(x1[i], y1[i]);
-                return isAscending ? result : -result;
+                if (result != 0)
+                    return isAscending ? result : -result;
             }
         }
         int res = 0;
-        // When all shared parts match, the string with more parts sorts first. Strings that differ
+        // When all shared parts match, the string with fewer parts sorts first. Strings that differ
         // only in spaces compare equal.
         if (y1.Length > x1.Length)
-            res = 1;
-        else if (x1.Length > y1.Length)
             res = -1;
+        else if (x1.Length > y1.Length)
+            res = 1;
         else
             res = 0;
 
