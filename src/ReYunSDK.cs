@@ -43,8 +43,8 @@ public class ReYunSDK : MonoBehaviour
     /// <param name="channelId">Channel identifier.</param>
     public void Game_Init(string appId, string channelId) {
         AndroidJavaClass ry = new AndroidJavaClass("com.reyun.sdk.ReYun");
-        // Only the channel is passed on here; appId is not part of this call.
-        ry.CallStatic("initWithKeyAndChannelId", RYContext, channelId);
+        // The app id is passed as the key, followed by the channel.
+        ry.CallStatic("initWithKeyAndChannelId", RYContext, appId, channelId);
     }
 
     //游戏账号注册调用的相关方法
