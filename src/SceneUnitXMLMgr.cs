@@ -90,7 +90,6 @@ public class SceneUnitXMLMgr : MonoBehaviour
                 // skipped.
                 dicUnitCofig.Add(_path, sConfig);
             }
-            doc = null;
 
         }
         catch (Exception ex)
