@@ -65,7 +65,7 @@ public class EngineTests
         var go = new GameObject("Arrow");
         go.SetActive(false);
         var blink = go.AddComponent<Utils.Blink>();
-        blink.CycleTime = 1f; blink.VisibleBlank = 0.3f; blink.VisibleOnAwake = true;
+        blink.CycleTime = 1f; blink.VisibleBlank = 0.3f; blink.VisibleOnAwake = true; blink.PlayerOnAwake = true;
         go.SetActive(true);
         var seen = new List<bool>();
         foreach (var t in new[] { 0.5f, 1.15f, 2.15f, 2.5f, 3.5f })

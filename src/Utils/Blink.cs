@@ -21,6 +21,7 @@ namespace Utils
                 CancelInvoke("blinkCycleImpl");
             }
             InvokeRepeating("blinkCycleImpl", StartDelay, CycleTime);
+            _bPlaying = true;
         }
 
         /// <summary>
@@ -54,7 +55,7 @@ namespace Utils
             _bPlaying = PlayerOnAwake ? true : false;
             _bVisible = VisibleOnAwake ? true : false;
             gameObject.SetActive(_bVisible);
-            this.play();
+            if (_bPlaying) this.play();
         }
     }
 }
