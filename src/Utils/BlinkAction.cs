@@ -153,6 +153,10 @@ namespace Utils
 			else
 			{
 				// A zero or negative time skips the tween and goes straight to the hold.
+				if (_widget != null)
+				{
+					_widget.alpha = 1f;
+				}
 				FadeInCallback();
 			}
 		}
