@@ -21,6 +21,10 @@ namespace battleAI
             {
                 if (node.access())
                 {
+                    if (_activeNode != null && _activeNode != node)
+                    {
+                        _activeNode.clear();
+                    }
                     _activeNode = node;
                     return true;
                 }
