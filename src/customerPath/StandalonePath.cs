@@ -121,7 +121,7 @@ namespace customerPath
 
         private string PathCheck(string strAssetPath)
         {
-            return strAssetPath;
+            return strAssetPath.Replace("\\", "/");
         }
 
         /// <summary>
