@@ -48,8 +48,13 @@ namespace network.protobuf
                     byte[] data = Encoding.UTF8.GetBytes(postData);
                     // Byte count, not character count: "é" is one character but two UTF-8 bytes.
                     req.ContentLength = data.Length;
-                    Stream stream = req.GetRequestStream();
-                    stream.Write(data, 0, data.Length);
+                    using (Stream stream = req.GetRequestStream())
+                    {
+                        stream.Write(data, 0, data.Length);
+                    }
+                    using (WebResponse resp = req.GetResponse())
+                    {
+                    }
                 }
                 catch (System.Exception)
                 {
