@@ -49,8 +49,9 @@ namespace optimization
                         bones.Add(bone);
                     }
 
-                    // Source objects are deactivated so that only the combined renderer draws.
-                    m.gameObject.SetActive(false);
+                    // Source objects other than this one are deactivated so that only the combined renderer draws.
+                    if (m.gameObject != gameObject)
+                        m.gameObject.SetActive(false);
                 }
 
                 {
