@@ -28,13 +28,16 @@ namespace optimization
             CombineInstance[] combine = new CombineInstance[meshFilters.Length];
 
 
-            MeshRenderer[] meshRenderers = GetComponentsInChildren<MeshRenderer>();
             Material[] mats = new Material[1];
 
 
             for (int i = 0; i < meshFilters.Length; i++)
             {
-                mats[0] = meshRenderers[i].sharedMaterial;
+                MeshRenderer childRenderer = meshFilters[i].GetComponent<MeshRenderer>();
+                if (childRenderer != null)
+                {
+                    mats[0] = childRenderer.sharedMaterial;
+                }
                 combine[i].mesh = meshFilters[i].sharedMesh;
                 combine[i].transform = transform.worldToLocalMatrix * meshFilters[i].transform.localToWorldMatrix;
                 meshFilters[i].gameObject.SetActive(false);
