@@ -49,7 +49,7 @@ public class DrawPentagon : MonoBehaviour
     void Awake()
     {
         this.meshFilter = this.gameObject.GetComponent<MeshFilter>();
-        center = this.transform.position;
+        center = Vector3.zero;
         m_Material = new Material(Shader.Find("GUI/Text Shader"));
         MeshRenderer renderer = this.gameObject.GetComponent<MeshRenderer>();
         renderer.sharedMaterial = m_Material;
