@@ -4,13 +4,13 @@ using LitJson;
 public class RankData:IGameData
 {
 
-	private List<RankItemData> _fightList = new List<RankItemData>();
-	public List<RankItemData> FightRankList{
-		get{return _fightList;}
-	}
 	private List<RankItemData> _charmList = new List<RankItemData>();
 	public List<RankItemData> CharmRankList{
 		get{return _charmList;}
+	}
+	private List<RankItemData> _fightList = new List<RankItemData>();
+	public List<RankItemData> FightRankList{
+		get{return _fightList;}
 	}
 
 	public MyRankInfo FightInfo = new MyRankInfo();
@@ -24,8 +24,8 @@ public class RankData:IGameData
 	/// </summary>
 	public void ClearData()
 	{
-		_fightList.Clear();
 		_charmList.Clear();
+		_fightList.Clear();
 
 	}
 	public void SetRankHp(JsonData data){
@@ -37,9 +37,9 @@ public class RankData:IGameData
 		// array.
 		if (data["all"] != null)
         {
-			_charmList.Clear();
+			_fightList.Clear();
 			for(int i = 0;i<data["all"].Count;++i){
-				_charmList.Add(new RankItemData(data["all"][i],0,i+1));
+				_fightList.Add(new RankItemData(data["all"][i],0,i+1));
 			}
         }
 
@@ -52,9 +52,9 @@ public class RankData:IGameData
 		}
 		if (data["all"] != null)
 		{
-			_fightList.Clear();
+			_charmList.Clear();
 			for(int i = 0;i<data["all"].Count;++i){
-				_fightList.Add(new RankItemData(data["all"][i],i+1,0));
+				_charmList.Add(new RankItemData(data["all"][i],i+1,0));
 			}
 		}
 	}
@@ -62,8 +62,8 @@ public class RankData:IGameData
 }
 
 public class RankItemData{
-	public int fightRank;
 	public int charmRank;
+	public int fightRank;
 
 	public string playerName = string.Empty;
 	public string guildName = string.Empty;
@@ -77,18 +77,18 @@ public class RankItemData{
 	/// <summary>
 	/// A zero rank argument leaves that rank at 0. Null data leaves every field at its default.
 	/// </summary>
-	public RankItemData(JsonData data=null,int fRank = 0,int cRank = 0)
+	public RankItemData(JsonData data=null,int cRank = 0,int fRank = 0)
 	{
 		if(data == null){
 			return;
 		}
-		if(fRank != 0)
-		{
-			this.fightRank = fRank;
-		}
 		if(cRank != 0)
 		{
 			this.charmRank = cRank;
+		}
+		if(fRank != 0)
+		{
+			this.fightRank = fRank;
 		}
 
 		this.playerName = HttpUtil.GetString(data,"nickname");

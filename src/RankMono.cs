@@ -115,7 +115,7 @@ public class RankMono : MonoBehaviour
         // Cells are rebuilt from scratch, one per entry. Then they are laid out and the scroll
         // view returns to the top.
         _cellMgr.ClearCells();
-        _list = _tabSelect == 0 ? GameDataMgr.RANK_DATA.FightRankList : GameDataMgr.RANK_DATA.CharmRankList;
+        _list = _tabSelect == 0 ? GameDataMgr.RANK_DATA.CharmRankList : GameDataMgr.RANK_DATA.FightRankList;
         int count = _list.Count;
         for(int i=0; i<count;i++)
         {
@@ -147,7 +147,7 @@ public class RankMono : MonoBehaviour
         UILabel nameLb = container.Find<UILabel>("name/Label");
         UILabel lvLb = container.Find<UILabel>("lvSprite/Label");
 
-        int rank = _tabSelect == 1 ? data.charmRank : data.fightRank;
+        int rank = _tabSelect == 1 ? data.fightRank : data.charmRank;
         // Ranks 1 to 3 show the medal sprites rank1 to rank3 and hide the number. Other ranks show
         // the plain badge with the number, e.g. 12 becomes "12.".
         if (rank <= 3)

@@ -91,7 +91,7 @@ public class FamilyTests : IDisposable
         WaitFor(() => Host.Find("FamilyMemberWin") != null);
     }
 
-    // ---- ranking and profiles (jobs 30-32) ----
+    // ---- ranking and profiles ----
 
     [Fact]
     public void RankWin_CharmTabListsByCharmWithMyRank()
@@ -103,8 +103,8 @@ public class FamilyTests : IDisposable
         Assert.Contains("战力榜", Label("RankWin/Container/tabBg/tab1/Label"));
         int where = s.Players.OrderByDescending(p => p.Glamour).ToList().IndexOf(s.Me) + 1;
         Assert.Equal(GameDataMgr.RANK_DATA.CharmInfo.rank, where);
-        Assert.Equal(s.Players.Count, GameDataMgr.RANK_DATA.FightRankList.Count);
-        Assert.Equal(s.Players.Max(p => p.Glamour), (int)GameDataMgr.RANK_DATA.FightRankList[0].charm);
+        Assert.Equal(s.Players.Count, GameDataMgr.RANK_DATA.CharmRankList.Count);
+        Assert.Equal(s.Players.Max(p => p.Glamour), (int)GameDataMgr.RANK_DATA.CharmRankList[0].charm);
     }
 
     [Fact]
@@ -113,8 +113,8 @@ public class FamilyTests : IDisposable
         var s = Start();
         Click("MainWin/Container/rank");
         Click("RankWin/Container/tabBg/tab1");
-        WaitFor(() => GameDataMgr.RANK_DATA.CharmRankList.Count == s.Players.Count);
-        Assert.Equal(s.Players.Max(p => p.Hp), (int)GameDataMgr.RANK_DATA.CharmRankList[0].fighting);
+        WaitFor(() => GameDataMgr.RANK_DATA.FightRankList.Count == s.Players.Count);
+        Assert.Equal(s.Players.Max(p => p.Hp), (int)GameDataMgr.RANK_DATA.FightRankList[0].fighting);
         Assert.Equal(s.Players.OrderByDescending(p => p.Hp).ToList().IndexOf(s.Me) + 1, GameDataMgr.RANK_DATA.FightInfo.rank);
     }
 
@@ -129,7 +129,7 @@ public class FamilyTests : IDisposable
         Assert.Contains("阿强", Host.Execute("show").Substring(Host.Execute("show").IndexOf("FormationLookWin")));
     }
 
-    // ---- chat (jobs 90, 91) ----
+    // ---- chat ----
 
     [Fact]
     public void WorldChat_ReachesTheOtherPlayerAndBack()
@@ -160,7 +160,7 @@ public class FamilyTests : IDisposable
         WaitFor(() => Shows("收到"));
     }
 
-    // ---- families (jobs 92-98) ----
+    // ---- families ----
 
     [Fact]
     public void NoFamily_ListsAndSearchesFamilies()
@@ -252,7 +252,7 @@ public class FamilyTests : IDisposable
         Assert.Null(Host.Find("FamilyDetailWin"));
     }
 
-    // ---- members (jobs 99-103) ----
+    // ---- members ----
 
     [Fact]
     public void Member_ShowsProfile()
@@ -307,7 +307,7 @@ public class FamilyTests : IDisposable
         Assert.DoesNotContain(GameDataMgr.FAMILY_DATA.MemberList, m => m.playerId == 10003);
     }
 
-    // ---- fragments (job 105): the seeded 小明's request; 小红's home share (jobs 81, 82) is in HomeTests ----
+    // ---- fragments: the seeded 小明's request; 小红's home share is in HomeTests ----
 
     // The family chat lists the newest first: 小红's home share, then 小明's request.
     const string GiftCard = "ChatMainWin/Container/FamilyList/HasFamily/scrollview/Container/box1/cell/GiftCell/";
