@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// First-commit scripts driven through the asset stand-ins (NGUI tweens and grid, iTween, JSONObject)
+// Scripts driven through the asset stand-ins (NGUI tweens and grid, iTween, JSONObject)
 // on the engine's frame loop.
 public class AssetsTests
 {

@@ -5,7 +5,7 @@ using UI.Controller;
 using UnityEngine;
 using Xunit;
 
-// The battle jobs from the start: the Player's boot scene and login against the server stand-in, then
+// Battle from the start: the Player's boot scene and login against the server stand-in, then
 // the taps a player makes on the main screen, the stage list, the boss and offer-boss windows and the skills.
 public class BattleTests : IDisposable
 {

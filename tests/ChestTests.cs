@@ -74,7 +74,7 @@ public class ChestTests : IDisposable
         return cards;
     }
 
-    [Fact] // job 26: the chest panel with the currency bar (job 25, the top bar, is LoginTests.TapIn_...)
+    [Fact] // the chest panel with the currency bar (the top bar is LoginTests.TapIn_...)
     public void ChestPanel_BringsTheCurrencyBar()
     {
         OpenBoxWin();
@@ -83,7 +83,7 @@ public class ChestTests : IDisposable
         WaitFor(() => !Shown("MoneyTopWin"));
     }
 
-    [Fact] // job 27: gold for diamonds, refused without enough diamonds
+    [Fact] // gold for diamonds, refused without enough diamonds
     public void PointGoldWin_BuysTheGoldPack_RefusedWithoutDiamonds()
     {
         long gold = S.Gold;
@@ -103,7 +103,7 @@ public class ChestTests : IDisposable
         Assert.Equal(10, S.Diamond);
     }
 
-    [Fact] // job 28: recharge packs show; buying one grants nothing
+    [Fact] // recharge packs show; buying one grants nothing
     public void RechargeWin_ListsThePacks_BuyingGrantsNothing()
     {
         Click("MainTopWin/Container/diamond/add");
@@ -118,7 +118,7 @@ public class ChestTests : IDisposable
         Assert.Equal(500UL, GameDataMgr.PLAYER_DATA.Diamond);
     }
 
-    [Fact] // job 29: the soul add button says that soul is short
+    [Fact] // the soul add button says that soul is short
     public void MoneyTopWin_SoulAdd_TellsHowSoulIsHad()
     {
         OpenBoxWin();
@@ -126,7 +126,7 @@ public class ChestTests : IDisposable
         Assert.Contains(GameText.GetStr("com_soul_hit"), Host.Execute("show"));
     }
 
-    [Fact] // jobs 66, 67, 72: the slots; the ready chest opens and its cards are revealed one by one
+    [Fact] // the slots; the ready chest opens and its cards are revealed one by one
     public void BoxWin_ReadyChestOpens_CardsRevealOneByOne()
     {
         OpenBoxWin();
@@ -143,7 +143,7 @@ public class ChestTests : IDisposable
         Assert.Equal((gold + 100).ToString(), Money(0));
     }
 
-    [Fact] // jobs 68, 69: one chest starts unlocking, another opens at once for diamonds
+    [Fact] // one chest starts unlocking, another opens at once for diamonds
     public void BoxLockTipWin_StartsUnlocking_ThenOpensAnotherForDiamonds()
     {
         OpenBoxWin();
@@ -167,7 +167,7 @@ public class ChestTests : IDisposable
         Assert.Equal(S.Diamond.ToString(), Money(2));
     }
 
-    [Fact] // job 70: the free chest opens and its timer starts
+    [Fact] // the free chest opens and its timer starts
     public void BoxWin_FreeChestOpens_TimersRestart()
     {
         OpenBoxWin();
@@ -184,7 +184,7 @@ public class ChestTests : IDisposable
         Assert.False(Shown("OpenBoxWin"));
     }
 
-    [Fact] // job 70: with both free chests unlocking, the second is ready when its own time is up
+    [Fact] // with both free chests unlocking, the second is ready when its own time is up
     public void BoxWin_SecondFreeChestWaitsForItsOwnTimer()
     {
         S.Free[0] = S.Now + 13;
@@ -200,7 +200,7 @@ public class ChestTests : IDisposable
         WaitFor(() => second.color == Color.white, 8f);
     }
 
-    [Fact] // job 71: an extra slot for diamonds, in order
+    [Fact] // an extra slot for diamonds, in order
     public void BoxWin_BuysTheSeventhSlot()
     {
         OpenBoxWin();
@@ -224,7 +224,7 @@ public class ChestTests : IDisposable
 
     static Transform Row(int i) => Host.Find("BoxShopWin/Container/ScrollView/Grid").transform.GetChild(i).Find("cell");
 
-    [Fact] // job 73: the fragment shop lists, refreshes for diamonds and when its countdown ends
+    [Fact] // the fragment shop lists, refreshes for diamonds and when its countdown ends
     public void BoxShopWin_Lists_RefreshesPaidAndTimed()
     {
         _server.Handle("/shop/frush", new System.Collections.Generic.Dictionary<string, string> { ["cid"] = "10001", ["buy"] = "" });
@@ -243,7 +243,7 @@ public class ChestTests : IDisposable
         Assert.Equal("20", Label("BoxShopWin/Container/refreshCostLabel"));
     }
 
-    [Fact] // job 74: fragments for gold; short of gold, PointGoldWin comes first
+    [Fact] // fragments for gold; short of gold, PointGoldWin comes first
     public void BoxShopBuyWin_BuysFragments_GoldShortOpensPointGoldWin()
     {
         OpenShop();

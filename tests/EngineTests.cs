@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// First-commit code that needs only the engine, run through the stand-in's frame loop.
+// Code that needs only the engine, run through the stand-in's frame loop.
 public class EngineTests
 {
     [Fact]

@@ -4,7 +4,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// The remaining utility parts of src (issue 13), each driven through the engine's frame loop.
+// The remaining utility parts of src, each driven through the engine's frame loop.
 public class PartsTests
 {
     static Mesh MeshOf(GameObject go) => go.GetComponent<MeshFilter>().sharedMesh;
