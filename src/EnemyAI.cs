@@ -109,8 +109,7 @@ public class EnemyAI : MonoBehaviour
         _animationEventDatas = ModelObj.getAnimEvents(301);
         for (int i = 0; i < _animationEventDatas.Count; i++)
         {
-            ModelAnimationEventData modelAnimationEventData = _animationEventDatas[i];
-            if (modelAnimationEventData.strEventName == "10000")
+            if (_animationEventDatas[i].strEventName == "10000")
             {
                 _fightAniEvent = _animationEventDatas[i];
             }
@@ -158,7 +157,7 @@ public class EnemyAI : MonoBehaviour
         }
         if (_isWaitingHero)
         {
-            ModelObj.playAnimation(101, WrapMode.Loop, 1f);
+            ModelObj.playAnimation(Model.IDLE, WrapMode.Loop, 1f);
         }
         _isWaitingHero = false;
         if (_meshAgent == null)
@@ -190,19 +189,19 @@ public class EnemyAI : MonoBehaviour
 
     public void CheckFightPosEmpty()
     {
-        int num = checkEmptyFightPos();
-        if (num != -1)
+        int slotIndex = checkEmptyFightPos();
+        if (slotIndex != -1)
         {
-            ((getSide() != 1) ? GameFightMgr.GetRightFightState() : GameFightMgr.GetLeftFightState())[num] = 0;
+            ((getSide() != 1) ? GameFightMgr.GetRightFightState() : GameFightMgr.GetLeftFightState())[slotIndex] = 0;
         }
     }
 
     private void runningAI()
     {
-        float num = Vector3.Distance(base.transform.position, _targetPos);
+        float distance = Vector3.Distance(base.transform.position, _targetPos);
         // Within 0.5 units counts as arrival; an exact match would rarely happen with agent
         // movement.
-        if (num <= 0.5)
+        if (distance <= 0.5)
         {
             _targetPosIndex++;
             if (_targetPosIndex <= _maxPosIndex)
@@ -212,7 +211,7 @@ public class EnemyAI : MonoBehaviour
             else
             {
                 _canRunning = false;
-                ModelObj.playAnimation(101, WrapMode.Loop, 1f);
+                ModelObj.playAnimation(Model.IDLE, WrapMode.Loop, 1f);
             }
             // Clearing _running makes the next frame issue SetDestination toward the new waypoint.
             _running = false;
@@ -255,12 +254,12 @@ public class EnemyAI : MonoBehaviour
     /// </summary>
     private int checkEmptyFightPos()
     {
-        int[] array = (getSide() != 1) ? GameFightMgr.GetRightFightState() : GameFightMgr.GetLeftFightState();
-        for (int i = 0; i < array.Length; i++)
+        int[] fightState = (getSide() != 1) ? GameFightMgr.GetRightFightState() : GameFightMgr.GetLeftFightState();
+        for (int i = 0; i < fightState.Length; i++)
         {
-            if (array[i] == 0)
+            if (fightState[i] == 0)
             {
-                array[i] = 1;
+                fightState[i] = 1;
                 return i;
             }
         }
@@ -279,8 +278,8 @@ public class EnemyAI : MonoBehaviour
             // A small radius lets enemies pack close around the slot.
             _meshAgent.radius = 0.1f;
             Vector3 position = ((getSide() != 1) ? GameFightMgr.GetRightFightPos() : GameFightMgr.GetLeftFightPos())[_targetFightIndex].position;
-            float num = Vector3.Distance(base.transform.position, position);
-            if (num <= 0.5)
+            float distance = Vector3.Distance(base.transform.position, position);
+            if (distance <= 0.5)
             {
                 if (IsBoss)
                 {
@@ -294,7 +293,7 @@ public class EnemyAI : MonoBehaviour
                 _canEnterFight = false;
                 Invoke("fightAI", _fightData.AttackInterval);
                 GameFightMgr.GetEnemyCreateMgr().SetModelMat(ModelObj, "Custom/BattlePlayerOutline");
-                ModelObj.playAnimation(101, WrapMode.Loop, 1f);
+                ModelObj.playAnimation(Model.IDLE, WrapMode.Loop, 1f);
                 ModelObj.ModelRootObj.transform.LookAt(GameFightMgr.GetHeroCreateMgr().transform);
                 return;
             }
@@ -325,8 +324,8 @@ public class EnemyAI : MonoBehaviour
             HUDObj.transform.Find("before_exp").GetComponent<UISlider>().value = value;
             if (tempData != null)
             {
-                // A zero-damage hit is shown with number type 6 instead of its damage property.
-                NumberObj.addNumber(tempData.damage, (ENumberType)((tempData.damage != 0) ? tempData.damageProp : 6));
+                // A zero-damage hit is shown as eEMiss instead of its damage property.
+                NumberObj.addNumber(tempData.damage, (tempData.damage != 0) ? (ENumberType)tempData.damageProp : ENumberType.eEMiss);
                 if (tempData.skillID != 0)
                 {
                     UIManager.GetControler<NormalBattleWinController>().monoComponent.ShowSkillInfo(tempData.skillID, HUDObj);
@@ -467,22 +466,22 @@ public class EnemyAI : MonoBehaviour
             // The bundle ref count is lowered as soon as the load completes; getAsset is called
             // right after.
             Singleton<AssetManager>.getInstance().minusAssetbundleRefCount(dropStr);
-            Object @object = Singleton<AssetManager>.getInstance().getAsset(dropStr, isAutoCreate: true);
-            if (@object == null)
+            Object dropPrefab = Singleton<AssetManager>.getInstance().getAsset(dropStr, isAutoCreate: true);
+            if (dropPrefab == null)
             {
                 return;
             }
-            GameObject gameObject = Object.Instantiate(@object) as GameObject;
-            if (!(gameObject == null))
+            GameObject dropObj = Object.Instantiate(dropPrefab) as GameObject;
+            if (!(dropObj == null))
             {
-                gameObject.transform.position = new Vector3(base.transform.position.x, base.transform.position.y + 2f, base.transform.position.z);
-                gameObject.transform.parent = GameFightMgr.GetDropLayer();
-                gameObject.GetComponent<DropItemBehaviour>().Target = GameFightMgr.GetHeroCreateMgr().transform;
+                dropObj.transform.position = new Vector3(base.transform.position.x, base.transform.position.y + 2f, base.transform.position.z);
+                dropObj.transform.parent = GameFightMgr.GetDropLayer();
+                dropObj.GetComponent<DropItemBehaviour>().Target = GameFightMgr.GetHeroCreateMgr().transform;
                 // The drop records which side and slot it came from.
-                gameObject.GetComponent<DropItemBehaviour>().DropIndex = _targetFightIndex;
-                gameObject.GetComponent<DropItemBehaviour>().DropSide = getSide();
-                gameObject.GetComponent<DropItemBehaviour>().DropType = dropType;
-                gameObject.GetComponent<DropItemBehaviour>().enabled = true;
+                dropObj.GetComponent<DropItemBehaviour>().DropIndex = _targetFightIndex;
+                dropObj.GetComponent<DropItemBehaviour>().DropSide = getSide();
+                dropObj.GetComponent<DropItemBehaviour>().DropType = dropType;
+                dropObj.GetComponent<DropItemBehaviour>().enabled = true;
             }
         });
     }
@@ -541,9 +540,9 @@ public class EnemyAI : MonoBehaviour
     {
         if (_targetFightIndex != -1)
         {
-            int[] array = (getSide() != 1) ? GameFightMgr.GetRightFightState() : GameFightMgr.GetLeftFightState();
+            int[] fightState = (getSide() != 1) ? GameFightMgr.GetRightFightState() : GameFightMgr.GetLeftFightState();
             // Frees the claimed fight slot so another enemy can take it.
-            array[_targetFightIndex] = 0;
+            fightState[_targetFightIndex] = 0;
         }
         GameFightMgr.GetFightEnemys().Remove(this);
         destoryHandle();
@@ -561,7 +560,7 @@ public class EnemyAI : MonoBehaviour
                 _meshAgent.Stop();
                 if (ModelObj != null)
                 {
-                    ModelObj.playAnimation(101, WrapMode.Loop, 1f);
+                    ModelObj.playAnimation(Model.IDLE, WrapMode.Loop, 1f);
                 }
             }
         }
@@ -591,7 +590,7 @@ public class EnemyAI : MonoBehaviour
         Invoke("fightAI", _fightData.AttackInterval);
         if (!_isWaitingHero && ModelObj != null && !_fightData.isDizzy)
         {
-            ModelObj.playAnimation(101, WrapMode.Loop, 1f);
+            ModelObj.playAnimation(Model.IDLE, WrapMode.Loop, 1f);
         }
     }
 }

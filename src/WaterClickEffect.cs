@@ -30,15 +30,15 @@ public class WaterClickEffect : MonoBehaviour
     {
         if (this._waterClickEffect == null)
         {
-            GameObject obj2 = Singleton<AssetManager>.getInstance().loadPrefab("Effects/UI/yutiaoyuetexiao", true);
-            this._waterClickEffect = (GameObject)UnityEngine.Object.Instantiate(obj2);
+            GameObject effectPrefab = Singleton<AssetManager>.getInstance().loadPrefab("Effects/UI/yutiaoyuetexiao", true);
+            this._waterClickEffect = (GameObject)UnityEngine.Object.Instantiate(effectPrefab);
             // Spawned once and parked at x = 10000 so it stays out of view until the first click.
             this._waterClickEffect.transform.position = new Vector3(10000f, 0f, 0f);
         }
         if (this._fish == null)
         {
-            GameObject obj3 = Resources.Load("Prefabs/MainCityFish/yu") as GameObject;
-            this._fish = (GameObject)UnityEngine.Object.Instantiate(obj3);
+            GameObject fishPrefab = Resources.Load("Prefabs/MainCityFish/yu") as GameObject;
+            this._fish = (GameObject)UnityEngine.Object.Instantiate(fishPrefab);
             this._fish.transform.position = new Vector3(10000f, 0f, 0f);
         }
         if (Scene.GameSceneManager.sceneCameraObj != null)
@@ -58,7 +58,6 @@ public class WaterClickEffect : MonoBehaviour
         this._sceneCamera = Scene.GameSceneManager.sceneCameraObj.GetComponent<Camera>();
         if ((this._sceneCamera != null) && Input.GetMouseButtonUp(0))
         {
-            Vector3 mousePosition = Input.mousePosition;
             if (this._waterClickEffect == null)
             {
                 return;
@@ -72,9 +71,9 @@ public class WaterClickEffect : MonoBehaviour
             {
                 this._hitPoint = hit.point;
                 this._waterClickEffect.transform.position = hit.point;
-                foreach (ParticleSystem system in this._waterClickEffect.GetComponentsInChildren<ParticleSystem>())
+                foreach (ParticleSystem particle in this._waterClickEffect.GetComponentsInChildren<ParticleSystem>())
                 {
-                    system.Play();
+                    particle.Play();
                 }
                 // Dropping the pending jump means rapid clicks give only one jump, 0.5 s after the
                 // last hit.

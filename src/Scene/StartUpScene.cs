@@ -18,44 +18,44 @@ namespace Scene
 
         private void Awake()
         {
-            FollowToSceneCamera component = null;
-            GameObject obj2 = GameObject.Find("Listener");
+            FollowToSceneCamera followCamera = null;
+            GameObject listenerObj = GameObject.Find("Listener");
             // The Listener is created once and kept across scene loads. Later runs reuse it and
             // its FollowToSceneCamera.
-            if (obj2 == null)
+            if (listenerObj == null)
             {
-                obj2 = new GameObject("Listener");
-                obj2.AddComponent<AudioListener>();
-                component = obj2.AddComponent<FollowToSceneCamera>();
-                DontDestroyOnLoad(obj2);
+                listenerObj = new GameObject("Listener");
+                listenerObj.AddComponent<AudioListener>();
+                followCamera = listenerObj.AddComponent<FollowToSceneCamera>();
+                DontDestroyOnLoad(listenerObj);
             }
             else
             {
-                component = obj2.GetComponent<FollowToSceneCamera>();
+                followCamera = listenerObj.GetComponent<FollowToSceneCamera>();
             }
-            GameObject obj3 = GameObject.Find("Singleton");
-            if (obj3 == null)
+            GameObject singletonObj = GameObject.Find("Singleton");
+            if (singletonObj == null)
             {
-                obj3 = new GameObject("Singleton");
-                obj3.transform.position = new Vector3();
+                singletonObj = new GameObject("Singleton");
+                singletonObj.transform.position = new Vector3();
             }
             // This is applied whether the Singleton object was found or just created.
-            DontDestroyOnLoad(obj3);
+            DontDestroyOnLoad(singletonObj);
             this.DestroyUnUsedUIRoot();
-            GameObject obj4 = GameObject.Find("Scene/Cameras/SceneCamera");
+            GameObject sceneCameraObj = GameObject.Find("Scene/Cameras/SceneCamera");
             // CameraAjustor is added only once, so camera_tf is set only on the run that adds it.
-            if ((obj4 && (obj4 != null)) && (obj4.GetComponent<CameraAjustor>() == null))
+            if ((sceneCameraObj && (sceneCameraObj != null)) && (sceneCameraObj.GetComponent<CameraAjustor>() == null))
             {
-                obj4.AddComponent<CameraAjustor>();
-                component.camera_tf = obj4.transform;
+                sceneCameraObj.AddComponent<CameraAjustor>();
+                followCamera.camera_tf = sceneCameraObj.transform;
             }
-            GameObject obj5 = GameObject.Find("UIRoot/UICamera");
-            if ((obj5 && (obj5 != null)) && (obj5.GetComponent<CameraAjustor>() == null))
+            GameObject uiCameraObj = GameObject.Find("UIRoot/UICamera");
+            if ((uiCameraObj && (uiCameraObj != null)) && (uiCameraObj.GetComponent<CameraAjustor>() == null))
             {
-                obj5.SetActive(true);
-                obj5.AddComponent<CameraAjustor>();
+                uiCameraObj.SetActive(true);
+                uiCameraObj.AddComponent<CameraAjustor>();
             }
-            GameSceneManager.uiCameraObj = obj5;
+            GameSceneManager.uiCameraObj = uiCameraObj;
             base.transform.Find("VersionUpdate").gameObject.SetActive(true);
         }
 
@@ -89,23 +89,22 @@ namespace Scene
         public void StartUp()
         {
             this._bStartUp = true;
-            GameObject obj2 = GameObject.Find("ApplicationMgr");
-            if (obj2 == null)
+            GameObject appMgrObj = GameObject.Find("ApplicationMgr");
+            if (appMgrObj == null)
             {
-                obj2 = new GameObject("ApplicationMgr");
-                this._applicationMgr = obj2.AddComponent<ApplicationMgr>();
-                obj2.transform.position = new Vector3();
+                appMgrObj = new GameObject("ApplicationMgr");
+                this._applicationMgr = appMgrObj.AddComponent<ApplicationMgr>();
+                appMgrObj.transform.position = new Vector3();
             }
             else
             {
-                this._applicationMgr = obj2.GetComponent<ApplicationMgr>();
+                this._applicationMgr = appMgrObj.GetComponent<ApplicationMgr>();
             }
-            DontDestroyOnLoad(obj2);
-            BaseScene component = Singleton<GameSceneManager>.getInstance().SceneMono;
-            bool flag = component is StartUpScene;
+            DontDestroyOnLoad(appMgrObj);
+            BaseScene currentScene = Singleton<GameSceneManager>.getInstance().SceneMono;
             // When the current scene is missing or is not a StartUpScene, it is registered as
             // "DeffenseScene" with a default config.
-            if ((component == null) || !flag)
+            if ((currentScene == null) || !(currentScene is StartUpScene))
             {
                 Singleton<GameSceneManager>.getInstance().sceneLoadCompleteAndInit("DeffenseScene", new SceneConfig());
             }
@@ -145,10 +144,9 @@ namespace Scene
                     else if ((this._startUpStep == 2) && AssetManager.IsPreLoadComplete())
                     {
                         this.StartUp_step3();
-                        string defaultValue = "0";
                         // The flag is stored as the string "0" or "1" and set before anything
                         // else, so this branch runs only on the first start.
-                        if (PlayerPrefs.GetString("IsCGPlayed", defaultValue) == "0")
+                        if (PlayerPrefs.GetString("IsCGPlayed", "0") == "0")
                         {
                             PlayerPrefs.SetString("IsCGPlayed", "1");
                             IPath.getPlatformName();
