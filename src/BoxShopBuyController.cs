@@ -93,10 +93,10 @@ public class BoxShopBuyController : ControllerBase
     /// <param name="index">是该商店物品在商店列表中的索引</param>
     public static void Open(int index)
     {
-        BoxShopBuyController HeroCombinationCtrl = UIManager.GetControler<BoxShopBuyController>();
-        if (HeroCombinationCtrl != null)
+        BoxShopBuyController ctrl = UIManager.GetControler<BoxShopBuyController>();
+        if (ctrl != null)
         {
-            HeroCombinationCtrl.Index = index;
+            ctrl.Index = index;
             UIManager.CreateWin("BoxShopBuyWin");
         }
     }

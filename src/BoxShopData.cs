@@ -252,7 +252,7 @@ public class BoxShopItemData
 
     private ulong Pow(ulong value, int time)
     {
-        ulong time1 = value;
+        ulong result = value;
         // For time 0 the result is 1. For time 1 or more, value is multiplied by itself time
         // times.
         if (time == 0)
@@ -261,9 +261,9 @@ public class BoxShopItemData
         }
         for (int i = 2; i <= time; i++)
         {
-            time1 *= value;
+            result *= value;
         }
-        return time1;
+        return result;
     }
     private ulong GetNextPrice(ulong num)
     {

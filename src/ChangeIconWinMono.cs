@@ -81,7 +81,7 @@ public class ChangeIconWinMono : BaseMono
 
     void UpdateIconCell(GameObject go, int index)
     {
-        UISprite squirre = go.transform.Find("Sprite").GetComponent<UISprite>();
+        UISprite frameSprite = go.transform.Find("Sprite").GetComponent<UISprite>();
         UISprite sprite = go.transform.Find("Sprite/head").GetComponent<UISprite>();
         // Index 5 gives "T10005"; OnClickIconCell builds names the same way.
         sprite.spriteName = "T" + (10000 + index).ToString();
@@ -91,13 +91,13 @@ public class ChangeIconWinMono : BaseMono
         {
             select.SetActive(true);
             sprite.color = Color.gray;
-            squirre.color = Color.gray;
+            frameSprite.color = Color.gray;
         }
         else
         {
             select.SetActive(false);
             sprite.color = Color.white;
-            squirre.color = Color.white;
+            frameSprite.color = Color.white;
         }
     }
 

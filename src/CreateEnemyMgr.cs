@@ -167,21 +167,21 @@ public class CreateEnemyMgr : MonoBehaviour
                 break;
             case eEnemyType.boss:
                 {
-                    NormalCopyBossConfigItem normalMonsterConfigItem = Utils.Singleton<ConfigDataMgr>.getInstance().NormalBossCfg.GetDataByKey(enemyID);
-                    heroResId = normalMonsterConfigItem.hero_view;
-                    fightData = getNormalBossFightData(normalMonsterConfigItem);
-                    enemyScale = normalMonsterConfigItem.boss;
+                    NormalCopyBossConfigItem bossConfigItem = Utils.Singleton<ConfigDataMgr>.getInstance().NormalBossCfg.GetDataByKey(enemyID);
+                    heroResId = bossConfigItem.hero_view;
+                    fightData = getNormalBossFightData(bossConfigItem);
+                    enemyScale = bossConfigItem.boss;
                 }
                 break;
             case eEnemyType.offer:
                 {
-                    ChallengeCopyMonsterConfigItem normalMonsterConfigItem = Utils.Singleton<ConfigDataMgr>.getInstance().ChallengeCopyMonsterCfg.GetDataByKey(enemyID);
-                    heroResId = normalMonsterConfigItem.hero_view;
-                    fightData = getOfferBossFightData(normalMonsterConfigItem);
-                    enemyScale = normalMonsterConfigItem.boss;
+                    ChallengeCopyMonsterConfigItem challengeMonsterConfigItem = Utils.Singleton<ConfigDataMgr>.getInstance().ChallengeCopyMonsterCfg.GetDataByKey(enemyID);
+                    heroResId = challengeMonsterConfigItem.hero_view;
+                    fightData = getOfferBossFightData(challengeMonsterConfigItem);
+                    enemyScale = challengeMonsterConfigItem.boss;
                     // Challenge enemies spawn at the first boss position, without a navigation
                     // agent or physics, and with the outline shader.
-                    initBattleEnemyObject(normalMonsterConfigItem.hero_id.ToString(), GameFightMgr.GetBossEnemyPos()[0], fightData, enemyScale);
+                    initBattleEnemyObject(challengeMonsterConfigItem.hero_id.ToString(), GameFightMgr.GetBossEnemyPos()[0], fightData, enemyScale);
                     return;
                 }
         }

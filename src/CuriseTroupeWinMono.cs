@@ -357,11 +357,10 @@ public class CuriseTroupeWinMono : BaseMono
         int heroCount = GameDataMgr.HERO_DATA_MGR.GetHeroCount(heroId);
         if (heroInfo == null)
             return;
-        // The local names are crossed over. tempPrice holds sell_price, a signed price change, and
-        // sell_price holds temple_price, the base price. The shown cost is their sum, for example
-        // 500 + (-50) = 450.
-        int tempPrice = Convert.ToInt32(item["sell_price"].ToString());//售价
-        int sell_price = Convert.ToInt32(item["temple_price"].ToString());//进价
+        // priceChange (sell_price) is a signed change to basePrice (temple_price). The shown cost is
+        // their sum, for example 500 + (-50) = 450.
+        int priceChange = Convert.ToInt32(item["sell_price"].ToString());//售价
+        int basePrice = Convert.ToInt32(item["temple_price"].ToString());//进价
         int heroQua = Convert.ToInt32(item["hero_quality"].ToString());
         // The upgrade config key is "heroId,quality", for example "30012,4".
         string qua = item["hero_id"] + "," + heroQua;
@@ -370,8 +369,8 @@ public class CuriseTroupeWinMono : BaseMono
         //名字/等级文字
         heroLvTab.text = GameText.GetStr("hotel_lv") + Convert.ToInt32(item["lv"].ToString());
         heroName.text = heroInfo.Config.name;
-        moneyCount.text = UtilTools.GetShortStringNumber((ulong)(sell_price + tempPrice));
-        ComponentData.Get(buyBtn.gameObject).Value = sell_price + tempPrice;
+        moneyCount.text = UtilTools.GetShortStringNumber((ulong)(basePrice + priceChange));
+        ComponentData.Get(buyBtn.gameObject).Value = basePrice + priceChange;
         battleTab.text = "" + heroInfo.GetHeroFight();
         //底图
         baseImg.spriteName = "cricus_troupe_btn_" + (baseColour - 1);
@@ -401,13 +400,13 @@ public class CuriseTroupeWinMono : BaseMono
         }
         // When the price change is 0, the explain label is not updated and keeps the text from the
         // last time this cell was drawn.
-        if (tempPrice > 0)
+        if (priceChange > 0)
         {
-            explain.text = string.Format(GameText.GetStr("curise_rise"), tempPrice);
+            explain.text = string.Format(GameText.GetStr("curise_rise"), priceChange);
         }
-        else if (tempPrice < 0)
+        else if (priceChange < 0)
         {
-            explain.text = string.Format(GameText.GetStr("curise_down"), Math.Abs(tempPrice));
+            explain.text = string.Format(GameText.GetStr("curise_down"), Math.Abs(priceChange));
         }
         //-叹号光
         lightObj.SetActive(UtilTools.GetPhaseType(heroInfo.phase) >= HeroData.HeroCell.HeroEffLimit);

@@ -264,24 +264,24 @@ public class FamilyMemberMono : BaseMono
     void OnShowItem(GameObject cellbox, int index, GameObject cell)
     {
         Transform t = cell.transform;
-        var favoriteImgTransform = t.Find<UISprite>("icon");
+        var avatarSprite = t.Find<UISprite>("icon");
         var levelText = t.Find<UILabel>("Lv/lv");
         var fightText = t.Find<UILabel>("Fight/fight");
-        var typeTransform = t.Find<UISprite>("type");
-        var panelTransform = t.Find<UISprite>("panel");
+        var typeSprite = t.Find<UISprite>("type");
+        var panelSprite = t.Find<UISprite>("panel");
 
         FormationLookInfo data = _list[index];
         int phaseType = UtilTools.GetPhaseType((int) data.phas);
         // Phase type 4 reuses the background sprite of type 3.
-        panelTransform.spriteName = "hero_icon_bg_" + (phaseType == 4 ? 3 : phaseType);
+        panelSprite.spriteName = "hero_icon_bg_" + (phaseType == 4 ? 3 : phaseType);
         levelText.text = string.Format(GameText.GetStr("dog_level"), data.lv);
 
         ObjectDataConfigItem objectDataCfg =
             Utils.Singleton<ConfigDataMgr>.getInstance().ObjectDataCfg.GetDataByKey(data.dicid);
         if (objectDataCfg != null)
         {
-            typeTransform.spriteName = UtilTools.GetPropIconStr(objectDataCfg.hero_prop);
-            favoriteImgTransform.spriteName = objectDataCfg.avatar;
+            typeSprite.spriteName = UtilTools.GetPropIconStr(objectDataCfg.hero_prop);
+            avatarSprite.spriteName = objectDataCfg.avatar;
         }
         // The fighting label is always hidden in this list.
         fightText.gameObject.SetActive(false);

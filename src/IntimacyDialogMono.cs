@@ -17,13 +17,13 @@ public class IntimacyDialogMono : MonoBehaviour
         _ctrl = UIManager.GetControler<IntimacyDialogController>();
 
         var root = transform.Find("Container/bg");
-        var wash = root.Find<GameObject>("closeBtn");
+        var closeBtn = root.Find<GameObject>("closeBtn");
         var sureBtn = root.Find<GameObject>("sureBtn");
 
         _Label = root.Find<UILabel>("Label");
         _Label.text = string.Empty;
 
-        UIEventListener.Get(wash).onClick = _ctrl.ToBack;
+        UIEventListener.Get(closeBtn).onClick = _ctrl.ToBack;
         UIEventListener.Get(sureBtn).onClick = _ctrl.ToBack;
 
         // Registration happens in Awake so it is in place before Open sends its event, and it is

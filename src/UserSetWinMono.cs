@@ -234,17 +234,17 @@ public class UserSetWinMono : BaseMono
 
         soundBtn = FindGameObject(comPath + "item4_bg/edit_btn").gameObject;
 
-        bool isMusic;
+        bool isSound;
         if(UserSetWinController.getSound() == 1)
         {
-            isMusic = true;
+            isSound = true;
         }
         else
         {
-            isMusic = false;
+            isSound = false;
         }
 
-        updateSound(isMusic);
+        updateSound(isSound);
         UIEventListener.Get(soundBtn).onClick = onClickSound;
     }
 
@@ -255,30 +255,30 @@ public class UserSetWinMono : BaseMono
     private void onClickSound(GameObject btn)
     {
         __iDebugCode += "1";
-        bool isMusic;
+        bool isSound;
         // Unlike music, this changes only the saved switch and the labels. No sound source is
         // touched here.
         if (UserSetWinController.getSound() == 1)
         {
-            isMusic = false;
+            isSound = false;
             UserSetWinController.setSound(-1);
         }
         else
         {
-            isMusic = true;
+            isSound = true;
             UserSetWinController.setSound(1);
         }
 
-        updateSound(isMusic);
+        updateSound(isSound);
     }
 
     /// <summary>
     /// 更新游戏音效
     /// </summary>
-    /// <param name="isMusic"></param>
-    private void updateSound(bool isMusic)
+    /// <param name="isSound"></param>
+    private void updateSound(bool isSound)
     {
-        if (isMusic)
+        if (isSound)
         {
             soundLab.text = GameText.GetStr("user_set_sound_open");
             soundBtnNameLab.text = GameText.GetStr("user_set_close");
@@ -349,9 +349,9 @@ public class UserSetWinMono : BaseMono
     private void item6Info()
     {
         string comPath = _container + "/content_bg/content_panel/";
-        GameObject exchangeBtnObj = FindGameObject(comPath + "item6_bg/cancel_btn").gameObject;
+        GameObject cancelBtnObj = FindGameObject(comPath + "item6_bg/cancel_btn").gameObject;
 
-        UIEventListener.Get(exchangeBtnObj).onClick = onClickCancel;
+        UIEventListener.Get(cancelBtnObj).onClick = onClickCancel;
     }
 
     /// <summary>
