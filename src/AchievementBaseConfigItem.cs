@@ -26,7 +26,7 @@ public class AchievementBaseConfigItem :  ConfigDataItemBase
 	private object _label;
 	private object _pic_dis;
 	public string key{
-		get{ return ( string)_key;}
+		get{ return _key;}
 	}
 
 	public int type{ 

@@ -42,7 +42,7 @@ public class AchievementConfigItem :  ConfigDataItemBase
 	/// </summary>
 	private object _skip_id;
 	public string key{
-		get{ return ( string)_key;}
+		get{ return _key;}
 	}
 
 	public int type{ 

@@ -115,7 +115,7 @@ public class BossInfoWinMono : BaseMono
 			goldCount = UInt64.Parse(bossItemStatic.price);
 		}
 		///---! 显示价格
-		goldLab.text = UtilTools.GetShortStringNumber((ulong)goldCount);
+		goldLab.text = UtilTools.GetShortStringNumber(goldCount);
 		///---! 开启倒计时
 		InvokeRepeating("reTimeFunc", 0, 1f);
 		

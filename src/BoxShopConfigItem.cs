@@ -21,7 +21,7 @@ public class BoxShopConfigItem :  ConfigDataItemBase
 	private object _sell_price;
 	private object _buying_time;
 	public string key{
-		get{ return ( string)_key;}
+		get{ return _key;}
 	}
 
 	public string name{ 

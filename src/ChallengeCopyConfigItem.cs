@@ -20,7 +20,7 @@ public class ChallengeCopyConfigItem :  ConfigDataItemBase
 	private object _price;
 	private object _describe;
 	public string key{
-		get{ return ( string)_key;}
+		get{ return _key;}
 	}
 
 	public int pre_id{ 

@@ -20,8 +20,8 @@ public class FunctionOpenUtil
             {
                 // open_condtion packs chapter and stage. For example, 1002005 gives chapter 2,
                 // stage 5.
-                int chapter = (int)(open_lv / 1000) % 1000;
-                int stage = (int)open_lv % 1000;
+                int chapter = (open_lv / 1000) % 1000;
+                int stage = open_lv % 1000;
                 UtilTools.ShowMessage(GameText.Format("func_open_msg", chapter + "-" + stage), "[24fcff]");
             }
         }

@@ -219,16 +219,16 @@ public class LoginWinMono : BaseMono {
                     int time = int.Parse(jsonData["time"].ToString());
                     switch (skillID) {
                         case 1:
-                            GameDataMgr.PLAYER_DATA.skill1Time = (int)time + GameDataMgr.PLAYER_DATA.LoginTime;
+                            GameDataMgr.PLAYER_DATA.skill1Time = time + GameDataMgr.PLAYER_DATA.LoginTime;
                             break;
                         case 2:
-                            GameDataMgr.PLAYER_DATA.skill2Time = (int)time + GameDataMgr.PLAYER_DATA.LoginTime;
+                            GameDataMgr.PLAYER_DATA.skill2Time = time + GameDataMgr.PLAYER_DATA.LoginTime;
                             break;
                         case 3:
-                            GameDataMgr.PLAYER_DATA.skill3Time = (int)time + GameDataMgr.PLAYER_DATA.LoginTime;
+                            GameDataMgr.PLAYER_DATA.skill3Time = time + GameDataMgr.PLAYER_DATA.LoginTime;
                             break;
                         case 4:
-                            GameDataMgr.PLAYER_DATA.skill4Time = (int)time + GameDataMgr.PLAYER_DATA.LoginTime;
+                            GameDataMgr.PLAYER_DATA.skill4Time = time + GameDataMgr.PLAYER_DATA.LoginTime;
                             break;
                     }
                 }
