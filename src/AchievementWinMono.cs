@@ -492,7 +492,7 @@ public class AchievementWinMono : BaseMono
 
 				dic.Add("id", value);
 
-				HttpHelper.GetMgr().SendRequest(dic, "/achieve/open", receiveRecCallBack, -1);
+				HttpHelper.GetMgr().SendRequest(dic, "/achieve/open", receiveRecCallBack, MaskWindow.UI_MASK_MODE.NO_MASK);
 
 	}
 	

@@ -67,7 +67,7 @@ public class ActivityListController : ControllerBase
 
 		dic.Add("cid", GameDataMgr.PLAYER_DATA.PlayerId);
 
-		HttpHelper.GetMgr().SendRequest(dic, "/active/lists", OnAcitivytListHandler, -1);
+		HttpHelper.GetMgr().SendRequest(dic, "/active/lists", OnAcitivytListHandler, MaskWindow.UI_MASK_MODE.NO_MASK);
 	}
 	
 	private void OnAcitivytListHandler (JsonData value)

@@ -54,7 +54,7 @@ public class ActivitySevenController : ControllerBase
 
 		dic.Add("cid", GameDataMgr.PLAYER_DATA.PlayerId);
 
-		HttpHelper.GetMgr().SendRequest(dic, "/active/init", OnSevenInit, -1);
+		HttpHelper.GetMgr().SendRequest(dic, "/active/init", OnSevenInit, MaskWindow.UI_MASK_MODE.NO_MASK);
 
 	}
 	
@@ -88,7 +88,7 @@ public class ActivitySevenController : ControllerBase
 
     	dic.Add("cid", GameDataMgr.PLAYER_DATA.PlayerId);
 
-    	HttpHelper.GetMgr().SendRequest(dic, "/active/open", OnActivtySevenOpenHandler, -1);
+    	HttpHelper.GetMgr().SendRequest(dic, "/active/open", OnActivtySevenOpenHandler, MaskWindow.UI_MASK_MODE.NO_MASK);
 	}
 	
 	private void OnActivtySevenOpenHandler (JsonData value)

@@ -101,11 +101,11 @@ public class BaseObjectData : IGameData
         // 0..10000; with DodgeLv 100 that gives 100/200*10000 = 5000, a 50% chance.
         float tempLv = System.Math.Max(1, DodgeLv);
         float dodgeValueAccount = 100 + tempLv;
-        _dodgeVal = (int)((float)tempLv / dodgeValueAccount * 10000);
+        _dodgeVal = (int)(tempLv / dodgeValueAccount * 10000);
 
         tempLv = System.Math.Max(1, CritLv);
         float critValueAccount = 100 + tempLv;
-        _critVal = (int)((float)tempLv / critValueAccount * 10000);
+        _critVal = (int)(tempLv / critValueAccount * 10000);
 
         tempLv = System.Math.Max(1, DefLv);
         float defLv = tempLv;
@@ -420,13 +420,13 @@ public class BaseObjectData : IGameData
                             {
                                 //瞬间气血加成类buff
                                 case ObjectDefine.eBuff_Type.heath:
-                                    HP += (int)(skillMagic.data_3 != 1 ? (targetData.GetCurrentFight() * skillMagic.data_4) : skillMagic.data_4);
+                                    HP += (int)(skillMagic.data_3 != (int)ObjectDefine.eValue_Type.add ? (targetData.GetCurrentFight() * skillMagic.data_4) : skillMagic.data_4);
                                     HP = GetCurrentHP();
                                     break;
                                 case ObjectDefine.eBuff_Type.fight:
                                     isAttack = skillMagic.ingore_dodge == 1 ? false : true;
                                     TeamAttackFactory = skillMagic.atk__coefficient;
-                                    fightDamage += (int)(skillMagic.data_3 != 1 ? (targetData.GetCurrentFight() * skillMagic.data_4) : skillMagic.data_4);
+                                    fightDamage += (int)(skillMagic.data_3 != (int)ObjectDefine.eValue_Type.add ? (targetData.GetCurrentFight() * skillMagic.data_4) : skillMagic.data_4);
                                     break;
                                 case ObjectDefine.eBuff_Type.loseFight:
                                     isAttack = skillMagic.ingore_dodge == 1 ? false : true;
@@ -439,7 +439,7 @@ public class BaseObjectData : IGameData
                                     isAttack = skillMagic.ingore_dodge == 1 ? false : true;
                                     TeamAttackFactory = skillMagic.atk__coefficient;
                                     int currHp = targetData.GetCurrentHP();//怪物现在的血
-                                    fightDamage += (int)(skillMagic.data_3 != 1 ? (targetData.GetCurrentHP() * skillMagic.data_4) : skillMagic.data_4);
+                                    fightDamage += (int)(skillMagic.data_3 != (int)ObjectDefine.eValue_Type.add ? (targetData.GetCurrentHP() * skillMagic.data_4) : skillMagic.data_4);
                                     fightDamage += getDamage(targetData, (ObjectDefine.eDamage_Prop)Hurt_Prop, 1f, true);
                                     break;
                             }
@@ -465,7 +465,7 @@ public class BaseObjectData : IGameData
                                     break;
                                 case ObjectDefine.eBuff_Type.def:
                                     {
-                                        fightState.changeValue = fightState.addType != 1 ? (fightState.targetObj.DefLv * skillMagic.data_4) : skillMagic.data_4;
+                                        fightState.changeValue = fightState.addType != (int)ObjectDefine.eValue_Type.add ? (fightState.targetObj.DefLv * skillMagic.data_4) : skillMagic.data_4;
                                     }
                                     break;
                                 case ObjectDefine.eBuff_Type.rebound:
@@ -480,52 +480,52 @@ public class BaseObjectData : IGameData
                                     break;
                                 case ObjectDefine.eBuff_Type.crit:
                                     {
-                                        fightState.changeValue = fightState.addType != 1 ? (fightState.targetObj.CritLv * skillMagic.data_4) : skillMagic.data_4;
+                                        fightState.changeValue = fightState.addType != (int)ObjectDefine.eValue_Type.add ? (fightState.targetObj.CritLv * skillMagic.data_4) : skillMagic.data_4;
                                     }
                                     break;
                                 case ObjectDefine.eBuff_Type.dodge:
                                     {
-                                        fightState.changeValue = fightState.addType != 1 ? fightState.targetObj.DodgeLv * skillMagic.data_4 : skillMagic.data_4;
+                                        fightState.changeValue = fightState.addType != (int)ObjectDefine.eValue_Type.add ? fightState.targetObj.DodgeLv * skillMagic.data_4 : skillMagic.data_4;
                                     }
                                     break;
                                 case ObjectDefine.eBuff_Type.attackSpeed:
                                     {
-                                        fightState.changeValue = fightState.addType != 1 ? fightState.targetObj.AttackSpeed * skillMagic.data_4 : skillMagic.data_4;
+                                        fightState.changeValue = fightState.addType != (int)ObjectDefine.eValue_Type.add ? fightState.targetObj.AttackSpeed * skillMagic.data_4 : skillMagic.data_4;
                                     }
                                     break;
                                 case ObjectDefine.eBuff_Type.phy:
                                     {
-                                        fightState.changeValue = fightState.addType != 1 ? fightState.targetObj.PhyExtra * skillMagic.data_4 : skillMagic.data_4;
+                                        fightState.changeValue = fightState.addType != (int)ObjectDefine.eValue_Type.add ? fightState.targetObj.PhyExtra * skillMagic.data_4 : skillMagic.data_4;
                                     }
                                     break;
                                 case ObjectDefine.eBuff_Type.water:
                                     {
-                                        fightState.changeValue = fightState.addType != 1 ? fightState.targetObj.WaterExtra * skillMagic.data_4 : skillMagic.data_4;
+                                        fightState.changeValue = fightState.addType != (int)ObjectDefine.eValue_Type.add ? fightState.targetObj.WaterExtra * skillMagic.data_4 : skillMagic.data_4;
                                     }
                                     break;
                                 case ObjectDefine.eBuff_Type.fire:
                                     {
-                                        fightState.changeValue = fightState.addType != 1 ? fightState.targetObj.FireExtra * skillMagic.data_4 : skillMagic.data_4;
+                                        fightState.changeValue = fightState.addType != (int)ObjectDefine.eValue_Type.add ? fightState.targetObj.FireExtra * skillMagic.data_4 : skillMagic.data_4;
                                     }
                                     break;
                                 case ObjectDefine.eBuff_Type.wind:
                                     {
-                                        fightState.changeValue = fightState.addType != 1 ? fightState.targetObj.WindExtra * skillMagic.data_4 : skillMagic.data_4;
+                                        fightState.changeValue = fightState.addType != (int)ObjectDefine.eValue_Type.add ? fightState.targetObj.WindExtra * skillMagic.data_4 : skillMagic.data_4;
                                     }
                                     break;
                                 case ObjectDefine.eBuff_Type.dWater:
                                     {
-                                        fightState.changeValue = fightState.addType != 1 ? fightState.targetObj.DWaterExtra * skillMagic.data_4 : skillMagic.data_4;
+                                        fightState.changeValue = fightState.addType != (int)ObjectDefine.eValue_Type.add ? fightState.targetObj.DWaterExtra * skillMagic.data_4 : skillMagic.data_4;
                                     }
                                     break;
                                 case ObjectDefine.eBuff_Type.dFire:
                                     {
-                                        fightState.changeValue = fightState.addType != 1 ? fightState.targetObj.DFireExtra * skillMagic.data_4 : skillMagic.data_4;
+                                        fightState.changeValue = fightState.addType != (int)ObjectDefine.eValue_Type.add ? fightState.targetObj.DFireExtra * skillMagic.data_4 : skillMagic.data_4;
                                     }
                                     break;
                                 case ObjectDefine.eBuff_Type.dWind:
                                     {
-                                        fightState.changeValue = fightState.addType != 1 ? fightState.targetObj.DWindExtra * skillMagic.data_4 : skillMagic.data_4;
+                                        fightState.changeValue = fightState.addType != (int)ObjectDefine.eValue_Type.add ? fightState.targetObj.DWindExtra * skillMagic.data_4 : skillMagic.data_4;
                                     }
                                     break;
                             }

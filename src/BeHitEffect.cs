@@ -46,11 +46,11 @@ public class BeHitEffect : MonoBehaviour
     public void onAnimationEndEventHandle(int idAnim, string strEventName)
     {
         // Any animation id in the 500 range counts as a hit animation; when one ends, the model
-        // returns to looping animation 101.
+        // returns to the looping idle animation.
         if (idAnim / 100 == 5 && strEventName == "end" && _modelData != null)
         {
             _bHittedAnimating = false;
-            _modelData.playAnimation(101, WrapMode.Loop, 1f);
+            _modelData.playAnimation(player.Model.IDLE, WrapMode.Loop, 1f);
         }
     }
 

@@ -134,7 +134,7 @@ public class BoxWinMono : BaseMono
             }
             // Full unlock duration for this chest type, used as the denominator of the progress
             // bar. The lookup assumes every chest_id has a config entry.
-            _boxMaxTime.Add((int)Singleton<ConfigDataMgr>.getInstance().RecoveryBaseCfg.GetDataByKey(boxDataList[i].boxId).reward_id1);
+            _boxMaxTime.Add(Singleton<ConfigDataMgr>.getInstance().RecoveryBaseCfg.GetDataByKey(boxDataList[i].boxId).reward_id1);
         }
 
         updateLock();
@@ -552,7 +552,7 @@ public class BoxWinMono : BaseMono
             _typeItem[i].Find("item").gameObject.SetActive(true);
             // Ready chests use the alternate icon that GetIconWithName maps to. Other states use
             // the icon as given.
-            if (boxDataList[i].state == 1)
+            if (boxDataList[i].state == UNLOCK)
             {
                 _iconBox[i].spriteName = GetIconWithName(boxDataList[i].boxIcon);
             }
@@ -564,7 +564,7 @@ public class BoxWinMono : BaseMono
 
             updateItem1Info(i);
             UILabel time_tab = _typeItem[i].transform.Find("item/time_tab").GetComponent<UILabel>();
-            if (boxDataList[i].state == 3)
+            if (boxDataList[i].state == LOCK)
             {
                 time_tab.gameObject.SetActive(true);
                 time_tab.text = UtilTools.TimeTransform(boxDataList[i].time);
@@ -623,11 +623,11 @@ public class BoxWinMono : BaseMono
     static string getState(int state)
     {
         string str = string.Empty;
-        if (state == 1)
+        if (state == UNLOCK)
         {
             str = GameText.GetStr("box_open");
         }
-        else if (state == 3)
+        else if (state == LOCK)
         {
             str = GameText.GetStr("box_lock");
         }
@@ -637,7 +637,7 @@ public class BoxWinMono : BaseMono
 
     void LockUpdateItem1(int index)
     {
-        boxDataList[index].state = 2;
+        boxDataList[index].state = LOCKING;
         updateItem1Info(index);
         UILabel time_tab = _typeItem[index].transform.Find("item/time_tab").GetComponent<UILabel>();
         time_tab.gameObject.SetActive(false);
@@ -971,16 +971,16 @@ public class BoxWinMono : BaseMono
                 {
                     if (bhd.time > 0)
                     {
-                        bhd.state = 2;
+                        bhd.state = LOCKING;
                     }
                     else
                     {
-                        bhd.state = 1;
+                        bhd.state = UNLOCK;
                     }
                 }
                 else
                 {
-                    bhd.state = 3;
+                    bhd.state = LOCK;
                 }
                 boxDataList.Add(bhd);
 

@@ -132,7 +132,7 @@ public class ChatMainWinMono : BaseMono
         {
             param.Add("k", text);
         }
-        HttpHelper.GetMgr().SendRequest(param, "/guild/lists", onReceiveSearchFamilyList, -1);
+        HttpHelper.GetMgr().SendRequest(param, "/guild/lists", onReceiveSearchFamilyList, MaskWindow.UI_MASK_MODE.NO_MASK);
     }
 
     private void onReceiveSearchFamilyList(LitJson.JsonData data)
@@ -708,7 +708,7 @@ public class ChatMainWinMono : BaseMono
         yield return null;
         Dictionary<string, string> req = new Dictionary<string, string>();
         req.Add("cid", GameDataMgr.PLAYER_DATA.PlayerId);
-        HttpHelper.GetMgr().SendRequest(req, "/chat/chatlist", onReceiveChatList, -1);
+        HttpHelper.GetMgr().SendRequest(req, "/chat/chatlist", onReceiveChatList, MaskWindow.UI_MASK_MODE.NO_MASK);
     }
 
     //发起聊天请求
@@ -914,7 +914,7 @@ public class ChatMainWinMono : BaseMono
         Dictionary<string, string> param = new Dictionary<string, string>();
         param.Add("cid", GameDataMgr.PLAYER_DATA.PlayerId);
         param.Add("pid", pid.ToString());
-        HttpHelper.GetMgr().SendRequest(param, "/guild/playerinfo", onReceivePlayerInfoCall, -1);
+        HttpHelper.GetMgr().SendRequest(param, "/guild/playerinfo", onReceivePlayerInfoCall, MaskWindow.UI_MASK_MODE.NO_MASK);
     }
 
     private void onRequestHeroCall(GameObject sender)
@@ -991,7 +991,7 @@ public class ChatMainWinMono : BaseMono
                 Dictionary<string, string> param    = new Dictionary<string, string>();
                 param.Add("cid", GameDataMgr.PLAYER_DATA.PlayerId);
                 param.Add("id", cellData.fID);
-                HttpHelper.GetMgr().SendRequest(param, "/guild/add", onReceiveJoinFamilyCall, -1);
+                HttpHelper.GetMgr().SendRequest(param, "/guild/add", onReceiveJoinFamilyCall, MaskWindow.UI_MASK_MODE.NO_MASK);
                 return;
             };
 

@@ -41,7 +41,7 @@ public class CuriseTroupeWinController : ControllerMoveBase
     {
         UtilTools.ShowWaitWin(WaitFlag.Unkown, 10f,null,0.5f);
         Dictionary<string, string> pairs = new Dictionary<string, string>();
-        HttpHelper.GetMgr().SendRequest(pairs, "/chest/shop", receiveBoxShopCall,-1);
+        HttpHelper.GetMgr().SendRequest(pairs, "/chest/shop", receiveBoxShopCall, MaskWindow.UI_MASK_MODE.NO_MASK);
     }
 
     private void receiveBoxShopCall(JsonData data)

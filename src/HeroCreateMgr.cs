@@ -399,7 +399,7 @@ public class HeroCreateMgr : MonoBehaviour
         IsDeath = false;
         if (MyHeroModel != null)
         {
-            MyHeroModel.playAnimation(101, WrapMode.Once, 1f);
+            MyHeroModel.playAnimation(player.Model.IDLE, WrapMode.Once, 1f);
         }
         if (_fightData != null)
             Invoke("fightAI", _fightData.AttackInterval);
@@ -490,7 +490,7 @@ public class HeroCreateMgr : MonoBehaviour
             return;
         if (!_fightData.isDizzy)
         {
-            MyHeroModel.playAnimation(101, WrapMode.Loop, 1);
+            MyHeroModel.playAnimation(player.Model.IDLE, WrapMode.Loop, 1);
 
         }
         if (IsDeath)

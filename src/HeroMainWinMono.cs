@@ -19,7 +19,7 @@ public class HeroMainWinMono : BaseMono
     int _animalCnt = 0;
 
     Transform[] _funcType = new Transform[2];
-    Transform[] _formType = new Transform[4];
+    Transform[] _formType = new Transform[HeroDataMgr.TEAM_COUNT];
     UILabel[] _propList = new UILabel[9];
 
     private int _selectFuncType = 0;

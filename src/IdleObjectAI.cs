@@ -3,7 +3,7 @@ using UnityEngine;
 public class IdleObjectAI : MonoBehaviour {
 
     public player.Model MyHeroModel = null;
-    int _animateID = 101;
+    int _animateID = player.Model.IDLE;
 
 	// Use this for initialization
 	void Start () 

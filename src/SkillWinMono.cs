@@ -360,7 +360,7 @@ public class SkillWinMono : BaseMono
 			dict.Add("cid",GameDataMgr.PLAYER_DATA.PlayerId);
 			// Server skill ids are 1-based.
 			dict.Add("id",(btnIndex + 1).ToString());
-            HttpHelper.GetMgr().SendRequest(dict, "/skill/save", receiveSkillCall, -1);
+            HttpHelper.GetMgr().SendRequest(dict, "/skill/save", receiveSkillCall, MaskWindow.UI_MASK_MODE.NO_MASK);
         }
         else
         {
@@ -380,7 +380,7 @@ public class SkillWinMono : BaseMono
 		dict.Add("cid",GameDataMgr.PLAYER_DATA.PlayerId);
 		// Always id 2; the chosen variant is not part of the request.
 		dict.Add("id",2.ToString());
-        HttpHelper.GetMgr().SendRequest(dict, "/skill/save", receiveSkillCall, -1);
+        HttpHelper.GetMgr().SendRequest(dict, "/skill/save", receiveSkillCall, MaskWindow.UI_MASK_MODE.NO_MASK);
     }
 	
 	//click skill cooltime

@@ -98,7 +98,7 @@ public class UserSetEditWinController : UI.Controller.ControllerBase
         postData.Add("str", value);
         // Kept until the server answers, because the handler receives only the response.
         _theNewName = value;
-        HttpHelper.GetMgr().SendRequest(postData, "/character/name", OnChageNameHandler, -1);
+        HttpHelper.GetMgr().SendRequest(postData, "/character/name", OnChageNameHandler, MaskWindow.UI_MASK_MODE.NO_MASK);
     }
 
     private void OnChageNameHandler(LitJson.JsonData data)

@@ -103,7 +103,7 @@ public class UserSetEditWinMono : BaseMono
                 Dictionary<string, string> postData = new Dictionary<string, string>();
                 postData.Add("cid", GameDataMgr.PLAYER_DATA.PlayerId);
                 postData.Add("str", GameDataMgr.PLAYER_DATA.Signature);
-                HttpHelper.GetMgr().SendRequest(postData, "/character/guest", OnChangeGuestCall, -1);
+                HttpHelper.GetMgr().SendRequest(postData, "/character/guest", OnChangeGuestCall, MaskWindow.UI_MASK_MODE.NO_MASK);
             }           
         }
         else if (!_controller.EditType.Equals(1)) {

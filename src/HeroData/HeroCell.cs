@@ -14,7 +14,7 @@ namespace HeroData
         /// <summary>Heroes whose phase type reaches this get the glow effect.</summary>
         public static int HeroEffLimit = 3;
         /// <summary>Animations a hero plays at random while idling at home: stand and cheer.</summary>
-        public static int[] HeroAnimationList = { 101, 701 };
+        public static int[] HeroAnimationList = { player.Model.IDLE, 701 };
 
         public string uuid;
         public int heroID;

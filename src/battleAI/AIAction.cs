@@ -4,7 +4,7 @@ namespace battleAI
 {
     public class AIAction : AIBaseNode
     {
-        EAIActionStatus _eActionStatus = 0;
+        EAIActionStatus _eActionStatus = EAIActionStatus.eActionReady;
 
 
         public AIAction(
