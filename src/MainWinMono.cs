@@ -344,7 +344,7 @@ class MainWinMono : MonoBehaviour
     private void callBackBossInfo(JsonData data)
     {
         UtilTools.HideWaitWin();
-        if (data == null || !data["code"].Equals("0"))
+        if (!HttpUtil.IsBackSucc(data))
         {
             Debug.LogError("callBackBossInfo get null or error json");
             return;
