@@ -144,7 +144,8 @@ public class BossInfoWinMono : BaseMono
 	///---! 挑战暴走BOSS
 	private void onClickBattle(GameObject btn)
 	{
-		// Gold is charged locally before the request is sent; when UseGold fails nothing is sent.
+		// Gold is charged locally before the request is sent, and given back if the fight is
+		// refused; when UseGold fails nothing is sent.
 		if (!GameDataMgr.PLAYER_DATA.UseGold(goldCount))
 		{
 			UtilTools.ShowMessage(GameText.GetStr("com_gold_hit"), "[24fcff]");
@@ -171,7 +172,7 @@ public class BossInfoWinMono : BaseMono
 		}
 		
 		// Only code "0" stores the new price and timer, starts the fight and closes; any other
-		// code leaves the window open with no change.
+		// code gives the gold back and leaves the window open.
 		if (data["code"].Equals("0"))
 		{
 			JsonData level = data["data"]["level"];
@@ -186,6 +187,10 @@ public class BossInfoWinMono : BaseMono
 			///---! 关闭界面
 			this.onClickClose(null);
 
+		}
+		else
+		{
+			GameDataMgr.PLAYER_DATA.AddGold(goldCount);
 		}
 	}
 	

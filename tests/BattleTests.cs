@@ -155,6 +155,16 @@ public class BattleTests : IDisposable
     }
 
     [Fact]
+    public void BossFight_RefusedByTheServer_GivesTheGoldBack()
+    {
+        GameServer.State s = Start();
+        s.BossCdEnd = s.Now + 60;
+        StartBossFight();
+        Assert.True(UIManager.IsWinShow("BossInfoWin"));
+        Assert.Equal(5000UL, GameDataMgr.PLAYER_DATA.Gold);
+    }
+
+    [Fact]
     public void BossFight_Won_ShowsTheRewardAndAdvancesTheBoss()
     {
         GameServer.State s = Start();
