@@ -4,7 +4,7 @@ using GameSystem;
 public class AchieveRewardController : ControllerBase
 {
 
-    private LoginWinMono monoComponent;
+    private AchieveRewardMono monoComponent;
 
     /// <summary>
     /// Registers the window under uiName at NORMAL level. GoBack destroys it by that same name.
@@ -26,7 +26,7 @@ public class AchieveRewardController : ControllerBase
 
     protected override void UICreateCallback()
     {
-        this.monoComponent = this.winObject.AddComponent<LoginWinMono>();
+        this.monoComponent = this.winObject.AddComponent<AchieveRewardMono>();
     }
 
     protected override void UIDestroyCallback()

@@ -23,7 +23,7 @@ public class AchieveRewardMono : BaseMono {
 
     private void findObject()
     {
-        _controller = (AchieveRewardController)UIManager.GetControler("LoginWin");
+        _controller = UIManager.GetControler<AchieveRewardController>();
     }
 
     public void UpdateWin()
