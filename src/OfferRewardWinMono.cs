@@ -53,15 +53,16 @@ public class OfferRewardWinMono : BaseMono
 
     void scrollview()
     {
-        // This mutates the field, e.g. countItem 3 gives 97, then the cap cuts it to 6 cells.
-        maxLevel = maxLevel - _controller.countItem;
+        // countItem 3 gives 97 cells, then the cap cuts them to 6; a refresh builds the list anew.
+        int cellCount = maxLevel - _controller.countItem;
         UIWidget cells;
         int showV = 6;
-        if (maxLevel > showV)
+        if (cellCount > showV)
         {
-            maxLevel = showV;
+            cellCount = showV;
         }
-        for (int i = 0; i < maxLevel; i++)
+        _cellMgr.ClearCells();
+        for (int i = 0; i < cellCount; i++)
         {
             cells = _cellMgr.NewCellsBox(_cellMgr.Grid.gameObject);
         }
@@ -312,7 +313,8 @@ public class OfferRewardWinMono : BaseMono
         scrollview();
 
         // Zero delay makes the first tick run at once, so a 1-second cooldown can end before the
-        // first frame.
+        // first frame. A timer already running is replaced, not doubled.
+        CancelInvoke("updatePriceTime");
         InvokeRepeating("updatePriceTime", 0, 1f);
     }
 
