@@ -124,6 +124,7 @@ public class FamilyCreateMono : BaseMono
 
     public void DestoryCallBack()
     {
+        EventManager.EventSystem.RemoveEvent(EventManager.EventID.UPDATE_FAMILY_ICON, OnUpdateFamilyIcon);
     }
 
     void ToLookAndChooseIcon(GameObject go)
