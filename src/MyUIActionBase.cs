@@ -58,8 +58,8 @@ public class MyUIActionBase : MonoBehaviour
 	{
 		if (bInited)
 			return;
-		initAction();
 		bInited = true;
+		initAction();
 	}
 
 	protected void initAction()
@@ -207,9 +207,7 @@ public class MyUIActionBase : MonoBehaviour
 		}
 		else
 		{
-			// A new step always goes into nextObject and replaces any earlier one. The list is
-			// only checked for duplicates.
-			nextObject = ac;
+			nextObjectList.Add(ac);
 		}
 	}
 	private void DelNextObject(MyUIActionBase ob)

@@ -75,6 +75,9 @@ public class AssetsTests
         bool typed = false;
         typing.callBack = () => typed = true;
         slide.nextObject = typing;
+        var badge = new GameObject("Badge");
+        badge.AddComponent<MyUIActionShow>();
+        slide.AddNextObject(badge);
         Assert.False(panel.activeSelf);
 
         slide.Excute();
@@ -89,5 +92,6 @@ public class AssetsTests
         EngineLoop.Run(0.6f);
         Assert.Equal("Hello, world", label.text);
         Assert.True(typed);
+        Assert.True(badge.activeSelf);
     }
 }
